@@ -1,0 +1,147 @@
+using IKVM.Attributes;
+using IKVM.Runtime;
+using System;
+using System.Runtime.CompilerServices;
+using tr.gov.galrebex.renvevik.raldevia.api.asn.cms;
+using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute;
+using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle;
+using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature;
+using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation;
+using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check;
+using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Types;
+
+namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
+{
+	/// <summary>
+	/// Same flow as the first archive timestamp checker, but it reads the V2 attribute and uses the
+	/// V2 message keys.
+	/// </summary>
+	public class ArchiveTimeStampV2AttrChecker : BaseChecker
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected internal override bool _check(Signer signer, CheckerResult result)
+		{
+			// Both loops below test this value to decide whether to continue.
+			int guard = CheckerResult.h;
+			result.setCheckerName(CMSSignatureI18n.getMsg(E_KEYS.nyk, new string[0]), ikvm.@internal.ClassLiteral<ArchiveTimeStampV2AttrChecker>.Value);
+			java.util.List list;
+			try
+			{
+				// An empty list means there is no V2 archive timestamp. That is reported and
+				// counts as a failed check.
+				list = signer.getUnsignedAttribute(AttributeOIDs.noz);
+				if (list.isEmpty())
+				{
+					result.addMessage(new ValidationMessage(CMSSignatureI18n.getMsg(E_KEYS.nua, new string[0])));
+					result.setResultStatus(CheckerResult_Status.ocr);
+					return false;
+				}
+			}
+			catch (Exception ex)
+			{
+				// Only Java exceptions are turned into a failure message. Any other exception is
+				// rethrown unchanged.
+				java.lang.Exception mapped = ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.None);
+				if (mapped == null)
+				{
+					throw;
+				}
+				result.addMessage(new ValidationMessage(CMSSignatureI18n.getMsg(E_KEYS.nub, new string[0]), mapped));
+				return false;
+			}
+			int valid = 1;
+			java.util.Iterator iterator = list.iterator();
+			do
+			{
+				if (!iterator.hasNext())
+				{
+					break;
+				}
+				EAttribute attribute = (EAttribute)iterator.next();
+				java.util.ArrayList arrayList = new java.util.ArrayList();
+				ESignedData content;
+				try
+				{
+					EContentInfo.kbe();
+					// Only the first value of each attribute is parsed as the timestamp token.
+					EContentInfo eContentInfo = new EContentInfo(attribute.getValue(0));
+					ESignedData.kbz();
+					content = new ESignedData(eContentInfo.getContent());
+				}
+				catch (Exception ex)
+				{
+					java.lang.Exception mapped = ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.None);
+					if (mapped == null)
+					{
+						throw;
+					}
+					result.addMessage(new ValidationMessage(CMSSignatureI18n.getMsg(E_KEYS.nuc, new string[0]), mapped));
+					// If one attribute cannot be parsed, the whole check stops. Results already
+					// added for earlier attributes are kept.
+					return false;
+				}
+				TimeStampSignatureChecker signatureChecker = new TimeStampSignatureChecker(content);
+				TimeStampTimeChecker.DoNothing();
+				// Uses the same timestamp type as the first checker, not the one the V3 checker
+				// uses.
+				TimeStampTimeChecker timeChecker = new TimeStampTimeChecker(TS_Type.odq, content);
+				TimeStampMessageDigestChecker.ReservedStaticHook();
+				TimeStampMessageDigestChecker digestChecker = new TimeStampMessageDigestChecker(TS_Type.odq, content);
+				TimeStampCertificateChecker certificateChecker = new TimeStampCertificateChecker(content);
+				arrayList.add(signatureChecker);
+				arrayList.add(timeChecker);
+				arrayList.add(digestChecker);
+				arrayList.add(certificateChecker);
+				java.util.Iterator iterator2 = arrayList.iterator();
+				do
+				{
+					if (!iterator2.hasNext())
+					{
+						break;
+					}
+					Checker checker = (Checker)iterator2.next();
+					// Every sub-check writes to its own result, which is nested here. A sub-check
+					// also inherits this checker's parameters.
+					CheckerResult checkerResult = new CheckerResult();
+					checker.setParameters(getParameters());
+					// check() is called before the AND, so later sub-checks still run after a
+					// failure. One failure makes valid 0 for good.
+					int passed = (checker.check(signer, checkerResult) ? 1 : 0);
+					valid = ((valid != 0 && passed != 0) ? 1 : 0);
+					result.addCheckerResult(checkerResult);
+				}
+				while (guard == 0);
+			}
+			while (guard == 0);
+			if (valid == 0)
+			{
+				result.addMessage(new ValidationMessage(CMSSignatureI18n.getMsg(E_KEYS.nuc, new string[0])));
+				if (guard == 0)
+				{
+					return false;
+				}
+			}
+			result.addMessage(new ValidationMessage(CMSSignatureI18n.getMsg(E_KEYS.nud, new string[0])));
+			result.setResultStatus(CheckerResult_Status.ocp);
+			return valid != 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ArchiveTimeStampV2AttrChecker()
+			: base()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[SpecialName]
+		public static void TriggerStaticInit()
+		{
+		}
+
+		[HideFromJava]
+		static ArchiveTimeStampV2AttrChecker()
+		{
+			BaseChecker.odz();
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using java.lang;
+
+namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.core.xml
+{
+    public class XPathUtil : Object
+    {
+        public XPathUtil()
+        {
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Runtime.CompilerServices;
+using IKVM.Attributes;
+
+namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
+{
+	public class AttributeRevocationRefsValidator : global::java.lang.Object, Validator
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public virtual string getName()
+		{
+			return global::java.lang.Object.instancehelper_getClass(this).getName();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public AttributeRevocationRefsValidator()
+		{
+		}
+
+		[Throws(new string[]
+		{
+			"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"
+		})]
+		public virtual ValidationResult validate(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aCertificate)
+		{
+			return null;
+		}
+	}
+}

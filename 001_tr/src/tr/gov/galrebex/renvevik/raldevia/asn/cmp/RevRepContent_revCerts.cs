@@ -1,0 +1,152 @@
+using System;
+using System.Runtime.Serialization;
+using com.garlabex.asn1j.runtime;
+using java.io;
+using java.util;
+using tr.gov.galrebex.renvevik.raldevia.asn.crmf;
+
+namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
+{
+	[Serializable]
+	public class RevRepContent_revCerts : Asn1Type
+	{
+		internal static Asn1Tag RevCertsTag;
+
+		private const long serialVersionUID = 55L;
+
+		public CertId[] elements;
+
+		private static string A;
+
+		public static void ResetRevCertsTag()
+		{
+		}
+
+		public RevRepContent_revCerts(CertId[] elements_)
+			: this()
+		{
+			elements = elements_;
+		}
+
+		public RevRepContent_revCerts()
+		{
+			elements = null;
+		}
+
+		public override void decode(Asn1BerDecodeBuffer buffer, bool @explicit, int implicitLength)
+		{
+			int num = @explicit ? matchTag(buffer, RevCertsTag) : implicitLength;
+			num = matchTag(buffer, Asn1Tag.SEQUENCE);
+			LinkedList linkedList = new LinkedList();
+			Asn1BerDecodeContext asn1BerDecodeContext = new Asn1BerDecodeContext(buffer, num);
+			int implicitLength2 = 0;
+			while (!asn1BerDecodeContext.expired())
+			{
+				CertId certId = new CertId();
+				certId.decode(buffer, true, implicitLength2);
+				linkedList.add(certId);
+			}
+			elements = new CertId[linkedList.size()];
+			linkedList.toArray(elements);
+			if (elements.Length < 1)
+			{
+				throw new Asn1ConsVioException(A, elements.Length);
+			}
+		}
+
+		public override int encode(Asn1BerEncodeBuffer buffer, bool @explicit)
+		{
+			int num = 0;
+			if (elements.Length < 1)
+			{
+				throw new Asn1ConsVioException(A, elements.Length);
+			}
+			for (int num3 = elements.Length - 1; num3 >= 0; num3--)
+			{
+				int num4 = elements[num3].encode(buffer, true);
+				num += num4;
+			}
+			num += buffer.encodeTagAndLength(Asn1Tag.SEQUENCE, num);
+			if (@explicit)
+			{
+				num += buffer.encodeTagAndLength(RevCertsTag, num);
+			}
+			return num;
+		}
+
+		public override void print(PrintStream _out, string _varName, int _level)
+		{
+			if (elements != null)
+			{
+				for (int i = 0; i < elements.Length; i++)
+				{
+					string text = new java.lang.StringBuilder().append(_varName).append("[").append(i)
+						.append("]")
+						.toString();
+					elements[i].print(_out, text, _level);
+				}
+			}
+		}
+
+		public RevRepContent_revCerts(int numRecords)
+			: this()
+		{
+			elements = new CertId[numRecords];
+		}
+
+		public override int getLength()
+		{
+			return elements.Length;
+		}
+
+		static RevRepContent_revCerts()
+		{
+			string text = "In@6;BvVu2IlB/6";
+			A = Unscramble(text, 44, 2, 37, 91, 94);
+			RevCertsTag = new Asn1Tag(128, 32, 0);
+			setKey(CmpKeyHolder.Key2);
+		}
+
+		private static string Unscramble(string text, int key0, int key1, int key2, int key3, int key4)
+		{
+			char[] chars = text.ToCharArray();
+			for (int i = 0; i < chars.Length; i++)
+			{
+				int key;
+				switch (i % 5)
+				{
+				case 0:
+					key = key0;
+					break;
+				case 1:
+					key = key1;
+					break;
+				case 2:
+					key = key2;
+					break;
+				case 3:
+					key = key3;
+					break;
+				default:
+					key = key4;
+					break;
+				}
+				chars[i] = (char)(chars[i] ^ key);
+			}
+			return string.Intern(new string(chars));
+		}
+
+		protected RevRepContent_revCerts(SerializationInfo info, StreamingContext context)
+			: base(info, context)
+		{
+		}
+
+		public static Asn1Tag TAG
+		{
+			get
+			{
+				return RevCertsTag;
+			}
+		}
+	}
+}
