@@ -93,7 +93,7 @@ namespace tr
 												try
 												{
 													string parameterAsString = mParameters.getParameterAsString(texts[0]);
-													byte[] bytes = global::tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.certificate.ConnectionUtil.urldenVeriOku(aAddress, parameterAsString);
+													byte[] bytes = global::tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.ConnectionUtil.urldenVeriOku(aAddress, parameterAsString);
 													return new global::tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate(bytes);
 												}
 												catch (global::tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException val)

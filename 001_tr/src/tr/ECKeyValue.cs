@@ -27,7 +27,7 @@ namespace tr
                                     [global::IKVM.Attributes.ImplementsAttribute(new string[] {
 "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.KeyValueElement"
 })]
-                                    public class ECKeyValue : global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.BaseElement, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.KeyValueElement
+                                    public class ECKeyValue : global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.BaseElement, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.KeyValueElement
                                     {
                                         private static global::org.slf4j.Logger logger;
                                         private string oid;
@@ -174,7 +174,7 @@ namespace tr
                                     [global::IKVM.Attributes.ImplementsAttribute(new string[] {
 "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.KeyInfoElement"
 })]
-                                    public class KeyName : global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.BaseElement, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.KeyInfoElement
+                                    public class KeyName : global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.BaseElement, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.KeyInfoElement
                                     {
                                         private string name;
                                         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]

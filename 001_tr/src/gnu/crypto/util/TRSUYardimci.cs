@@ -7,7 +7,6 @@ using tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions;
 using tr.gov.galrebex.renvevik.raldevia.api.crypto.@params;
 using tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu;
 using tr.gov.galrebex.renvevik.raldevia.api.crypto.util;
-using java = global::java;
 
 namespace gnu.crypto.util
 {

@@ -1,6 +1,5 @@
 using IKVM.Attributes;
 using System;
-using java = global::java;
 
 namespace com.garlabex.asn1j.runtime
 {

@@ -21,6 +21,10 @@ namespace com.garlabex.asn1j.runtime
 			return true;
 		}
 
+		public static void Initialize()
+		{
+		}
+
 		static Asn1BerDecodeBuffer()
 		{
 			Asn1BerDecodeBuffer.utility = Asn1Utility.GetInstance();

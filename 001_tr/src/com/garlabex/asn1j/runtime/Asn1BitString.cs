@@ -848,6 +848,14 @@ namespace com.garlabex.asn1j.runtime
 			stream.readFully(value, 0, (numbits + 7) / 8);
 		}
 
+		public static void Warmup()
+		{
+		}
+
+		protected Asn1BitString(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		static Asn1BitString()
 		{
 			BitStringTag = new Asn1Tag(0, 0, 3);

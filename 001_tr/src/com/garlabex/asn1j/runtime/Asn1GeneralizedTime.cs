@@ -259,6 +259,11 @@ namespace com.garlabex.asn1j.runtime
 		{
 		}
 
+		public Asn1GeneralizedTime(string str, bool useDerRules):base(str, (short)24, useDerRules)
+		{
+			parseString(new StringBuffer(value).toString());
+		}
+
 		public Asn1GeneralizedTime(string str):base(str, (short)24, false)
 		{
 			// Parsing a fresh copy of value, not value itself, makes the reference check in

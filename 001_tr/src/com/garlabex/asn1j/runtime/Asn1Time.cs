@@ -6,7 +6,7 @@ using IKVM.Runtime;
 namespace com.garlabex.asn1j.runtime
 {
     [Serializable()]
-public  abstract class Asn1Time : global::com.garlabex.asn1j.runtime.Asn18BitCharString, global::java.lang.Comparable
+public  abstract class Asn1Time : global::com.garlabex.asn1j.runtime.Asn18BitCharString, global::java.lang.Comparable, global::System.IComparable
 {
 [System.NonSerialized()]
 		protected internal int year;
@@ -1045,11 +1045,29 @@ int global::System.IComparable.CompareTo(object obj){
 			stream.writeBoolean(derRules);
 		}
 
+		public static void Noop()
+		{
+		}
+
 		static Asn1Time()
 				{
 			// Index 0 is a placeholder, so a month number from 1 to 12 indexes the table directly.
 			// February is 28 here, and leap years are handled by the callers.
 			DaysInMonth = new short[] { 0, 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
+		}
+
+		protected Asn1Time(short typeCode, bool useDerRules) : base(typeCode)
+		{
+			derRules = useDerRules;
+			clear();
+		}
+
+		protected Asn1Time(string data, short typeCode, bool useDerRules) : base(data, typeCode)
+		{
+			derRules = useDerRules;
+			init();
+			secFraction = "";
+			parsed = false;
 		}
 
 		protected Asn1Time(SerializationInfo info, StreamingContext context)

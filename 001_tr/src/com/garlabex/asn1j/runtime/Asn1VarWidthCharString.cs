@@ -77,6 +77,10 @@ namespace com.garlabex.asn1j.runtime
 		static Asn1VarWidthCharString() => Asn1CharString.TouchStaticState();
 
 		[HideFromJava]
+		protected Asn1VarWidthCharString(short typeCode) : base(typeCode) { }
+
+		protected Asn1VarWidthCharString(string data, short typeCode) : base(data, typeCode) { }
+
 		protected Asn1VarWidthCharString(SerializationInfo aa, StreamingContext ac) : base(aa, ac) { }
 	}
 }

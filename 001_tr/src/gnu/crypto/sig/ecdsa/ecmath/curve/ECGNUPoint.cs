@@ -16,6 +16,8 @@ namespace gnu.crypto.sig.ecdsa.ecmath.curve
 
 		internal static BigInteger BigTwo;
 
+		internal static bool ControlFlag;
+
 		internal static BigInteger BigThree;
 
 		internal static BigInteger BigFour;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
-using java = global::java;
 
 namespace tr.gov.galrebex.renvevik.raldevia.asn.raldevia
 {

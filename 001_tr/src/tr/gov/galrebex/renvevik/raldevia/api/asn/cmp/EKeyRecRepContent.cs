@@ -2,7 +2,6 @@ using System;
 using tr.gov.galrebex.renvevik.raldevia.api.common;
 using java.security.cert;
 using tr.gov.galrebex.renvevik.raldevia.asn.cmp;
-using ASN1Template;
 namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cmp{
 /// <summary>
 /// Wraps a KeyRecRepContent held in mObject; every member casts mObject back to that type before

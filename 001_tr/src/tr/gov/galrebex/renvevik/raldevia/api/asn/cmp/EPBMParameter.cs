@@ -3,7 +3,6 @@ using tr.gov.galrebex.renvevik.raldevia.api.common;
 using java.security;
 using tr.gov.galrebex.renvevik.raldevia.asn.x509;
 using tr.gov.galrebex.renvevik.raldevia.asn.cmp;
-using ASN1Template;
 namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cmp{
 /// <summary>
 /// Wraps a PBMParameter held in mObject; each constructor decides which object that is.

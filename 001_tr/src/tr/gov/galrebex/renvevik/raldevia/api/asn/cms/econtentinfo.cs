@@ -19,6 +19,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		"tInfo;>;")]
 	public class EContentInfo : BaseASNWrapper
 	{
+		public static void kbe()
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public EContentInfo(ContentInfo aObject)
 			:base(aObject)

@@ -1,5 +1,3 @@
-using sun.security.action;
-using sun.security.pkcs;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.profile;
 using tr.gov.galrebex.renvevik.raldevia.api.common;
 using tr.gov.galrebex.renvevik.raldevia.api.crypto;

@@ -10,6 +10,13 @@ namespace  tr.gov.galrebex.renvevik.raldevia.api.asn.x509{
 
     [System.Serializable()]
 	public class EExtension:BaseASNWrapper{
+        public static bool IsFlagSet;
+
+        public static void ValidateStatics(){
+        }
+
+        public EExtension(Asn1ObjectIdentifier aOid, bool aCritical, BaseASNWrapper aValue):base(new tr.gov.galrebex.renvevik.raldevia.asn.x509.Extension(aOid, new Asn1Boolean(aCritical), new Asn1OctetString(aValue.getEncoded()))){
+        }
 
         public EExtension(tr.gov.galrebex.renvevik.raldevia.asn.x509.Extension aObject):base(aObject){
 		}

@@ -1,3 +1,4 @@
+using Products = tr.gov.galrebex.renvevik.raldevia.api.common.License.LicenseInfo.Urunler;
 using java.lang;
 using java.nio;
 using java.io;

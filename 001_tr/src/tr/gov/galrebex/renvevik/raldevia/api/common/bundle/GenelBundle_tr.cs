@@ -11,6 +11,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.bundle
 		{
 		}
 
+		public static void ReservedHook() { }
+
 		public override object[][] getContents()
 		{
 			return mGenelContents;

@@ -458,7 +458,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.tools
 				decode("\u0002#\u000BG^5b,GB1'\u0006]\u0011\u000C-\u0001\\]$b&EP21_")
 			};
 			logger = LoggerFactory.getLogger(ClassLiteral<About>.Value);
-			modules = new TreeMap(new oi());
+			modules = new TreeMap(new CaseInsensitiveComparer());
 		}
 
 		public static void listAllInDefualtClassPath()

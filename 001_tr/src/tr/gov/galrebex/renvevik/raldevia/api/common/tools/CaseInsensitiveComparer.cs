@@ -35,43 +35,43 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.tools
 		{
 			// These members forward to Comparator's built-in default behaviour, so chaining and
 			// reversal work as they do in Java.
-			return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+			return global::java.util.Comparator.__DefaultMethods.thenComparing(this, other);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public global::java.util.Comparator reversed()
 		{
-			return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+			return global::java.util.Comparator.__DefaultMethods.reversed(this);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public global::java.util.Comparator thenComparing(global::java.util.function.Function keyExtractor, global::java.util.Comparator keyComparator)
 		{
-			return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+			return global::java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public global::java.util.Comparator thenComparing(global::java.util.function.Function keyExtractor)
 		{
-			return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+			return global::java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction keyExtractor)
 		{
-			return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+			return global::java.util.Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction keyExtractor)
 		{
-			return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+			return global::java.util.Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction keyExtractor)
 		{
-			return global::java.util.Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+			return global::java.util.Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 		}
 
 		bool global::java.util.Comparator.equals(object other)

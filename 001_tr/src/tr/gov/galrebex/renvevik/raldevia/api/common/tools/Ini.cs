@@ -2,7 +2,7 @@ using System;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.common.tools
 {
-	public sealed class Ini
+	public sealed partial class Ini
 	{
 		private string dateFormat;
 

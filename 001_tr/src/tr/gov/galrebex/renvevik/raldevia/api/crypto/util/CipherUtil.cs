@@ -181,7 +181,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.util
 		/// <exception cref="Exception"></exception>
 		public static byte[] encrypt(EAlgorithmIdentifier aAlgorithm, byte[] aData, PublicKey aSifPubKey)
 		{
-			Pair<CipherAlg, AlgorithmParams> paramPair = CipherAlg.fromAlgorithmIdentifier(aAlgorithm);
+			var paramPair = CipherAlg.fromAlgorithmIdentifier(aAlgorithm);
 			BufferedCipher cipher = Crypto.getEncryptor(paramPair.first());
 			cipher.init(aSifPubKey, paramPair.second());
 			return cipher.doFinal(aData);
@@ -190,14 +190,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.util
 		/// <exception cref="Exception"></exception>
 		public static byte[] decrypt(EAlgorithmIdentifier aAlgorithm, byte[] aData, byte[] aSecretKey)
 		{
-			Pair<CipherAlg, AlgorithmParams> paramPair = CipherAlg.fromAlgorithmIdentifier(aAlgorithm);
+			var paramPair = CipherAlg.fromAlgorithmIdentifier(aAlgorithm);
 			return decrypt(paramPair.first(), paramPair.second(), aData, aSecretKey);
 		}
 
 		/// <exception cref="Exception"></exception>
 		public static byte[] decrypt(EAlgorithmIdentifier aAlgorithm, byte[] aData, SecretKey aSecretKey)
 		{
-			Pair<CipherAlg, AlgorithmParams> paramPair = CipherAlg.fromAlgorithmIdentifier(aAlgorithm);
+			var paramPair = CipherAlg.fromAlgorithmIdentifier(aAlgorithm);
 			return decrypt(paramPair.first(), paramPair.second(), aData, aSecretKey);
 		}
 	}

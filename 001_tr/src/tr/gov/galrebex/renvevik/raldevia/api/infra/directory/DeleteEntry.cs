@@ -93,7 +93,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.directory
 				this._hataBildir(source3, GenelDil.orm);
 				result = false;
 			}
-			catch (System.Exception ex)
+			catch (global::System.Exception ex)
 			{
 				// Only a NullPointerException, such as from an absent connection, is reported; any
 				// other exception is rethrown unchanged.

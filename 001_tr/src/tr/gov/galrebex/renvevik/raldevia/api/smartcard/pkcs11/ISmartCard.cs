@@ -9,7 +9,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11
 		/// A single logger is declared on the interface itself, so every implementation shares the
 		/// same instance.
 		/// </summary>
-		public static readonly global::org.slf4j.Logger mLogger;
+		public static class __Fields { public static readonly global::org.slf4j.Logger mLogger; }
 		
 		/// <summary>
 		/// Throws records the Java checked exceptions for Java callers. C# does not enforce it, so

@@ -40,7 +40,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.core
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual org.w3c.dom.Element FindElement(string aId)
+		public virtual org.w3c.dom.Element get(string aId)
 		{
 			return (org.w3c.dom.Element)idToElement.get(aId);
 		}

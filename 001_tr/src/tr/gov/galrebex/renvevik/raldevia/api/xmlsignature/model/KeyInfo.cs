@@ -19,14 +19,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"})]
-		public KeyInfo(global::org.w3c.dom.Element aElement, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.Context aContext) : base(aElement, aContext) {
+		public KeyInfo(global::org.w3c.dom.Element aElement, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Context aContext) : base(aElement, aContext) {
 			this.mKeyInfoElements = new global::java.util.ArrayList(1);
 			this.mResolved = false;
 		}
 		
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public KeyInfo(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.Context aBaglam) : base(aBaglam) {
+		public KeyInfo(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Context aBaglam) : base(aBaglam) {
 			this.mKeyInfoElements = new global::java.util.ArrayList(1);
 			this.mResolved = false;
 			this.addLineBreak();
@@ -120,7 +120,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"})]
-		public static global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.KeyInfoElement resolve(global::org.w3c.dom.Element aElement, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.Context aBaglam) {
+		public static global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.KeyInfoElement resolve(global::org.w3c.dom.Element aElement, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Context aBaglam) {
 			string localName = ((global::org.w3c.dom.Node)aElement).getLocalName();
 			if (localName.Equals(KeyInfo.Strings[6]))
 			{

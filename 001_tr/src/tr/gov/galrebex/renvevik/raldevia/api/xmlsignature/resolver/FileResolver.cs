@@ -1,7 +1,7 @@
 using System;
 using java.io;
 
-using Context   = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver.Context;
+using Context   = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Context;
 using IResolver = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver.IResolver;
 using Document     = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document;
 using FileDocument = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.FileDocument;

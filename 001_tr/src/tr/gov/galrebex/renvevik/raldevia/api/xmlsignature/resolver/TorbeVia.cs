@@ -1,5 +1,4 @@
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature;
-using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.provider;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver;
 

@@ -66,7 +66,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver
 		/*
 		* @inheritDoc
 		*/
-		public virtual bool isResolvable(string aURI, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver.Context aBaglam)
+		public virtual bool isResolvable(string aURI, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Context aBaglam)
 		{
 			if (aURI == null || aURI.Equals(""))
 			{
@@ -82,7 +82,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver
 		/*
 		* @inheritDoc
 		*/
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document resolve(string aUri, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver.Context aContext)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document resolve(string aUri, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Context aContext)
 		{
 			string d = aUri;
 			if (isWholeDocumentPointer(d))

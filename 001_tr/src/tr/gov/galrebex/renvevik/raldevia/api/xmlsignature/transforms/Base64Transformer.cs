@@ -8,6 +8,7 @@ using tr.gov.galrebex.renvevik.raldevia.api.common.util;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util;
+using StringUtil = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.StringUtil;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.transforms;
 

@@ -32,7 +32,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util
 				{
 					throw;
 				}
-				if (!(exception is SignatureFoundException))
+				if (!(exception is XmlSigDetectionException))
 				{
 					java.lang.Throwable.instancehelper_printStackTrace(exception);
 				}

@@ -43,7 +43,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util
 			{
 				parseCompleted.set(true);
 			}
-			throw new c(detector, null);
+			throw new XmlSigDetectionException(detector, null);
 		}
 
 		static XmlSignatureHandler()

@@ -13,7 +13,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 	using CertificateStatusInfo = tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.CertificateStatusInfo;
 	using EncapsulatedTimeStamp = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.EncapsulatedTimeStamp;
 	using ValidationConfig = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.config.ValidationConfig;
-	using Context = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.context.Context;
+	using Context = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Context;
 	using I18n = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n;
 	using LoggerFactory = org.slf4j.LoggerFactory;
 	using Exception = java.lang.Exception;

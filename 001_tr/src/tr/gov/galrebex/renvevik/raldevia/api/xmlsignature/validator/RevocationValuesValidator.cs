@@ -20,9 +20,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.ThrowsAttribute(new string[] {
         "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"})]
-        public virtual ValidationResult validate(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.XMLSignature aSignature, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aCertificate)
+        public virtual ValidationResult validate(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aCertificate)
         {
-            tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.obj.Context context = aSignature.getContext();
+            tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Context context = aSignature.getContext();
             bool strictReferences = context.getConfig().getValidationConfig().isForceStrictReferences();
             tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition.SignatureType signatureType = aSignature.getSignatureType();
             // The check runs only when strict references are forced and the signature is one of

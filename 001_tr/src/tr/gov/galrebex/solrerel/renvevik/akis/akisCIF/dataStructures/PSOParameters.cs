@@ -6,25 +6,25 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
     /// </summary>
     public class PSOParameters : java.lang.Object
     {
-        public BytePair ComputeDigitalSignature = null;
-        public BytePair VerifyDigitalSignature = null;
-        public BytePair Encipher = null;
+        public BytePair cds = null;
+        public BytePair vds = null;
+        public BytePair enc = null;
         public BytePair dec = null;
-        public BytePair ComputeCryptographicChecksum = null;
-        public BytePair VerifyCryptographicChecksum = null;
+        public BytePair ccc = null;
+        public BytePair vcc = null;
         public BytePair hash = null;
-        public BytePair Certificate = null;
+        public BytePair cer = null;
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public PSOParameters()
         {
-            this.ComputeDigitalSignature = null;
-            this.VerifyDigitalSignature = null;
-            this.Encipher = null;
+            this.cds = null;
+            this.vds = null;
+            this.enc = null;
             this.dec = null;
-            this.ComputeCryptographicChecksum = null;
-            this.VerifyCryptographicChecksum = null;
+            this.ccc = null;
+            this.vcc = null;
             this.hash = null;
-            this.Certificate = null;
+            this.cer = null;
         }
     }
 }

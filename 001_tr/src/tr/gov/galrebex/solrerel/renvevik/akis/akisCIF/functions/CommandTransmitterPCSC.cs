@@ -175,7 +175,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions
 
 		[LineNumberTable(116)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual ATR GetAnswerToReset()
+		public virtual ATR atr()
 		{
 			return card.getATR();
 		}

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using IKVM.Runtime;
-using java = global::java;
 using tr.gov.galrebex.renvevik.raldevia.api.common;
 using tr.gov.galrebex.renvevik.raldevia.api.common.util;
 

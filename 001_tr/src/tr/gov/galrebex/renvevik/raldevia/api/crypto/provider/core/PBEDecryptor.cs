@@ -11,11 +11,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core {
     using global::tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions;
     
     
-    public class PBEDecryptor : global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.Cipher {
+    public class PBEDecryptor : global::tr.gov.galrebex.renvevik.raldevia.api.crypto.Cipher {
         
         private global::tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.PBEAlg pbeAlg;
         
-        private global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.Cipher cipher;
+        private global::tr.gov.galrebex.renvevik.raldevia.api.crypto.Cipher cipher;
         
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
         private static string[] messages;

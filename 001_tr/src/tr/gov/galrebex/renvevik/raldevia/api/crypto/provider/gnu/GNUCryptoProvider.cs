@@ -28,7 +28,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.Cipher getEncryptor(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.CipherAlg aCipherAlg)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.Cipher getEncryptor(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.CipherAlg aCipherAlg)
 		{
 			// The PBEAlg check runs first, so a password-based algorithm goes to the PBE encryptor
 			// even if its name would also match the prefix in z.
@@ -49,7 +49,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.Cipher getDecryptor(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.CipherAlg aCipherAlg)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.Cipher getDecryptor(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.CipherAlg aCipherAlg)
 		{
 			if (aCipherAlg is tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.PBEAlg)
 			{
@@ -70,31 +70,31 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.Digester getDigester(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.DigestAlg aDigestAlg)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.Digester getDigester(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.DigestAlg aDigestAlg)
 		{
 			return new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNUDigester(aDigestAlg);
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.Signer getSigner(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.SignatureAlg aSignatureAlg)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.Signer getSigner(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.SignatureAlg aSignatureAlg)
 		{
 			return new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNUSigner(aSignatureAlg);
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.Verifier getVerifier(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.SignatureAlg aSignatureAlg)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.Verifier getVerifier(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.SignatureAlg aSignatureAlg)
 		{
 			return new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNUVerifier(aSignatureAlg);
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.MAC getMAC(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.MACAlg aMACAlg)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.MAC getMAC(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.MACAlg aMACAlg)
 		{
 			return new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNUMAC(aMACAlg);
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.Wrapper getWrapper(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.WrapAlg aWrapAlg)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.Wrapper getWrapper(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.WrapAlg aWrapAlg)
 		{
 			// Wrapping and unwrapping share one class; the flag is true for wrap and false for
 			// unwrap.
@@ -102,30 +102,30 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.Wrapper getUnwrapper(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.WrapAlg aWrapAlg)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.Wrapper getUnwrapper(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.WrapAlg aWrapAlg)
 		{
 			return new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNUAESWrapper(aWrapAlg, false);
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.key.KeyAgreement getKeyAgreement(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.KeyAgreementAlg aKeyAgreementAlg)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.KeyAgreement getKeyAgreement(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.KeyAgreementAlg aKeyAgreementAlg)
 		{
 			return new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNUKeyAgreement(aKeyAgreementAlg);
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.key.KeyFactory getKeyFactory()
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.KeyFactory getKeyFactory()
 		{
 			return new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNUKeyFactory();
 		}
 		
 		[Throws(new string[]{"tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException"})]
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.key.KeyPairGenerator getKeyPairGenerator(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.AsymmetricAlg aAsymmetricAlg)
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.KeyPairGenerator getKeyPairGenerator(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.AsymmetricAlg aAsymmetricAlg)
 		{
 			return new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNUKeyPairGenerator(aAsymmetricAlg);
 		}
 		
-		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.RandomGenerator getRandomGenerator()
+		public virtual global::tr.gov.galrebex.renvevik.raldevia.api.crypto.RandomGenerator getRandomGenerator()
 		{
 			return new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNURandomGenerator();
 		}

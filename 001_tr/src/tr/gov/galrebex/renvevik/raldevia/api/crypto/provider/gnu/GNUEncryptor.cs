@@ -186,6 +186,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu
 			return string.Intern(new string(chars));
 		}
 
+		public static void WarmUp()
+		{
+		}
+
 		static GNUEncryptor()
 		{
 			string[] array = new string[5];

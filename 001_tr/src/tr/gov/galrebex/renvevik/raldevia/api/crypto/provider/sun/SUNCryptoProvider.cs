@@ -24,7 +24,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Cipher getEncryptor(CipherAlg aCipherAlg)
 		{
-			return new SUNCipher(aCipherAlg, true);
+			return new SUNCipher(aCipherAlg, null, true);
 		}
 
 		[LineNumberTable(56)]
@@ -32,7 +32,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Cipher getDecryptor(CipherAlg aCipherAlg)
 		{
-			return new SUNCipher(aCipherAlg, false);
+			return new SUNCipher(aCipherAlg, null, false);
 		}
 
 		[LineNumberTable(61)]
@@ -72,7 +72,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Wrapper getWrapper(WrapAlg aWrapAlg)
 		{
-			return new SUNWrapper(aWrapAlg, true);
+			return new SUNWrapper(aWrapAlg, null, true);
 		}
 
 		[LineNumberTable(85)]
@@ -80,7 +80,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Wrapper getUnwrapper(WrapAlg aWrapAlg)
 		{
-			return new SUNWrapper(aWrapAlg, false);
+			return new SUNWrapper(aWrapAlg, null, false);
 		}
 
 		[LineNumberTable(90)]

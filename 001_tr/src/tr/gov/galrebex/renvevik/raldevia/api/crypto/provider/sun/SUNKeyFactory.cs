@@ -11,7 +11,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 	/// This class builds keys through the Java Cryptography Architecture. Every lookup uses the
 	/// provider passed to the constructor if one was given, except for password-based derivation.
 	/// </summary>
-	public class SUNKeyFactory : global::System.Object, global::tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.KeyFactory
+	public class SUNKeyFactory : global::System.Object, global::tr.gov.galrebex.renvevik.raldevia.api.crypto.KeyFactory
 	{
 		internal global::java.security.Provider provider;
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]

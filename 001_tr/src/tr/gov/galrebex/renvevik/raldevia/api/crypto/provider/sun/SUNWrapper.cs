@@ -1,5 +1,5 @@
 using System;
-using Wrapper = tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.Wrapper;
+using Wrapper = tr.gov.galrebex.renvevik.raldevia.api.crypto.Wrapper;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 {
@@ -8,6 +8,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 	{
 		
 		private static readonly string[] Messages;
+
+		public static bool useFallback;
 		
 		private tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.Algorithm triplewrapAlg;
 		
@@ -64,7 +66,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 		/// The mode is fixed at construction, so one instance either wraps or unwraps, never both.
 		/// Call this before WrapKey, unwrap or process.
 		/// </summary>
-		public virtual void InitCipher(java.security.Key aKey)
+		public virtual void init(java.security.Key aKey)
 		{
 			int a;
 			if (wrapCikarma)
@@ -86,7 +88,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 			}
 		}
 		
-		public virtual void InitCipher(java.security.Key aKey, tr.gov.galrebex.renvevik.raldevia.api.crypto.@params.AlgorithmParams aParams)
+		public virtual void init(java.security.Key aKey, tr.gov.galrebex.renvevik.raldevia.api.crypto.@params.AlgorithmParams aParams)
 		{
 			int a;
 			if (wrapCikarma)
@@ -108,7 +110,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 			}
 		}
 		
-		public virtual byte[] WrapKey(java.security.Key aKey)
+		public virtual byte[] wrap(java.security.Key aKey)
 		{
 			try
 			{

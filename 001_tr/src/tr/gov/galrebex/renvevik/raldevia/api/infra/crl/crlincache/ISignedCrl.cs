@@ -13,6 +13,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache
 
 		void Load(global::com.garlabex.asn1j.runtime.Asn1Type asn1Type);
 
-		bool IsLoaded();
+		bool Verify();
 	}
 }

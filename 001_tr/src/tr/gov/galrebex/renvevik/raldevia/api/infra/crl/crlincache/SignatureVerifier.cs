@@ -54,7 +54,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void Update(Asn1Type toBeEncoded)
+		public virtual void Load(Asn1Type toBeEncoded)
 		{
 			if (toBeEncoded == null)
 			{
@@ -82,7 +82,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void Update(byte[] cached)
+		public virtual void Load(byte[] cached)
 		{
 			if (cached != null)
 			{

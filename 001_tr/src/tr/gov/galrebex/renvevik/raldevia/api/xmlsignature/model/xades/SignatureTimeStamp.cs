@@ -7,7 +7,6 @@ using tr.gov.galrebex.renvevik.raldevia.asn.pkixtsp;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using IKVM.Runtime;
-using java = global::java;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 {

@@ -47,6 +47,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 		}
 
         [HideFromJava]
-        static UnknownUnsignedSignatureProperty() { tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.BaseElement.ruu();  }
+        static UnknownUnsignedSignatureProperty() { tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.BaseElement.ruu();  }
     }
 }

@@ -2,7 +2,7 @@ using IKVM.Attributes;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 {
-	using Any = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.Any;
+	using Any = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.Any;
 	using XMLSignatureException = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException;
 
 	/// <summary>

@@ -1,7 +1,5 @@
 using System;
 using IKVM;
-using java = global::java;
-using ikvm = global::ikvm;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.deltacrl
 {

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using IKVM;
 using IKVM.Attributes;
-using java = global::java;
-using ikvm = global::ikvm;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.ocsp
 {

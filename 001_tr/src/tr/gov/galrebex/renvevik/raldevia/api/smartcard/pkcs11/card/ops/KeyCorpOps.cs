@@ -18,7 +18,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public KeyCorpOps() : base(tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops.CardType.KEYCORP)
+        public KeyCorpOps() : base(tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.CardType.KEYCORP)
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -124,7 +124,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public NCipherOps() : base(tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops.CardType.NCIPHER)
+        public NCipherOps() : base(tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.CardType.NCIPHER)
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

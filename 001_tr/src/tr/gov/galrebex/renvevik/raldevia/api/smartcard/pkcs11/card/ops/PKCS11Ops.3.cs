@@ -8,7 +8,7 @@ using CKA = sun.security.pkcs11.wrapper.CK_ATTRIBUTE;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 {
-	public partial class PKCS11Ops : Object, IPKCS11Ops
+	public partial class PKCS11Ops : java.lang.Object, IPKCS11Ops
 	{
 		private void CreateEcKeyObjects(long sessionId, string label, java.security.interfaces.ECPrivateKey privateKey, java.security.interfaces.ECPublicKey publicKey, byte[] subject, bool sign, bool encrypt)
 		{

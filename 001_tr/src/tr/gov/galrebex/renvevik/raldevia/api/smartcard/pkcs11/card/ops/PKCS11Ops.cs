@@ -11,7 +11,6 @@ using sun.security.pkcs11.wrapper;
 using sun.security.util;
 using tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ec;
 using tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template;
-using tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template.attrib;
 namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 {
     public partial class PKCS11Ops : java.lang.Object, IPKCS11Ops

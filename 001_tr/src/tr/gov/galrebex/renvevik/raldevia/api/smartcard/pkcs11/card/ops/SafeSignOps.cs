@@ -21,7 +21,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 		/// Passes SAFESIGN so the base picks settings for this family.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public SafeSignOps() : base(tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops.CardType.SAFESIGN)
+		public SafeSignOps() : base(tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.CardType.SAFESIGN)
 		{
 		}
 		

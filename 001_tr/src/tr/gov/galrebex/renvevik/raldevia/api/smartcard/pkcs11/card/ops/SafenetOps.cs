@@ -21,7 +21,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 		/// Passes SAFENET so the base picks settings for this family.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public SafenetOps() : base(tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops.CardType.SAFENET)
+		public SafenetOps() : base(tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.CardType.SAFENET)
 		{
 		}
 		

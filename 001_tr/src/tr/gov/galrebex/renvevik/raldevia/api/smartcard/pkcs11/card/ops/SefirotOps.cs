@@ -21,7 +21,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 		/// Passes SEFIROT so the base picks settings for this family.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public SefirotOps() : base(tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops.CardType.SEFIROT)
+		public SefirotOps() : base(tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.CardType.SEFIROT)
 		{
 		}
 		

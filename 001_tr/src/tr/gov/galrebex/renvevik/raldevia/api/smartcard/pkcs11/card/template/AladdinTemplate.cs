@@ -49,7 +49,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         
         public AladdinTemplate() : 
-                base(global::tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.CardType.ALADDIN)
+                base(global::tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.CardType.ALADDIN)
         {
         }
         

@@ -32,7 +32,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         
         public AtikKGTemplate() : 
-                base(global::tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.CardType.ATIKKG)
+                base(global::tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.CardType.ATIKKG)
         {
         }
         

@@ -51,7 +51,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs
 		{
 		}
 
-		private bool isMyId(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLObject xo, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.SignedInfo si)
+		private bool isMyId(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.XMLObject xo, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.SignedInfo si)
 		{
 			string id = xo.getId();
 			if (id == null || id.Length == 0)
@@ -60,7 +60,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs
 			}
 			for (int i = 0; i < si.getReferenceCount(); i++)
 			{
-				global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Reference reference = si.getReference(i);
+				global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.Reference reference = si.getReference(i);
 				string uri = reference.getURI();
 				if (uri != null && uri.Length > 1 && uri[0] == '#' && uri.Substring(1).Equals(id))
 				{
@@ -80,10 +80,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs
 			try
 			{
 				global::java.io.ByteArrayOutputStream byteArrayOutputStream = new global::java.io.ByteArrayOutputStream();
-				global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.SignedInfo signedInfo = aSignature.getSignedInfo();
+				global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.SignedInfo signedInfo = aSignature.getSignedInfo();
 				for (int i = 0; i < signedInfo.getReferenceCount(); i++)
 				{
-					global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Reference reference = signedInfo.getReference(i);
+					global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.Reference reference = signedInfo.getReference(i);
 					global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document transformedDocument = reference.getTransformedDocument(this.mCanonicalizationMethod);
 					byteArrayOutputStream.write(transformedDocument.getBytes());
 				}
@@ -105,10 +105,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs
 					}
 					byteArrayOutputStream.write(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.XmlUtil.outputDOM(((BaseElement)unsignedSignaturePropertyElement).getElement(), this.mCanonicalizationMethod));
 				}
-				global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLObject qualifyingPropertiesObject = aSignature.getQualifyingPropertiesObject();
+				global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.XMLObject qualifyingPropertiesObject = aSignature.getQualifyingPropertiesObject();
 				for (int j = 0; j < aSignature.getObjectCount(); j++)
 				{
-					global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLObject @object = aSignature.getObject(j);
+					global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.XMLObject @object = aSignature.getObject(j);
 					if (!@object.Equals(qualifyingPropertiesObject) && !this.isMyId(@object, signedInfo))
 					{
 						byteArrayOutputStream.write(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.XmlUtil.outputDOM(@object.getElement(), this.mCanonicalizationMethod));

@@ -79,7 +79,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan.pr
                                 // The text is parsed as a base-10 integer, so non-digit text
                                 // throws. ToByteArray gives big-endian two's complement, so "256"
                                 // becomes the bytes 01 00 before it is turned into a string.
-                                serial = StringUtil.ToString(new BigInteger(serial, 10).ToByteArray());
+                                serial = StringUtil.toString(new BigInteger(serial, 10).ToByteArray());
                             }
                             else if (tagName.Contains(ISSUERNAME))   //Issuer Name
                             {

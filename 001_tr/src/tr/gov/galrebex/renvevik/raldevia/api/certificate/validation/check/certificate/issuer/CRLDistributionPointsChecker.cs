@@ -1,6 +1,5 @@
 using System;
-using java = global::java;
-using tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.status;
+using tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate;
 namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.issuer
 {
 	[Serializable]
@@ -19,16 +18,16 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 		{
 		}
 		
-		protected internal override tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.certificate.PathValidationResult _check(tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.issuer.IssuerCheckParameters aCheckParameters, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aUstSertifika, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aCertificate, tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.status.CertificateStatusInfo aCertStatusInfo) 
+		protected internal override tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.PathValidationResult _check(tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.issuer.IssuerCheckParameters aCheckParameters, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aUstSertifika, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aCertificate, tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.CertificateStatusInfo aCertStatusInfo) 
 		{
 			// Both branches return mzr, so the result is the same whether or not the issuer
 			// certificate lists CRL distribution points. Only the extension lookup on
 			// aUstSertifika actually runs.
 			if ((aUstSertifika.getExtensions().getCRLDistributionPoints() == null))
 			{
-				return tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.certificate.PathValidationResult.mzr;
+				return tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.PathValidationResult.mzr;
 			}
-			return tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.certificate.PathValidationResult.mzr;
+			return tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.PathValidationResult.mzr;
 		}
 	}
 }

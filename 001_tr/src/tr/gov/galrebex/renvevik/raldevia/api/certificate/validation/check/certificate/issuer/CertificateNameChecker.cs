@@ -5,6 +5,7 @@ using org.slf4j;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
 using tr.gov.galrebex.renvevik.raldevia.api.certificate;
 using tr.gov.galrebex.renvevik.raldevia.api.certificate.i18n;
+using tr.gov.galrebex.renvevik.raldevia.api.common.bundle.cert;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.issuer
 {

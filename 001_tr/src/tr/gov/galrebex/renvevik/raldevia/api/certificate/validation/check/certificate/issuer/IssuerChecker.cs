@@ -2,7 +2,6 @@ using System;
 using IKVM.Attributes;
 using System.Runtime.Serialization;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
-using tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.policy.constraint;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.issuer
 {

@@ -5,6 +5,7 @@ using System;
 using System.Runtime.Serialization;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
 using tr.gov.galrebex.renvevik.raldevia.api.certificate.i18n;
+using tr.gov.galrebex.renvevik.raldevia.api.common.bundle.cert;
 using tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate;
 using tr.gov.galrebex.renvevik.raldevia.api.common.util;
 #pragma warning disable 1591

@@ -26,6 +26,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplat
 		{
 			this.spec = spec;
 		}
+		protected AsymmKeyTemplate(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context):base(info, context)
+		{
+		}
 		[Signature("()TT;")]
 		public virtual AlgorithmParameterSpec getSpec()
 		{

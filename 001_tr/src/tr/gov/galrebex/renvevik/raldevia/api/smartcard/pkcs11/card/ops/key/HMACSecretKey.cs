@@ -102,7 +102,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops.key
 
 			if (num != 0)
 			{
-				SmartCardException.a = !SmartCardException.a;
+				SmartCardException.IsEnabled = !SmartCardException.IsEnabled;
 			}
 
 			return template;

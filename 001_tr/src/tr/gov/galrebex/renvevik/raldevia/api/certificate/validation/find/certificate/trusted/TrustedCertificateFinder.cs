@@ -1,0 +1,19 @@
+namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.certificate.trusted
+{
+	/// <summary>Base of the finders of trust anchors.</summary>
+	public abstract class TrustedCertificateFinder : Finder
+	{
+		/// <summary>Runs the static initialisation of the class.</summary>
+		public static void nkr()
+		{
+		}
+
+		/// <summary>The trusted certificates (ECertificate) this finder gives.</summary>
+		protected internal abstract java.util.List _findTrustedCertificate();
+
+		public virtual java.util.List findTrustedCertificate()
+		{
+			return _findTrustedCertificate();
+		}
+	}
+}

@@ -1,0 +1,15 @@
+namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
+{
+	/// <summary>The shared PKCS#11 operations for this card family; behaviour comes from PKCS11Ops.</summary>
+	public class ATIKHSMOps : PKCS11Ops
+	{
+		public ATIKHSMOps() : base(CardType.ATIKHSM)
+		{
+		}
+
+		static ATIKHSMOps()
+		{
+			RunClassInit();
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using IKVM.Attributes;
+
+namespace tr.gov.galrebex.renvevik.raldevia.asn.attrcert
+{
+    /// <summary>
+    /// Key data handed to Asn1Type.setKey by this package's types. Its content is hidden and not
+    /// recovered here, so the fields stay unset.
+    /// </summary>
+    internal class AttrCertByteData : java.lang.Object
+    {
+        [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
+        public static byte[] CipherKey;
+
+        [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
+        public static byte[] PayloadBytes;
+
+        internal AttrCertByteData()
+        {
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.Runtime.Serialization;
+using com.garlabex.asn1j.runtime;
+using IKVM.Attributes;
+
+namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
+{
+	/// <summary>
+	/// SignerAttribute element ::= CHOICE { claimedAttributes [0] ClaimedAttributes, certifiedAttributes [1] CertifiedAttributes } (RFC 5126 5.11.3).
+	/// </summary>
+	[Serializable]
+	public class SignerAttribute_element : Asn1Choice
+	{
+		private const long serialVersionUID = 55L;
+
+		public const byte _CLAIMEDATTRIBUTES = 1;
+		public const byte _CERTIFIEDATTRIBUTES = 2;
+
+		public SignerAttribute_element()
+		{
+		}
+
+		public SignerAttribute_element(byte choiceId_, Asn1Type element_)
+		{
+			setElement(choiceId_, element_);
+		}
+
+		public virtual void set_claimedAttributes(ClaimedAttributes value)
+		{
+			setElement(1, value);
+		}
+
+		public virtual void set_certifiedAttributes(tr.gov.galrebex.renvevik.raldevia.asn.attrcert.AttributeCertificate value)
+		{
+			setElement(2, value);
+		}
+
+		[Throws(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception", "java.io.IOException" })]
+		public override void decode(Asn1BerDecodeBuffer buffer, bool @explicit, int implicitLength)
+		{
+			Asn1Tag tag = new Asn1Tag();
+			buffer.mark(8);
+			int length = buffer.decodeTagAndLength(tag);
+			if (tag.equals(128, 32, 0))
+			{
+				ClaimedAttributes value = new ClaimedAttributes();
+				value.decode(buffer, true, length);
+				setElement(1, value);
+				if (length == -9999)
+				{
+					matchTag(buffer, Asn1Tag.EOC);
+				}
+			}
+			else if (tag.equals(128, 32, 1))
+			{
+				tr.gov.galrebex.renvevik.raldevia.asn.attrcert.AttributeCertificate value = new tr.gov.galrebex.renvevik.raldevia.asn.attrcert.AttributeCertificate();
+				value.decode(buffer, true, length);
+				setElement(2, value);
+				if (length == -9999)
+				{
+					matchTag(buffer, Asn1Tag.EOC);
+				}
+			}
+			else
+			{
+				throw new Asn1InvalidChoiceOptionException(buffer, tag);
+			}
+		}
+
+		[Throws(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception" })]
+		public override int encode(Asn1BerEncodeBuffer buffer, bool @explicit)
+		{
+			int length;
+			switch (choiceID)
+			{
+				case 1:
+					length = ((ClaimedAttributes)getElement()).encode(buffer, true);
+					length += buffer.encodeTagAndLength(128, 32, 0, length);
+					break;
+				case 2:
+					length = ((tr.gov.galrebex.renvevik.raldevia.asn.attrcert.AttributeCertificate)getElement()).encode(buffer, true);
+					length += buffer.encodeTagAndLength(128, 32, 1, length);
+					break;
+				default:
+					throw new Asn1InvalidChoiceOptionException();
+			}
+			return length;
+		}
+
+		public override string getElemName()
+		{
+			switch (choiceID)
+			{
+				case 1:
+					return "claimedAttributes";
+				case 2:
+					return "certifiedAttributes";
+				default:
+					return "UNDEFINED";
+			}
+		}
+
+		public override void print(java.io.PrintStream _out, string _varName, int _level)
+		{
+			indent(_out, _level);
+			_out.println(_varName + " {");
+			if (element != null)
+			{
+				element.print(_out, getElemName(), _level + 1);
+			}
+			indent(_out, _level);
+			_out.println("}");
+		}
+
+		static SignerAttribute_element()
+		{
+			Asn1Type.setKey(SecondaryBlob.Data);
+		}
+
+		[HideFromJava]
+		protected SignerAttribute_element(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using IKVM.Attributes;
+
+namespace tr.gov.galrebex.renvevik.raldevia.asn.x509
+{
+    /// <summary>
+    /// Key data handed to Asn1Type.setKey by this package's types. Its content is hidden and not
+    /// recovered here, so the fields stay unset.
+    /// </summary>
+    internal class EncodingKeys : java.lang.Object
+    {
+        [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
+        public static byte[] LicenseKey;
+
+        [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
+        public static byte[] RdnSequenceKey;
+
+        [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
+        public static byte[] RuntimeKey;
+
+        [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
+        public static byte[] SetOfAttributeValueKey;
+
+        [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
+        public static byte[] meq;
+
+        internal EncodingKeys()
+        {
+        }
+    }
+}

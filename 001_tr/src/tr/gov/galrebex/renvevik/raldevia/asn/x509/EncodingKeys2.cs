@@ -1,0 +1,18 @@
+using IKVM.Attributes;
+
+namespace tr.gov.galrebex.renvevik.raldevia.asn.x509
+{
+    /// <summary>
+    /// Key data handed to Asn1Type.setKey by this package's types. Its content is hidden and not
+    /// recovered here, so the fields stay unset.
+    /// </summary>
+    internal class EncodingKeys2 : java.lang.Object
+    {
+        [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
+        public static byte[] KeyHolder;
+
+        internal EncodingKeys2()
+        {
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Engines;
+using Org.BouncyCastle.Crypto.Macs;
+using Org.BouncyCastle.Crypto.Modes;
+using Org.BouncyCastle.Crypto.Paddings;
+using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Security;
+
+namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions
+{
+	/// <summary>
+	/// The card-side cryptography of secure messaging and BAC: triple DES on whole 8-byte blocks
+	/// (the callers pad), ISO/IEC 9797-1 padding method 2, the retail MAC and digests.
+	/// </summary>
+	public class Crypto : java.lang.Object
+	{
+		/// <summary>Triple DES in ECB mode; the key is K1|K2 or K1|K2|K3.</summary>
+		public static byte[] triDes(byte[] key, byte[] data, bool encrypt)
+		{
+			return Process(new DesEdeEngine(), new KeyParameter(key), data, encrypt);
+		}
+
+		/// <summary>Triple DES in CBC mode with an all-zero IV.</summary>
+		public static byte[] triDesCBC(byte[] key, byte[] data, bool encrypt)
+		{
+			return Process(new CbcBlockCipher(new DesEdeEngine()), new ParametersWithIV(new KeyParameter(key), new byte[8]), data, encrypt);
+		}
+
+		private static byte[] Process(IBlockCipher cipher, ICipherParameters parameters, byte[] data, bool encrypt)
+		{
+			cipher.Init(encrypt, parameters);
+			int block = cipher.GetBlockSize();
+			if (data.Length % block != 0)
+				throw new java.lang.IllegalArgumentException("data length is not a multiple of the block size");
+			byte[] result = new byte[data.Length];
+			for (int offset = 0; offset < data.Length; offset += block)
+				cipher.ProcessBlock(data, offset, result, offset);
+			return result;
+		}
+
+		/// <summary>Appends 0x80 and then zeros up to a multiple of the block size (ISO/IEC 9797-1 method 2).</summary>
+		public static byte[] padData(byte[] data, int blockSize)
+		{
+			int length = (data.Length / blockSize + 1) * blockSize;
+			byte[] padded = new byte[length];
+			global::System.Array.Copy(data, padded, data.Length);
+			padded[data.Length] = 0x80;
+			return padded;
+		}
+
+		/// <summary>
+		/// ISO/IEC 9797-1 MAC algorithm 3 ("retail MAC") with DES over the data padded by method 2;
+		/// the key is K1|K2.
+		/// </summary>
+		public static byte[] retailMacDes(byte[] data, byte[] key)
+		{
+			IMac mac = new ISO9797Alg3Mac(new DesEngine(), new ISO7816d4Padding());
+			mac.Init(new KeyParameter(key));
+			mac.BlockUpdate(data, 0, data.Length);
+			byte[] result = new byte[mac.GetMacSize()];
+			mac.DoFinal(result, 0);
+			return result;
+		}
+
+		/// <summary>The digest of the data under a JCA algorithm name such as "SHA-1".</summary>
+		public static byte[] computeHashValue(byte[] data, string algorithm)
+		{
+			return DigestUtilities.CalculateDigest(algorithm, data);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace hm.common.Enums
+{
+    public enum ESignResourceType
+    {
+        NotSet,
+        SmartCard,
+        KamuSM,
+        ESIGN_TYPE_PFX
+    }
+}

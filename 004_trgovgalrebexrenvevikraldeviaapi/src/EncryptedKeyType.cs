@@ -1,0 +1,59 @@
+namespace tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan.stub
+{
+
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [global::System.SerializableAttribute()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.w3.org/2001/04/xmlenc#")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class EncryptedKeyType : EncryptedType
+    {
+
+        private ReferenceList referenceListField;
+
+        private string carriedKeyNameField;
+
+        private string recipientField;
+
+        /// <remarks/>
+        public ReferenceList ReferenceList
+        {
+            get
+            {
+                return this.referenceListField;
+            }
+            set
+            {
+                this.referenceListField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string CarriedKeyName
+        {
+            get
+            {
+                return this.carriedKeyNameField;
+            }
+            set
+            {
+                this.carriedKeyNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Recipient
+        {
+            get
+            {
+                return this.recipientField;
+            }
+            set
+            {
+                this.recipientField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan.stub
+{
+
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class MSS_SignatureCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs
+    {
+
+        private object[] results;
+
+        internal MSS_SignatureCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public MSS_SignatureRespType Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((MSS_SignatureRespType)(this.results[0]));
+            }
+        }
+    }
+}
