@@ -12,7 +12,7 @@ namespace java.security
 	{
 	}
 
-	public interface PrivateKey : Key, javax.security.auth.Destroyable.__Interface
+	public interface PrivateKey : Key, javax.security.auth.Destroyable
 	{
 	}
 
@@ -121,7 +121,7 @@ namespace java.security
 
 namespace javax.crypto
 {
-	public interface SecretKey : java.security.Key, javax.security.auth.Destroyable.__Interface
+	public interface SecretKey : java.security.Key, javax.security.auth.Destroyable
 	{
 	}
 }
@@ -139,23 +139,24 @@ namespace javax.crypto.interfaces
 namespace javax.security.auth
 {
 	/// <summary>
-	/// java's Destroyable: implementors declare Destroyable.__Interface (a marker; the Java default
-	/// methods are the static helpers, which IKVM names by hash).
+	/// java's Destroyable (a marker here: Java's default methods destroy()/isDestroyed() are the
+	/// static __DefaultMethods, which implementors call).
 	/// </summary>
-	public static class Destroyable
+	public interface Destroyable
 	{
-		public interface __Interface { }
-
-		/// <summary>The default destroy(): not supported.</summary>
-		public static void __n94f32abeb8d62e4cec947628(object self)
+		public static class __DefaultMethods
 		{
-			throw new DestroyFailedException();
-		}
+			/// <summary>The default destroy(): not supported.</summary>
+			public static void destroy(object self)
+			{
+				throw new DestroyFailedException();
+			}
 
-		/// <summary>The default isDestroyed(): false.</summary>
-		public static bool __n6dd44f7dd0dfbeaa294c841c(object self)
-		{
-			return false;
+			/// <summary>The default isDestroyed(): false.</summary>
+			public static bool isDestroyed(object self)
+			{
+				return false;
+			}
 		}
 	}
 

@@ -581,6 +581,10 @@ namespace com.garlabex.asn1j.runtime
 			value = (BigInteger)ois.readObject();
 		}
 
+		public static void Reserved()
+		{
+		}
+
 		static Asn1BigInteger()
 		{
 			Asn1BigInteger.IntegerTag = new Asn1Tag(0, 0, 2);

@@ -25,6 +25,10 @@ namespace com.garlabex.asn1j.runtime
 
 		private const long serialVersionUID = 6822741769471077623L;
 
+		public static void Initialize()
+		{
+		}
+
 		static Asn1Boolean()
 		{
 			BooleanTag = new Asn1Tag((short)0, (short)0, 1);

@@ -78,6 +78,10 @@ namespace com.garlabex.asn1j.runtime
 		{
 			this.mWriter.write(charr, i1, i2);
 		}
+		public static void DoNothing()
+		{
+		}
+
 		static Asn1CharOutputStream()
 		{
 			{

@@ -259,6 +259,10 @@ namespace com.garlabex.asn1j.runtime
 		{
 		}
 
+		public Asn1GeneralizedTime(bool useDerRules):base((short)24, useDerRules)
+		{
+		}
+
 		public Asn1GeneralizedTime(string str, bool useDerRules):base(str, (short)24, useDerRules)
 		{
 			parseString(new StringBuffer(value).toString());

@@ -19,7 +19,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 		private SignedInfo mSignedInfo;
 		private org.w3c.dom.Element mSignatureValueElement;
 		private byte[] mSignatureValue;
-		private KeyInfo mKeyInfo;
 		[Signature("Ljava/util/List<Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/model/XMLObject;>;")]
 		private readonly java.util.List mObjects = new java.util.ArrayList();
 		protected internal SignatureFormat mSignatureFormat;
@@ -81,7 +80,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 			org.w3c.dom.Element keyInfo = this.selectChildElement(Constants.NS_XMLDSIG, Constants.TAG_KEYINFO);
 			if (keyInfo != null)
 			{
-				this.mKeyInfo = new KeyInfo(keyInfo, aContext);
+				this.parseKeyInfo(keyInfo);
 			}
 			foreach (org.w3c.dom.Element obj in this.selectChildren(Constants.NS_XMLDSIG, Constants.TAG_OBJECT))
 			{
@@ -93,6 +92,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 
 		/// <summary>The XAdES part sets the XAdES format here when it is built in.</summary>
 		partial void initFormat();
+
+		/// <summary>Reads ds:KeyInfo (in the KeyInfo part of this class).</summary>
+		partial void parseKeyInfo(org.w3c.dom.Element aKeyInfoElement);
 
 		/// <summary>Registers every Id attribute of the document, so same-document references resolve.</summary>
 		private void registerIds(org.w3c.dom.Element aElement)
@@ -148,7 +150,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 		}
 
 		public virtual SignedInfo getSignedInfo() { return this.mSignedInfo; }
-		public virtual KeyInfo getKeyInfo() { return this.mKeyInfo; }
 		public virtual org.w3c.dom.Element getSignatureValueElement() { return this.mSignatureValueElement; }
 		public virtual byte[] getSignatureValue() { return this.mSignatureValue; }
 		public virtual SignatureFormat getSignatureFormat() { return this.mSignatureFormat; }
@@ -166,19 +167,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 
 		public virtual SignatureMethod getSignatureMethod() { return this.mSignedInfo.getSignatureMethod(); }
 		public virtual void setSignatureMethod(SignatureMethod aMethod) { this.mSignedInfo.setSignatureMethod(aMethod); }
-
-		/// <summary>The KeyInfo, created (after SignatureValue) if the signature has none yet.</summary>
-		public virtual KeyInfo createOrGetKeyInfo()
-		{
-			if (this.mKeyInfo == null)
-			{
-				this.mKeyInfo = new KeyInfo(this.mContext);
-				org.w3c.dom.Node after = ((org.w3c.dom.Node)this.mSignatureValueElement).getNextSibling();
-				((org.w3c.dom.Node)this.mElement).insertBefore(this.mKeyInfo.getElement(), after);
-				((org.w3c.dom.Node)this.mElement).insertBefore(this.mContext.getDocument().createTextNode("\n"), after);
-			}
-			return this.mKeyInfo;
-		}
 
 		public virtual int getObjectCount() { return this.mObjects.size(); }
 		public virtual XMLObject getObject(int aIndex) { return (XMLObject)this.mObjects.get(aIndex); }
@@ -239,24 +227,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 			this.mSignedInfo.addReference(reference);
 		}
 
-		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
-		public virtual void addKeyInfo(java.security.PublicKey aPublicKey)
-		{
-			this.mSignatureFormat.addKeyInfo(aPublicKey);
-		}
-
 		/// <summary>Computes the reference digests and the signature value with the signer.</summary>
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		public virtual void sign(BaseSigner aSigner)
 		{
 			this.mSignatureFormat.sign(aSigner);
-		}
-
-		/// <summary>Validates the signature with the key from its KeyInfo (and, for XAdES, its signed properties).</summary>
-		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
-		public virtual SignatureValidationResult verify()
-		{
-			return this.mSignatureFormat.validateCore();
 		}
 
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]

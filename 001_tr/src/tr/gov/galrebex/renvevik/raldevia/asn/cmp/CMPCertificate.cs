@@ -15,6 +15,13 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 
 		public const byte _X509V3PKCERT = 1;
 
+		// Loop guard the generated cmp types read; never set.
+		public static bool SkipLoopCheck;
+
+		public static void kux()
+		{
+		}
+
 		public CMPCertificate()
 		{
 		}

@@ -46,6 +46,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 			signature = signature_;
 		}
 
+		public static void DoNothing()
+		{
+		}
+
 		public virtual void init()
 		{
 			version = null;

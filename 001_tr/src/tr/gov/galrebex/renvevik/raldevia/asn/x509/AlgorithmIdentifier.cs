@@ -10,6 +10,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.x509
 		public global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier algorithm;
 		public global::com.garlabex.asn1j.runtime.Asn1OpenType parameters;
 		public static bool ValidationEnabled;
+		public static bool IsEnabled { get { return ValidationEnabled; } }
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
 		private static string[] ElementNames;
 

@@ -317,6 +317,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.bundle {
 		internal static string oug;
 
 		/// <summary>
+		/// Message key read by the crypto provider's key factory; no piece of this class assigns it.
+		/// </summary>
+		public static string UNKNOWN_ALGORITHM;
+
+		/// <summary>
 		/// The caller identity handed to ResourceBundle.getBundle, made on first use.
 		/// </summary>
 		private static ikvm.@internal.CallerID getCallerID()

@@ -140,12 +140,12 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core {
         
         [global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual void destroy() {
-            global::javax.security.auth.Destroyable.__n94f32abeb8d62e4cec947628(this);
+            global::javax.security.auth.Destroyable.__DefaultMethods.destroy(this);
         }
         
         [global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual bool isDestroyed() {
-            return global::javax.security.auth.Destroyable.__n6dd44f7dd0dfbeaa294c841c(this);
+            return global::javax.security.auth.Destroyable.__DefaultMethods.isDestroyed(this);
         }
         
         [global::System.Security.SecurityCriticalAttribute()]

@@ -37,6 +37,22 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11
 			return ops.getSlotList();
 		}
 
+		/// <summary>The card type of a card by its ATR (hex) for the given application.</summary>
+		public static CardType findCardType(string aATR, Application aApplication)
+		{
+			return CardType.getCardTypeFromATR(aATR, aApplication);
+		}
+
+		public virtual long[] getTokenPresentSlotList()
+		{
+			return ops.getTokenPresentSlotList();
+		}
+
+		public virtual CK_SLOT_INFO getSlotInfo(long aSlotID)
+		{
+			return ops.getSlotInfo(aSlotID);
+		}
+
 		public virtual long[] getMechanismList(long aSlotID)
 		{
 			return ops.getMechanismList(aSlotID);

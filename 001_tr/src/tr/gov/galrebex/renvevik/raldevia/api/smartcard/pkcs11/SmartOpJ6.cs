@@ -16,7 +16,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11
 			try {
 				result = terminalFactory.terminals().list(state);
 			} catch(global::javax.smartcardio.CardException cardException){
-				string message = cardException.getCause().getMessage();
+				string message = global::java.lang.Throwable.instancehelper_getMessage(cardException.getCause());
 				if (!message.Contains(Messages[4]))
 				{
 					throw;

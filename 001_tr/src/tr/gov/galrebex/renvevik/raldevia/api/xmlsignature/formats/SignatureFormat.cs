@@ -10,12 +10,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats
 		XMLSignature sign(tr.gov.galrebex.renvevik.raldevia.api.common.crypto.BaseSigner aSigner);
 
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
-		void addKeyInfo(java.security.PublicKey aPublicKey);
-
-		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
-		SignatureValidationResult validateCore();
-
-		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		SignatureValidationResult validateCore(java.security.Key aKey);
 
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]

@@ -109,6 +109,12 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 			((org.w3c.dom.Node)this.mElement).appendChild(this.mContext.getDocument().createTextNode("\n"));
 		}
 
+		/// <summary>Appends a line break to a child element being built.</summary>
+		public virtual void addLineBreak(org.w3c.dom.Element aElement)
+		{
+			((org.w3c.dom.Node)aElement).appendChild(this.mContext.getDocument().createTextNode("\n"));
+		}
+
 		/// <summary>The value of an unqualified attribute, or null when it is absent.</summary>
 		public virtual string getAttribute(org.w3c.dom.Element aElement, string aAttributeName)
 		{

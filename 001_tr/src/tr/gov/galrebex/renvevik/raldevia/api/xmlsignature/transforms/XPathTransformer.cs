@@ -87,11 +87,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.transforms
 			}
 		}
 
-		object Transformer.transform(object aObject, string aAlgorithmURI, object[] aParams, Element aElement, string aBaseURI)
-		{
-			return this.transform(aObject, aAlgorithmURI, aParams, aElement, aBaseURI);
-		}
-
 		public virtual List expectedDataTypes()
 		{
 			return XPathTransformer.expectedTypes;

@@ -53,6 +53,21 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util
 			}
 		}
 
+		/// <summary>A copy of another URI.</summary>
+		public URI(URI p_other)
+		{
+			this.m_uri = p_other.m_uri;
+		}
+
+		/// <summary>Replaces the fragment (null removes it).</summary>
+		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.URI$MalformedURIException" })]
+		public virtual void setFragment(string p_fragment)
+		{
+			System.UriBuilder builder = new System.UriBuilder(this.m_uri);
+			builder.Fragment = p_fragment ?? "";
+			this.m_uri = builder.Uri;
+		}
+
 		/// <summary>A scheme is letters, digits, '+', '-', '.' before the first ':', and longer than one character (so "C:\..." is a path).</summary>
 		private static bool hasScheme(string spec)
 		{

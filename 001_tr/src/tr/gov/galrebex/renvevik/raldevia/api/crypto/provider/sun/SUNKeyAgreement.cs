@@ -78,6 +78,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 		{
 			try
 			{
+				this.@_agreement.doPhase(aKey, true);
 				return this.@_agreement.generateSecret(alg.getName());
 			}
 			catch (global::java.lang.Exception ex)

@@ -15,6 +15,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 
 		long[] getSlotList();
 
+		long[] getTokenPresentSlotList();
+
+		CK_SLOT_INFO getSlotInfo(long aSlotID);
+
 		long[] getMechanismList(long aSlotID);
 
 		CK_SESSION_INFO getSessionInfo(long aSessionID);
