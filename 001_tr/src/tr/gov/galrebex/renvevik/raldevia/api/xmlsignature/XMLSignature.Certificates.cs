@@ -10,13 +10,13 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		public virtual void addKeyInfo(ECertificate aCertificate)
 		{
-			this.mSignatureFormat.addKeyInfo(aCertificate);
+			((tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats.XMLDSig)this.mSignatureFormat).addKeyInfo(aCertificate);
 		}
 
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		public virtual SignatureValidationResult verify(ECertificate aCertificate)
 		{
-			return this.mSignatureFormat.validateCore(aCertificate);
+			return ((tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats.XMLDSig)this.mSignatureFormat).validateCore(aCertificate);
 		}
 	}
 }

@@ -19,7 +19,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		public virtual SignatureValidationResult verify()
 		{
-			return this.mSignatureFormat.validateCore();
+			return ((tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats.XMLDSig)this.mSignatureFormat).validateCore();
 		}
 
 		/// <summary>The KeyInfo, created (after SignatureValue) if the signature has none yet.</summary>
@@ -38,7 +38,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		public virtual void addKeyInfo(java.security.PublicKey aPublicKey)
 		{
-			this.mSignatureFormat.addKeyInfo(aPublicKey);
+			((tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats.XMLDSig)this.mSignatureFormat).addKeyInfo(aPublicKey);
 		}
 	}
 }

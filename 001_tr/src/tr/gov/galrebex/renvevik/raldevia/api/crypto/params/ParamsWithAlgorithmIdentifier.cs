@@ -1,17 +1,13 @@
 namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.@params
 {
-	/// <summary>Key generation parameters given as an algorithm identifier (EC domain parameters or a named curve).</summary>
-	public class ParamsWithAlgorithmIdentifier : java.lang.Object, AlgorithmParams
+	/// <summary>
+	/// Key generation parameters given as an algorithm identifier (EC domain parameters or a
+	/// named curve). The identifier itself is held by the part in ParamsWithAlgorithmIdentifier.Asn.cs.
+	/// </summary>
+	public partial class ParamsWithAlgorithmIdentifier : java.lang.Object, AlgorithmParams
 	{
-		private readonly tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EAlgorithmIdentifier algorithmIdentifier;
+		private byte[] encoded;
 
-		public ParamsWithAlgorithmIdentifier(tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EAlgorithmIdentifier aAlgorithmIdentifier)
-		{
-			algorithmIdentifier = aAlgorithmIdentifier;
-		}
-
-		public virtual tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EAlgorithmIdentifier getAlgorithmIdentifier() { return algorithmIdentifier; }
-
-		public virtual byte[] getEncoded() { return algorithmIdentifier.getEncoded(); }
+		public virtual byte[] getEncoded() { return encoded; }
 	}
 }

@@ -114,7 +114,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pin
 			}
 		}
 
-		public virtual void SetParameters(global::tr.gov.galrebex.renvevik.raldevia.api.smartcard.pin.IParolaParametre aParametre)
+		public virtual void init(global::tr.gov.galrebex.renvevik.raldevia.api.smartcard.pin.IParolaParametre aParametre)
 		{
 			mParametre = aParametre;
 		}

@@ -4,7 +4,7 @@ using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator;
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats
 {
 	/// <summary>What a signature can do at its current level: sign, take key info, validate, counter-sign, and evolve to the next XAdES level.</summary>
-	public partial interface SignatureFormat
+	public interface SignatureFormat
 	{
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		XMLSignature sign(tr.gov.galrebex.renvevik.raldevia.api.common.crypto.BaseSigner aSigner);

@@ -9,6 +9,7 @@ using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util;
 using StringUtil = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.StringUtil;
+using XmlUtil = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.XmlUtil;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.transforms;
 

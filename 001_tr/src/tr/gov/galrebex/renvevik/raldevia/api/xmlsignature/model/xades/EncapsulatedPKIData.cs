@@ -3,6 +3,7 @@ using IKVM.Attributes;
 using java.lang;
 using org.w3c.dom;
 using tr.gov.galrebex.renvevik.raldevia.api.common.util;
+using XmlUtil = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.XmlUtil;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.c14n.core.utils;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util;
 

@@ -4,8 +4,6 @@ using tr.gov.galrebex.renvevik.raldevia.api.common;
 using tr.gov.galrebex.renvevik.raldevia.api.crypto.alg;
 using tr.gov.galrebex.renvevik.raldevia.api.infra.mobile;
 using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan.profile;
-using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan.signature;
-using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan.status;
 using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan.stub;
 using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.transaction.profile;
 using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.transaction.signature;
@@ -16,34 +14,32 @@ using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.wrapper.signer;
 namespace tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan
 {
     /// <summary>
-    /// The operator's MSSP client (ETSI TS 102 204 over SOAP) as an MSSPClientConnector for
-    /// MobileSigner. sign() hashes the data with the digest of the signing algorithm and asks the
-    /// user to sign the hash (SIGNHASH); in the asynchronous client-server mode the first answer
-    /// only carries the MSSP transaction id, and the status is queried until the signature is
-    /// there. Addresses, credentials and timeouts come from MSSParams.
+    /// The operator's MSSP client as an MSSPClientConnector for MobileSigner. sign() hashes the
+    /// data with the digest of the signing algorithm and asks the user to sign the hash
+    /// (SIGNHASH); in the asynchronous client-server mode the first answer only carries the MSSP
+    /// transaction id, and the status is queried every poll interval until the signature is
+    /// there, the MSSP refuses, or the request timeout has passed.
     /// </summary>
     public class RalrovanMSSPClientConnector : java.lang.Object, MSSPClientConnector
     {
-        /// <summary>ETSI TS 102 204 status codes the client acts on.</summary>
-        public const string REQUEST_OK = "100";
-        public const string SIGNATURE = "500";
-        public const string VALID_SIGNATURE = "502";
-        public const string OUTSTANDING_TRANSACTION = "504";
-
-        private readonly MSSParams mssParams;
-        private MessagingModeType messagingMode = MessagingModeType.synch;
+        private readonly RalrovanMSSPClient client;
         private int pollIntervalMs = 1000;
         private ECertificate signingCert;
         private DigestAlg digestAlg;
 
         public RalrovanMSSPClientConnector(MSSParams aParams)
         {
-            mssParams = aParams;
+            client = new RalrovanMSSPClient(aParams);
+        }
+
+        public virtual RalrovanMSSPClient getClient()
+        {
+            return client;
         }
 
         public virtual void setMessagingMode(MessagingModeType aMode)
         {
-            messagingMode = aMode;
+            client.setMessagingMode(aMode);
         }
 
         public virtual void setPollIntervalMs(int aPollIntervalMs)
@@ -51,103 +47,17 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan
             pollIntervalMs = aPollIntervalMs;
         }
 
-        private MSSPService createService(string url)
-        {
-            MSSPService service = new MSSPService();
-            service.Url = url;
-            int connectionTimeout = mssParams.getConnectionTimeoutMs() == null ? -1 : mssParams.getConnectionTimeoutMs().intValue();
-            // The request timeout is in seconds; a set connection timeout (ms) takes its place.
-            service.Timeout = connectionTimeout > 0 ? connectionTimeout : mssParams.getMsspRequestTimeout() * 1000;
-            return service;
-        }
-
-        private void fillHeader(MessageAbstractType aMessage)
-        {
-            aMessage.MajorVersion = mssParams.get_majorVersion();
-            aMessage.MinorVersion = mssParams.get_minorVersion();
-            MessageAbstractTypeAP_Info apInfo = new MessageAbstractTypeAP_Info();
-            apInfo.AP_ID = mssParams.get_apId();
-            apInfo.AP_PWD = mssParams.get_pwd();
-            apInfo.AP_TransID = ETransIdManager.getNewTransId();
-            apInfo.Instant = DateTime.Now;
-            aMessage.AP_Info = apInfo;
-            MessageAbstractTypeMSSP_Info msspInfo = new MessageAbstractTypeMSSP_Info();
-            MeshMemberType msspId = new MeshMemberType();
-            msspId.DNSName = mssParams.get_dnsName();
-            msspInfo.MSSP_ID = msspId;
-            aMessage.MSSP_Info = msspInfo;
-        }
-
-        private static MobileUserType mobileUser(UserIdentifier aUserID)
-        {
-            PhoneNumberAndOperator phone = aUserID as PhoneNumberAndOperator;
-            if (phone == null)
-                throw new RALDEVIAException("Unsupported user identifier: " + aUserID);
-            MobileUserType user = new MobileUserType();
-            user.MobileUserID = phone.getPhoneNumber();
-            return user;
-        }
-
         /// <summary>
-        /// Sends an MSS_Signature request for the signable to the user.
-        /// </summary>
-        public virtual ISignatureResponse signatureRequest(ISignable aSignable, UserIdentifier aUserID)
-        {
-            MSS_SignatureReqType request = new MSS_SignatureReqType();
-            fillHeader(request);
-            request.MobileUser = mobileUser(aUserID);
-            DataType toBeSigned = new DataType();
-            toBeSigned.Value = aSignable.getValueToBeSigned();
-            toBeSigned.MimeType = aSignable.getMimeType();
-            toBeSigned.Encoding = aSignable.getEncoding();
-            request.DataToBeSigned = toBeSigned;
-            if (aSignable.getValueToBeDisplayed() != null)
-            {
-                DataType toBeDisplayed = new DataType();
-                toBeDisplayed.Value = aSignable.getValueToBeDisplayed();
-                toBeDisplayed.MimeType = "text/plain";
-                toBeDisplayed.Encoding = "UTF-8";
-                request.DataToBeDisplayed = toBeDisplayed;
-            }
-            if (aSignable.getHashURI() != null)
-            {
-                mssURIType format = new mssURIType();
-                format.mssURI = aSignable.getHashURI();
-                request.MSS_Format = format;
-            }
-            request.TimeOut = mssParams.getMsspRequestTimeout().ToString();
-            request.MessagingMode = messagingMode;
-            MSSPService service = createService(mssParams.getMsspSignatureQueryUrl());
-            return new RalrovanSignatureResponse(service.MSS_Signature(request));
-        }
-
-        /// <summary>
-        /// Sends an MSS_StatusQuery for an MSSP transaction.
-        /// </summary>
-        public virtual IStatusResponse statusQuery(string aMsspTransId)
-        {
-            MSS_StatusReqType request = new MSS_StatusReqType();
-            fillHeader(request);
-            request.MSSP_TransID = aMsspTransId;
-            MSSPService service = createService(mssParams.getMsspStatusQueryUrl());
-            return new RalrovanStatusResponse(service.MSS_StatusQuery(request));
-        }
-
-        /// <summary>
-        /// Sends an MSS_ProfileQuery for the user.
+        /// Sends an MSS_ProfileQuery for the user, read through RalrovanProfileResponse.
         /// </summary>
         public virtual IProfileResponse profileQuery(UserIdentifier aUserID)
         {
-            MSS_ProfileReqType request = new MSS_ProfileReqType();
-            fillHeader(request);
-            request.MobileUser = mobileUser(aUserID);
-            MSSPService service = createService(mssParams.getMsspProfileQueryUrl());
-            return new RalrovanProfileResponse(service.MSS_ProfileQuery(request));
+            return new RalrovanProfileResponse(client.profileRequest(aUserID));
         }
 
         private static bool isSigned(string aCode)
         {
-            return SIGNATURE.Equals(aCode) || VALID_SIGNATURE.Equals(aCode);
+            return RalrovanMSSPClient.SIGNATURE.Equals(aCode) || RalrovanMSSPClient.VALID_SIGNATURE.Equals(aCode);
         }
 
         [global::IKVM.Attributes.Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException" })]
@@ -160,21 +70,15 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan
             BinarySignable signable = new BinarySignable(Convert.ToBase64String(hash), informativeText, null);
             try
             {
-                ISignatureResponse response = signatureRequest(signable, aUserID);
+                ISignatureResponse response = client.signatureRequest(signable, aUserID);
                 string code = response.getStatus().getStatusCode();
-                byte[] signature = null;
+                byte[] signature;
                 if (isSigned(code))
-                {
                     signature = response.getSignature();
-                }
-                else if (REQUEST_OK.Equals(code) && messagingMode != MessagingModeType.synch)
-                {
+                else if (RalrovanMSSPClient.REQUEST_OK.Equals(code) && client.getMessagingMode() != MessagingModeType.synch)
                     signature = waitForSignature(response.getMSSPTransID());
-                }
                 else
-                {
                     throw new RALDEVIAException("MSSP refused the signature request: " + response.getStatus().toString());
-                }
                 if (signature == null)
                     throw new RALDEVIAException("MSSP answer carries no signature");
                 signingCert = aSigningCert;
@@ -191,20 +95,16 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan
             }
         }
 
-        /// <summary>
-        /// Queries the status every poll interval until the transaction is signed, refused, or
-        /// the request timeout has passed.
-        /// </summary>
         private byte[] waitForSignature(string aMsspTransId)
         {
-            DateTime deadline = DateTime.Now.AddSeconds(mssParams.getMsspRequestTimeout());
+            DateTime deadline = DateTime.Now.AddSeconds(client.getParams().getMsspRequestTimeout());
             while (true)
             {
-                IStatusResponse status = statusQuery(aMsspTransId);
+                IStatusResponse status = client.statusQuery(aMsspTransId);
                 string code = status.getStatus().getStatusCode();
                 if (isSigned(code))
                     return status.getSignature();
-                if (!OUTSTANDING_TRANSACTION.Equals(code) && !REQUEST_OK.Equals(code))
+                if (!RalrovanMSSPClient.OUTSTANDING_TRANSACTION.Equals(code) && !RalrovanMSSPClient.REQUEST_OK.Equals(code))
                     throw new RALDEVIAException("MSSP refused the signature request: " + status.getStatus().toString());
                 if (DateTime.Now > deadline)
                     throw new RALDEVIAException("MSSP transaction " + aMsspTransId + " not signed in time");

@@ -2,6 +2,7 @@ using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.c14n.core.utils;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util;
+using I18n = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.x509
 {

@@ -6,6 +6,7 @@ using java.lang;
 using org.w3c.dom;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.ocsp;
 using tr.gov.galrebex.renvevik.raldevia.api.common.util;
+using XmlUtil = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.XmlUtil;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util;
 

@@ -1,0 +1,191 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using tr.gov.galrebex.renvevik.raldevia.api.infra.directory;
+using Xunit;
+
+namespace Security.Tests
+{
+	/// <summary>A slapd of its own on a free 127.0.0.1 port, with an empty dc=test,dc=local tree (Debian's slapd).</summary>
+	public sealed class SlapdFixture : IDisposable
+	{
+		public const string Suffix = "dc=test,dc=local";
+		public const string Admin = "cn=admin,dc=test,dc=local";
+		public const string Password = "secret";
+		private readonly Process process;
+		private readonly string folder;
+
+		public int Port { get; private set; }
+
+		public SlapdFixture()
+		{
+			folder = Path.Combine(Path.GetTempPath(), "slapd-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(folder, "db"));
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			string conf = Path.Combine(folder, "slapd.conf");
+			File.WriteAllText(conf, string.Join("\n", new[]
+			{
+				"include /etc/ldap/schema/core.schema",
+				"include /etc/ldap/schema/cosine.schema",
+				"include /etc/ldap/schema/inetorgperson.schema",
+				"pidfile " + Path.Combine(folder, "slapd.pid"),
+				"modulepath /usr/lib/ldap",
+				"moduleload back_mdb",
+				"database mdb",
+				"maxsize 10485760",
+				"suffix \"" + Suffix + "\"",
+				"rootdn \"" + Admin + "\"",
+				"rootpw " + Password,
+				"directory " + Path.Combine(folder, "db"),
+				""
+			}));
+			ProcessStartInfo start = new ProcessStartInfo("/usr/sbin/slapd", "-f " + conf + " -h ldap://127.0.0.1:" + Port + "/ -d 0")
+			{
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+				RedirectStandardError = true
+			};
+			process = Process.Start(start);
+			process.OutputDataReceived += delegate { };
+			process.ErrorDataReceived += delegate { };
+			process.BeginOutputReadLine();
+			process.BeginErrorReadLine();
+			for (int i = 0; i < 100; i++)
+			{
+				try
+				{
+					using (TcpClient client = new TcpClient())
+					{
+						client.Connect(IPAddress.Loopback, Port);
+						break;
+					}
+				}
+				catch (SocketException)
+				{
+					Thread.Sleep(100);
+				}
+			}
+			AddEntry root = new AddEntry(Info());
+			root.addAttribute("objectClass", "dcObject");
+			root.addAttribute("objectClass", "organization");
+			root.addAttribute("dc", "test");
+			root.addAttribute("o", "Test");
+			if (!root.write(Suffix)) throw new InvalidOperationException("slapd on port " + Port + " refused the base entry");
+		}
+
+		public tr.gov.galrebex.renvevik.raldevia.api.infra.directory.DirectoryInfo Info()
+		{
+			return new StaticDirectoryInfo("127.0.0.1", Port, "", Admin, Password);
+		}
+
+		public void Dispose()
+		{
+			try
+			{
+				if (!process.HasExited) process.Kill();
+				process.WaitForExit(5000);
+			}
+			catch (Exception)
+			{
+			}
+			try { Directory.Delete(folder, true); } catch (Exception) { }
+		}
+	}
+
+	public class LdapDirectoryTests : IClassFixture<SlapdFixture>
+	{
+		private readonly SlapdFixture slapd;
+
+		public LdapDirectoryTests(SlapdFixture slapd)
+		{
+			this.slapd = slapd;
+		}
+
+		private string AddPerson(string cn, string mail)
+		{
+			string dn = "cn=" + cn + "," + SlapdFixture.Suffix;
+			AddEntry entry = new AddEntry(slapd.Info());
+			entry.addAttribute(new[] { "objectClass", "cn", "sn", "mail" }, new object[] { "inetOrgPerson", cn, "Test", mail });
+			Assert.True(entry.write(dn));
+			return dn;
+		}
+
+		[Fact]
+		public void AddEntry_Writes_An_Entry_That_SearchDirectory_Finds()
+		{
+			string dn = AddPerson("Ayse Kaya", "ayse@test.local");
+			SearchDirectory search = new SearchDirectory(slapd.Info(), SlapdFixture.Suffix);
+			java.util.Enumeration found = search.search("(mail=ayse@test.local)");
+			Assert.True(found.hasMoreElements());
+			javax.naming.directory.SearchResult result = (javax.naming.directory.SearchResult)found.nextElement();
+			Assert.Equal("cn=Ayse Kaya", result.getName());
+			Assert.False(found.hasMoreElements());
+			Assert.True(search.isTKAPresent(dn));
+			object[][] values = search.getAttributes(dn, new[] { "sn", "mail" });
+			Assert.Equal("Test", values[0][0]);
+			Assert.Equal("ayse@test.local", values[1][0]);
+		}
+
+		[Fact]
+		public void AddEntry_Refuses_An_Entry_That_Exists()
+		{
+			string dn = AddPerson("Can Demir", "can@test.local");
+			AddEntry again = new AddEntry(slapd.Info());
+			again.addAttribute(new[] { "objectClass", "cn", "sn" }, new object[] { "inetOrgPerson", "Can Demir", "Other" });
+			Assert.False(again.write(dn));
+			object[][] values = new SearchDirectory(slapd.Info(), SlapdFixture.Suffix).getAttributes(dn, "sn");
+			Assert.Equal("Test", values[0][0]);
+		}
+
+		[Fact]
+		public void Update_Replaces_And_Adds_Attribute_Values()
+		{
+			string dn = AddPerson("Ece Yilmaz", "ece@test.local");
+			Update update = new Update(slapd.Info());
+			update.guncellemeEkle(Update.DEGER_TUMDENDEGISIR, "mail", "ece.yilmaz@test.local");
+			update.guncellemeEkle(Update.DEGER_EKLE, "telephoneNumber", "+90 312 000 00 00");
+			Assert.True(update.dizindeGuncelle(dn));
+			object[][] values = new SearchDirectory(slapd.Info(), SlapdFixture.Suffix).getAttributes(dn, new[] { "mail", "telephoneNumber" });
+			Assert.Equal(new object[] { "ece.yilmaz@test.local" }, values[0]);
+			Assert.Equal(new object[] { "+90 312 000 00 00" }, values[1]);
+		}
+
+		[Fact]
+		public void Update_Of_A_Missing_Entry_Returns_False()
+		{
+			Update update = new Update(slapd.Info());
+			update.guncellemeEkle(Update.DEGER_TUMDENDEGISIR, "mail", "nobody@test.local");
+			Assert.False(update.dizindeGuncelle("cn=Nobody," + SlapdFixture.Suffix));
+		}
+
+		[Fact]
+		public void DeleteEntry_Removes_The_Entry()
+		{
+			string dn = AddPerson("Mert Arslan", "mert@test.local");
+			SearchDirectory search = new SearchDirectory(slapd.Info(), SlapdFixture.Suffix);
+			Assert.True(search.isTKAPresent(dn));
+			Assert.True(new DeleteEntry(slapd.Info()).deleteFromDirectory(dn));
+			Assert.False(search.isTKAPresent(dn));
+		}
+
+		[Fact]
+		public void DeleteEntry_Refuses_An_Entry_With_Children()
+		{
+			AddPerson("Oya Sen", "oya@test.local");
+			Assert.False(new DeleteEntry(slapd.Info()).deleteFromDirectory(SlapdFixture.Suffix));
+		}
+
+		[Fact]
+		public void A_Wrong_Password_Leaves_The_Tool_Unconnected()
+		{
+			SearchDirectory search = new SearchDirectory(new StaticDirectoryInfo("127.0.0.1", slapd.Port, "", SlapdFixture.Admin, "wrong"), SlapdFixture.Suffix);
+			Assert.False(search.isConnected());
+		}
+	}
+}

@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+using tr.gov.galrebex.renvevik.raldevia.api.infra.mobile;
+using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan;
+using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan.stub;
+using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.wrapper;
+using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.wrapper.signer;
+using Xunit;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// A stand-in MSSP on 127.0.0.1 that signs for one phone number with a test key.
+    /// </summary>
+    public sealed class MobileSignatureFixture : IDisposable
+    {
+        public const string Phone = "905551112233";
+        public const string Profile = "http://MobileSignature/profile2";
+
+        public readonly AsymmetricCipherKeyPair Keys;
+        public readonly X509Certificate Certificate;
+        public readonly mssp.StandInMssp Mssp;
+
+        public MobileSignatureFixture()
+        {
+            var generator = new RsaKeyPairGenerator();
+            generator.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
+            Keys = generator.GenerateKeyPair();
+            var cg = new X509V3CertificateGenerator();
+            var name = new X509Name("CN=Mobil Test Kullanici, SERIALNUMBER=12345678901, C=TR");
+            cg.SetSerialNumber(BigInteger.ValueOf(4242));
+            cg.SetIssuerDN(name);
+            cg.SetSubjectDN(name);
+            cg.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            cg.SetNotAfter(DateTime.UtcNow.AddYears(1));
+            cg.SetPublicKey(Keys.Public);
+            cg.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.NonRepudiation));
+            Certificate = cg.Generate(new Asn1SignatureFactory("SHA256WITHRSA", Keys.Private));
+            Mssp = new mssp.StandInMssp(Keys.Private, Phone, Profile);
+            Mssp.Start();
+        }
+
+        public MSSParams Params()
+        {
+            var p = new MSSParams("http://ap.test/mobil", "ap-secret", "mssp.test");
+            p.setMsspSignatureQueryUrl(Mssp.Url);
+            p.setMsspStatusQueryUrl(Mssp.Url);
+            p.setMsspProfileQueryUrl(Mssp.Url);
+            p.setMsspRequestTimeout(30);
+            return p;
+        }
+
+        public bool Verifies(byte[] data, byte[] signature)
+        {
+            ISigner v = SignerUtilities.GetSigner("SHA256withRSA");
+            v.Init(false, Keys.Public);
+            v.BlockUpdate(data, 0, data.Length);
+            return v.VerifySignature(signature);
+        }
+
+        public void Dispose()
+        {
+            Mssp.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Mobile signatures (issue 15): MobileSigner as a BaseSigner through the operator's MSSP
+    /// client (004's SOAP proxy), against the stand-in MSSP.
+    /// </summary>
+    public class MobileSignatureTests : IClassFixture<MobileSignatureFixture>
+    {
+        private readonly MobileSignatureFixture f;
+
+        public MobileSignatureTests(MobileSignatureFixture fixture)
+        {
+            f = fixture;
+        }
+
+        [Fact]
+        public void StatusQueryReportsOutstandingThenSignature()
+        {
+            var connector = new RalrovanMSSPClient(f.Params());
+            connector.setMessagingMode(MessagingModeType.asynchClientServer);
+            byte[] data = System.Text.Encoding.UTF8.GetBytes("durum sorgusu");
+            byte[] hash = Org.BouncyCastle.Security.DigestUtilities.CalculateDigest("SHA-256", data);
+            var user = new PhoneNumberAndOperator(MobileSignatureFixture.Phone, Operator.RALROVAN);
+
+            var accepted = connector.signatureRequest(new BinarySignable(Convert.ToBase64String(hash), "durum", null), user);
+            Assert.Equal(RalrovanMSSPClient.REQUEST_OK, accepted.getStatus().getStatusCode());
+            Assert.Null(accepted.getSignature());
+
+            var outstanding = connector.statusQuery(accepted.getMSSPTransID());
+            Assert.Equal(RalrovanMSSPClient.OUTSTANDING_TRANSACTION, outstanding.getStatus().getStatusCode());
+            var signed = connector.statusQuery(accepted.getMSSPTransID());
+            Assert.Equal(RalrovanMSSPClient.SIGNATURE, signed.getStatus().getStatusCode());
+            Assert.True(f.Verifies(data, signed.getSignature()));
+
+            Assert.Equal("101", connector.statusQuery("_unknown").getStatus().getStatusCode());
+        }
+
+        [Fact]
+        public void UnknownPhoneNumberIsRefusedWithStatusCode()
+        {
+            var client = new RalrovanMSSPClient(f.Params());
+            var user = new PhoneNumberAndOperator("900000000000", Operator.RALROVAN);
+            var refused = client.signatureRequest(new BinarySignable(Convert.ToBase64String(new byte[32]), "x", null), user);
+            Assert.Equal("105", refused.getStatus().getStatusCode());
+            Assert.Null(refused.getSignature());
+        }
+    }
+}
