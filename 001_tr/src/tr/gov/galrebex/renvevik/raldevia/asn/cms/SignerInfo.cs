@@ -46,6 +46,16 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 			signature = signature_;
 		}
 
+		public SignerInfo(long version_, SignerIdentifier sid_, tr.gov.galrebex.renvevik.raldevia.asn.x509.AlgorithmIdentifier digestAlgorithm_, SignedAttributes signedAttrs_, tr.gov.galrebex.renvevik.raldevia.asn.x509.AlgorithmIdentifier signatureAlgorithm_, byte[] signature_, UnsignedAttributes unsignedAttrs_)
+			: this(new CMSVersion(version_), sid_, digestAlgorithm_, signedAttrs_, signatureAlgorithm_, new Asn1OctetString(signature_), unsignedAttrs_)
+		{
+		}
+
+		public SignerInfo(long version_, SignerIdentifier sid_, tr.gov.galrebex.renvevik.raldevia.asn.x509.AlgorithmIdentifier digestAlgorithm_, tr.gov.galrebex.renvevik.raldevia.asn.x509.AlgorithmIdentifier signatureAlgorithm_, byte[] signature_)
+			: this(new CMSVersion(version_), sid_, digestAlgorithm_, signatureAlgorithm_, new Asn1OctetString(signature_))
+		{
+		}
+
 		public static void DoNothing()
 		{
 		}

@@ -68,7 +68,7 @@ public class UtilEsitlikler : java.lang.Object
             aObj2.encode((Asn1BerEncodeBuffer)encodeBuffer2);
             return esitMi(((Asn1BerEncodeBuffer)encodeBuffer1).getMsgCopy(), ((Asn1BerEncodeBuffer)encodeBuffer2).getMsgCopy());
         }
-        catch (System.Exception)
+        catch (global::System.Exception)
         {
         }
         return false;
@@ -165,7 +165,7 @@ public class UtilEsitlikler : java.lang.Object
                 asn1PrintableString.decode((Asn1BerDecodeBuffer)asn1DerDecodeBuffer);
                 asn1PrintableString2.decode((Asn1BerDecodeBuffer)asn1DerDecodeBuffer2);
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 return false;
             }

@@ -24,6 +24,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.x509
 
     private static readonly string[] A;
 
+    protected DirectoryString(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) {
+    }
+
     static DirectoryString() {
       A = new string[] {
         DecodeText("<\u0003rY|-\u0013wR[8\u0003rYob\u0016~CD)\u001F|C`dX"),

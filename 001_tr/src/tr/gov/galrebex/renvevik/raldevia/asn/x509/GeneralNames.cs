@@ -10,6 +10,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.x509
 	[Serializable]
 	public class GeneralNames : Asn1Type
 	{
+		public static void DoNothing()
+		{
+		}
+
 		static GeneralNames()
 		{
 			A = Deobfuscate("$\u001B3)T/\u0003%j]$\u001910Y");

@@ -36,6 +36,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 			}
 			this.mElement = aElement;
 			this.mContext = aContext;
+			this.checkNamespace();
 			string id = getAttribute(aElement, Constants.ATTR_ID);
 			if (id != null)
 			{
@@ -44,6 +45,18 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 				{
 					aContext.getIdRegistry().Register(id, aElement);
 				}
+			}
+		}
+
+		/// <summary>A parsed element must be in this element type's namespace.</summary>
+		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
+		protected internal virtual void checkNamespace()
+		{
+			string expected = this.getNamespace() ?? "";
+			string actual = ((org.w3c.dom.Node)this.mElement).getNamespaceURI() ?? "";
+			if (!expected.Equals(actual))
+			{
+				throw new XMLSignatureException("xml.WrongNamespace", ((org.w3c.dom.Node)this.mElement).getLocalName(), actual, expected);
 			}
 		}
 

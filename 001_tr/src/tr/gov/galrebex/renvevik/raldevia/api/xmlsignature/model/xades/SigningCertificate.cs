@@ -2,8 +2,6 @@ using IKVM.Attributes;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 {
-	using CertID = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.CertID;
-	using XAdESBaseElement = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.XAdESBaseElement;
 	using XMLSignatureException = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException;
 	using XmlUtil = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.XmlUtil;
 

@@ -2,7 +2,6 @@ using IKVM.Attributes;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 {
-	using UnsignedSignaturePropertyElement = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedSignaturePropertyElement;
 	using XMLSignatureException = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException;
 
 	/// <summary>

@@ -2,8 +2,6 @@ using IKVM.Attributes;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 {
-	using UnsignedDataObjectProperty = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedDataObjectProperty;
-	using XAdESBaseElement = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.XAdESBaseElement;
 	using XMLSignatureException = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException;
 
 	/// <summary>

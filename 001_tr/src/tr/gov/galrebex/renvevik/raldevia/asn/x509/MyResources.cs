@@ -1,0 +1,16 @@
+namespace tr.gov.galrebex.renvevik.raldevia.asn.x509
+{
+    /// <summary>
+    /// Element names X520OrganizationName prints. Their text is hidden and not recovered here, so
+    /// the fields stay unset.
+    /// </summary>
+    internal static class MyResources
+    {
+        public static string L1;
+        public static string L2;
+        public static string L3;
+        public static string L4;
+        public static string L5;
+        public static string L6;
+    }
+}
