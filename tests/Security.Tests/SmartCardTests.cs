@@ -7,6 +7,24 @@ using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions;
 using Xunit;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+using sun.security.pkcs11.wrapper;
+using tr.gov.galrebex.renvevik.raldevia.api.common.crypto;
+using tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11;
+using tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops;
+using tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops.key;
+using tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.scheme;
 
 namespace Security.Tests
 {
@@ -98,6 +116,275 @@ namespace Security.Tests
             IList<byte[]> sent = card.getCommands();
             Assert.Equal("0022C303", HexOf(sent[0]));
             Assert.Equal("002A9E9A23" + HexOf(digestInfo), HexOf(sent[1]));
+        }
+    }
+
+    /// <summary>
+    /// A SoftHSM2 token with a test RSA key and certificate (made here with BouncyCastle), set up
+    /// by softhsm/setup-token.sh. The card type's library name reaches SoftHSM's module through a
+    /// link in a folder put on the library path.
+    /// </summary>
+    public sealed class SoftHsmToken : IDisposable
+    {
+        public const string TokenLabel = "SC-TEST";
+        public const string SoPin = "87654321";
+        public const string UserPin = "1234";
+        public const string KeyLabel = "sign";
+
+        public readonly string Dir;
+        public readonly string LibDir;
+        public readonly X509Certificate Certificate;
+
+        public SoftHsmToken() : this(null)
+        {
+        }
+
+        private SoftHsmToken(string unused, [System.Runtime.CompilerServices.CallerFilePath] string sourceFile = "")
+        {
+            Dir = Path.Combine(Path.GetTempPath(), "sc-softhsm-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dir);
+            LibDir = Path.Combine(Dir, "lib");
+
+            var generator = new RsaKeyPairGenerator();
+            generator.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
+            AsymmetricCipherKeyPair keys = generator.GenerateKeyPair();
+            var certGen = new X509V3CertificateGenerator();
+            var name = new X509Name("CN=Smart Card Test Signer,O=Test");
+            certGen.SetSerialNumber(new BigInteger("1234567890ABCDEF", 16));
+            certGen.SetIssuerDN(name);
+            certGen.SetSubjectDN(name);
+            certGen.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            certGen.SetNotAfter(DateTime.UtcNow.AddDays(30));
+            certGen.SetPublicKey(keys.Public);
+            certGen.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.NonRepudiation));
+            Certificate = certGen.Generate(new Asn1SignatureFactory("SHA256WithRSA", keys.Private));
+
+            string keyFile = Path.Combine(Dir, "key.der"), certFile = Path.Combine(Dir, "cert.der");
+            File.WriteAllBytes(keyFile, PrivateKeyInfoFactory.CreatePrivateKeyInfo(keys.Private).GetDerEncoded());
+            File.WriteAllBytes(certFile, Certificate.GetEncoded());
+
+            // The script lives next to this source file (tests/Security.Tests/softhsm/).
+            string script = Path.Combine(Path.GetDirectoryName(sourceFile), "softhsm", "setup-token.sh");
+            var start = new ProcessStartInfo("/bin/sh", string.Join(" ", new[] { script, Dir, TokenLabel, SoPin, UserPin, keyFile, certFile, "01", KeyLabel }.Select(a => "'" + a + "'")))
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false
+            };
+            using (Process p = Process.Start(start))
+            {
+                string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode != 0)
+                    throw new InvalidOperationException("setup-token.sh failed: " + output);
+            }
+            Environment.SetEnvironmentVariable("SOFTHSM2_CONF", Path.Combine(Dir, "softhsm2.conf"));
+            Environment.SetEnvironmentVariable("LD_LIBRARY_PATH", LibDir);
+        }
+
+        /// <summary>
+        /// A card type's PKCS#11 operations on this token (the module is the one the SAFENET
+        /// card type's library name finds on the library path). PKCS11Ops cannot be made
+        /// through its constructor here: the constructor and initialize() read the class's message
+        /// table (digest name, factory names), which is lost. So the object is built without them
+        /// and given what they would have set: the module that the card type's library name finds
+        /// on the library path, the card type, a logger and the key-id digest.
+        /// </summary>
+        public T Ops<T>(CardType type) where T : PKCS11Ops
+        {
+            string module = Path.Combine(LibDir, java.lang.System.mapLibraryName(CardType.SAFENET.getLibName()));
+            var ops = (T)FormatterServices.GetUninitializedObject(typeof(T));
+            Set(ops, "Pkcs11", PKCS11.getInstance(module, null, null, false));
+            Set(ops, "cardType", type);
+            Set(ops, "logger", org.slf4j.LoggerFactory.getLogger(ikvm.@internal.ClassLiteral<PKCS11Ops>.Value));
+            Set(ops, "OZET_ALICI", java.security.MessageDigest.getInstance("SHA-1"));
+            return ops;
+        }
+
+        private static void Set(object target, string field, object value)
+        {
+            typeof(PKCS11Ops).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+
+    public class SmartCardPkcs11Tests : IClassFixture<SoftHsmToken>
+    {
+        private readonly SoftHsmToken token;
+        private readonly PKCS11Ops ops;
+
+        public SmartCardPkcs11Tests(SoftHsmToken token)
+        {
+            this.token = token;
+            ops = token.Ops<PKCS11Ops>(CardType.SAFENET);
+        }
+
+        private long TokenSlot()
+        {
+            foreach (long slot in ops.getTokenPresentSlotList())
+            {
+                if (new string(ops.getTokenInfo(slot).label).Trim() == SoftHsmToken.TokenLabel)
+                    return slot;
+            }
+            throw new InvalidOperationException("test token not found");
+        }
+
+        private long LoggedInSession()
+        {
+            long session = ops.openSession(TokenSlot());
+            ops.login(session, SoftHsmToken.UserPin);
+            return session;
+        }
+
+        [Fact]
+        public void SlotListNamesTheTokenInEachSlot()
+        {
+            java.util.List slots = ops.getTokenPresentSlotListWithDescription();
+
+            var descriptions = Enumerable.Range(0, slots.size()).Select(i => (string)((tr.gov.galrebex.renvevik.raldevia.api.common.util.bag.Pair)slots.get(i)).second()).ToList();
+            Assert.Contains(descriptions, d => d.EndsWith(" " + SoftHsmToken.TokenLabel) && d.Contains("SoftHSM"));
+        }
+
+        [Fact]
+        public void LoginWithAWrongPinIsRefusedByTheToken()
+        {
+            long session = ops.openSession(TokenSlot());
+            try
+            {
+                PKCS11Exception error = Assert.Throws<PKCS11Exception>(() => ops.login(session, "0000"));
+                Assert.Equal(0xA0L, error.getErrorCode());
+                Assert.Equal("CKR_PIN_INCORRECT", error.getMessage());
+                ops.login(session, SoftHsmToken.UserPin);
+                ops.logout(session);
+            }
+            finally
+            {
+                ops.closeSession(session);
+            }
+        }
+
+        [Fact]
+        public void TheSigningCertificateIsReadByItsLabel()
+        {
+            long session = LoggedInSession();
+            try
+            {
+                java.util.List certificates = ops.readCertificate(session, SoftHsmToken.KeyLabel);
+
+                Assert.Equal(1, certificates.size());
+                Assert.Equal(token.Certificate.GetEncoded(), (byte[])certificates.get(0));
+            }
+            finally
+            {
+                ops.closeSession(session);
+            }
+        }
+
+        [Fact]
+        public void SignsRsaSha256WithTheKeyOfTheCertificateAndTheSignatureVerifies()
+        {
+            long slot = TokenSlot();
+            long session = ops.openSession(slot);
+            ops.login(session, SoftHsmToken.UserPin);
+            try
+            {
+                byte[] data = System.Text.Encoding.UTF8.GetBytes("document to sign");
+                var scheme = new RsaSignatureScheme(Algorithms.SIGNATURE_RSA_SHA256, ops.getMechanismList(slot));
+
+                byte[] signature = ops.signDataWithCertSerialNo(session, token.Certificate.SerialNumber.ToByteArray(), scheme.getMechanism(), scheme.getSignatureInput(data));
+
+                ISigner verifier = SignerUtilities.GetSigner("SHA256withRSA");
+                verifier.Init(false, token.Certificate.GetPublicKey());
+                verifier.BlockUpdate(data, 0, data.Length);
+                Assert.True(verifier.VerifySignature(signature));
+            }
+            finally
+            {
+                ops.closeSession(session);
+            }
+        }
+
+        /// <summary>
+        /// Generation on an HSM card type: SAFENET's operations ask for X9.31 RSA key generation,
+        /// which SoftHSM does not offer, while the HSM types use plain PKCS#1 generation.
+        /// </summary>
+        [Fact]
+        public void GeneratesRsaAndEcKeyPairsAndASecretKeyOnTheToken()
+        {
+            PKCS11Ops ops = token.Ops<ATIKHSMOps>(CardType.ATIKHSM);
+            long session = ops.openSession(TokenSlot());
+            ops.login(session, SoftHsmToken.UserPin);
+            try
+            {
+                ops.createKeyPair(session, "gen-rsa", new java.security.spec.RSAKeyGenParameterSpec(1024, java.security.spec.RSAKeyGenParameterSpec.F4), true, false);
+                ops.createKeyPair(session, "gen-ec", new java.security.spec.ECGenParameterSpec("secp256r1"), true, false);
+                ops.createSecretKey(session, new AESSecretKey("gen-aes", 16));
+
+                var rsa = (java.security.spec.RSAPublicKeySpec)ops.readPublicKeySpec(session, "gen-rsa");
+                Assert.Equal(1024, rsa.getModulus().bitLength());
+                Assert.True(ops.isPrivateKeyExist(session, "gen-rsa"));
+                var ec = (java.security.spec.ECPublicKeySpec)ops.readPublicKeySpec(session, "gen-ec");
+                Assert.Equal(256, ec.getParams().getOrder().bitLength());
+                Assert.True(ops.isObjectExist(session, "gen-aes"));
+            }
+            finally
+            {
+                ops.closeSession(session);
+            }
+        }
+
+        [Fact]
+        public void ImportsRsaAndEcKeyPairsAndASecretKeyIntoTheToken()
+        {
+            long session = LoggedInSession();
+            try
+            {
+                java.security.KeyPairGenerator rsaGenerator = java.security.KeyPairGenerator.getInstance("RSA");
+                rsaGenerator.initialize(1024);
+                java.security.KeyPair rsa = rsaGenerator.generateKeyPair();
+                java.security.KeyPairGenerator ecGenerator = java.security.KeyPairGenerator.getInstance("EC");
+                ecGenerator.initialize(new java.security.spec.ECGenParameterSpec("secp256r1"));
+                java.security.KeyPair ec = ecGenerator.generateKeyPair();
+                byte[] aesKey = Enumerable.Range(0, 16).Select(i => (byte)(i * 7)).ToArray();
+
+                ops.importKeyPair(session, "imp-rsa", rsa, null, true, false);
+                ops.importKeyPair(session, "imp-ec", ec, null, true, false);
+                ops.importSecretKey(session, new AESSecretKey("imp-aes", aesKey));
+
+                var rsaSpec = (java.security.spec.RSAPublicKeySpec)ops.readPublicKeySpec(session, "imp-rsa");
+                Assert.True(rsaSpec.getModulus().equals(((java.security.interfaces.RSAPublicKey)rsa.getPublic()).getModulus()));
+                Assert.True(ops.isPrivateKeyExist(session, "imp-rsa"));
+                var ecSpec = (java.security.spec.ECPublicKeySpec)ops.readPublicKeySpec(session, "imp-ec");
+                Assert.True(ecSpec.getW().getAffineX().equals(((java.security.interfaces.ECPublicKey)ec.getPublic()).getW().getAffineX()));
+                Assert.True(ops.isObjectExist(session, "imp-aes"));
+            }
+            finally
+            {
+                ops.closeSession(session);
+            }
+        }
+
+        [Fact]
+        public void ChangingThePinMakesTheNewPinTheOneThatLogsIn()
+        {
+            long session = LoggedInSession();
+            try
+            {
+                ops.changePassword(SoftHsmToken.UserPin, "5678", session);
+                ops.logout(session);
+                Assert.Equal(0xA0L, Assert.Throws<PKCS11Exception>(() => ops.login(session, SoftHsmToken.UserPin)).getErrorCode());
+                ops.login(session, "5678");
+                ops.changePassword("5678", SoftHsmToken.UserPin, session);
+                ops.logout(session);
+            }
+            finally
+            {
+                ops.closeSession(session);
+            }
         }
     }
 }

@@ -138,15 +138,39 @@ namespace com.garlabex.asn1j.runtime
 			throw new Asn1Exception("XML encoding is not supported by " + GetType().FullName);
 		}
 
-		/// <summary>Decodes an XER/XML document read by the SAX reader given as first argument.</summary>
+		/// <summary>
+		/// Decodes an XER/XML document read by the SAX reader (org.xml.sax.XMLReader) given as first
+		/// argument. Here the document is one element whose text is the value (decodeXML); constructed
+		/// types bring their own handlers.
+		/// </summary>
 		public virtual void decode(object reader, string xmlURI)
 		{
-			throw new Asn1Exception("XER decoding is not supported by " + GetType().FullName);
+			ParseSimpleType(reader, new org.xml.sax.InputSource(xmlURI));
 		}
 
 		public virtual void decode(object reader, java.io.InputStream inputStream)
 		{
-			throw new Asn1Exception("XER decoding is not supported by " + GetType().FullName);
+			ParseSimpleType(reader, new org.xml.sax.InputSource(inputStream));
+		}
+
+		private void ParseSimpleType(object reader, org.xml.sax.InputSource source)
+		{
+			org.xml.sax.XMLReader xmlReader = reader as org.xml.sax.XMLReader;
+			if (xmlReader == null)
+			{
+				throw new Asn1Exception("An org.xml.sax.XMLReader is needed to decode XML");
+			}
+			Asn1XmlSaxSimpleType handler = new Asn1XmlSaxSimpleType(this);
+			xmlReader.setContentHandler(handler);
+			xmlReader.setErrorHandler(handler);
+			try
+			{
+				xmlReader.parse(source);
+			}
+			catch (org.xml.sax.SAXException e)
+			{
+				throw new Asn1Exception(e.Message);
+			}
 		}
 
 		/// <summary>Sets the value from the character data of an XML element.</summary>
@@ -171,6 +195,24 @@ namespace com.garlabex.asn1j.runtime
 		{
 			indent(@out, level);
 			@out.println(varName + " = " + toString());
+		}
+
+		/// <summary>
+		/// The text print writes for this value (without a name) when the type prints itself;
+		/// otherwise the plain object text.
+		/// </summary>
+		public override string toString()
+		{
+			System.Reflection.MethodInfo printMethod = GetType().GetMethod("print", new System.Type[] { typeof(java.io.PrintStream), typeof(string), typeof(int) });
+			if (printMethod == null || printMethod.DeclaringType == typeof(Asn1Type))
+			{
+				return base.toString();
+			}
+			java.io.ByteArrayOutputStream bytes = new java.io.ByteArrayOutputStream();
+			java.io.PrintStream ps = new java.io.PrintStream(bytes);
+			print(ps, "", 0);
+			ps.flush();
+			return System.Text.Encoding.UTF8.GetString(bytes.toByteArray()).Trim();
 		}
 	}
 }

@@ -589,6 +589,10 @@ namespace com.garlabex.asn1j.runtime
 			this.value = objectInputStream.readLong();
 		}
 
+		public static void awp()
+		{
+		}
+
 		static Asn1Integer()
 		{
 			com.garlabex.asn1j.runtime.Asn1Integer.MinBoundValue = null;

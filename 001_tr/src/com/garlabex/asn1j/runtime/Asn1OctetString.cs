@@ -637,6 +637,10 @@ namespace com.garlabex.asn1j.runtime
 		{
 		}
 
+		public static void axo()
+		{
+		}
+
 		static Asn1OctetString()
 		{
 			Asn1OctetString.DefaultTag = new Asn1Tag(0, 0, 4);

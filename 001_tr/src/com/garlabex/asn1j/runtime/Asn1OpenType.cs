@@ -329,6 +329,10 @@ namespace com.garlabex.asn1j.runtime
 			return asn1XerSaxHandler;
 		}
 
+		public static void EmptyInitializer()
+		{
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			47, 232, 109, 231, 160, 67, 231, 159, 57, 231, 

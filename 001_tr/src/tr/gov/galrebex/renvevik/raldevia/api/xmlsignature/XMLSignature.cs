@@ -86,9 +86,13 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 			{
 				this.mObjects.add(new XMLObject(obj, aContext));
 			}
+			this.parseQualifyingProperties();
 			this.mSignatureFormat = new XMLDSig(aContext, this);
 			this.initFormat();
 		}
+
+		/// <summary>Reads the XAdES properties (in the XAdES part of this class).</summary>
+		partial void parseQualifyingProperties();
 
 		/// <summary>The XAdES part sets the XAdES format here when it is built in.</summary>
 		partial void initFormat();

@@ -14,7 +14,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 		private const long serialVersionUID = 55L;
 
 		public Asn1OctetString certHash;
-		public Asn1BigInteger certReqId;
+		public Asn1Integer certReqId;
 		public PKIStatusInfo statusInfo;
 
 		public CertStatus()
@@ -22,14 +22,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 			init();
 		}
 
-		public CertStatus(Asn1OctetString certHash_, Asn1BigInteger certReqId_, PKIStatusInfo statusInfo_)
+		public CertStatus(Asn1OctetString certHash_, Asn1Integer certReqId_, PKIStatusInfo statusInfo_)
 		{
 			certHash = certHash_;
 			certReqId = certReqId_;
 			statusInfo = statusInfo_;
 		}
 
-		public CertStatus(Asn1OctetString certHash_, Asn1BigInteger certReqId_)
+		public CertStatus(Asn1OctetString certHash_, Asn1Integer certReqId_)
 		{
 			certHash = certHash_;
 			certReqId = certReqId_;
@@ -62,7 +62,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 
 			if (context.matchElemTag(0, 0, 2, elemLen, false))
 			{
-				certReqId = new Asn1BigInteger();
+				certReqId = new Asn1Integer();
 				certReqId.decode(buffer, true, elemLen.value);
 			}
 			else

@@ -13,8 +13,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 	{
 		private const long serialVersionUID = 55L;
 
-		public Asn1BigInteger certReqId;
-		public Asn1BigInteger checkAfter;
+		public Asn1Integer certReqId;
+		public Asn1Integer checkAfter;
 		public PKIFreeText reason;
 
 		public PollRepContent_element()
@@ -22,14 +22,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 			init();
 		}
 
-		public PollRepContent_element(Asn1BigInteger certReqId_, Asn1BigInteger checkAfter_, PKIFreeText reason_)
+		public PollRepContent_element(Asn1Integer certReqId_, Asn1Integer checkAfter_, PKIFreeText reason_)
 		{
 			certReqId = certReqId_;
 			checkAfter = checkAfter_;
 			reason = reason_;
 		}
 
-		public PollRepContent_element(Asn1BigInteger certReqId_, Asn1BigInteger checkAfter_)
+		public PollRepContent_element(Asn1Integer certReqId_, Asn1Integer checkAfter_)
 		{
 			certReqId = certReqId_;
 			checkAfter = checkAfter_;
@@ -52,7 +52,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 
 			if (context.matchElemTag(0, 0, 2, elemLen, false))
 			{
-				certReqId = new Asn1BigInteger();
+				certReqId = new Asn1Integer();
 				certReqId.decode(buffer, true, elemLen.value);
 			}
 			else
@@ -62,7 +62,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 
 			if (context.matchElemTag(0, 0, 2, elemLen, false))
 			{
-				checkAfter = new Asn1BigInteger();
+				checkAfter = new Asn1Integer();
 				checkAfter.decode(buffer, true, elemLen.value);
 			}
 			else

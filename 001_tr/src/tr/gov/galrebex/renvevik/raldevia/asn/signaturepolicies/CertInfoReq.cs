@@ -53,11 +53,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.signaturepolicies
 		{
 			switch (value)
 			{
-			case 0L:
+			case 0:
 				return A[3];
-			case 1L:
+			case 1:
 				return A[4];
-			case 2L:
+			case 2:
 				return A[2];
 			// An out-of-range value prints the A[1] text instead of throwing, so printing never
 			// fails.
@@ -106,9 +106,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.signaturepolicies
 			// Checked before the base encode so an out-of-range value never reaches the buffer.
 			switch (value)
 			{
-			case 0L:
-			case 1L:
-			case 2L:
+			case 0:
+			case 1:
+			case 2:
 				return base.encode(buffer, @explicit);
 			default:
 				throw new Asn1InvalidEnumException(value);

@@ -12,6 +12,7 @@ using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
 using tr.gov.galrebex.renvevik.raldevia.api.common;
 using tr.gov.galrebex.renvevik.raldevia.asn.attrcert;
 using tr.gov.galrebex.renvevik.raldevia.asn.x509;
+using RoleSyntax = tr.gov.galrebex.renvevik.raldevia.asn.attrcert.RoleSyntax;
 namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
 {
     /// <summary>

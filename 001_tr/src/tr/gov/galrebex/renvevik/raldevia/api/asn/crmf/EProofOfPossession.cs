@@ -25,6 +25,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 [Serializable]
 public class EProofOfPossession : BaseASNWrapper
 {
+    public static void EnsureProofOfPossessionInit()
+    {
+    }
+
     /// <description> Constant (was public static final field on type
     /// tr.gov.galrebex.renvevik.raldevia.api.asn.crmf.EProofOfPossession). </description>
     public const int RAVERIFIED = 1;

@@ -29,6 +29,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 [Serializable]
 public class ESubsequentMessage : BaseASNWrapper
 {
+    public static void EnsureSubsequentMessageInit()
+    {
+    }
+
     /// <description> Constant (was public static final field on type
     /// tr.gov.galrebex.renvevik.raldevia.api.asn.crmf.ESubsequentMessage). </description>
     public const int encrCert = (int) 0;

@@ -15,6 +15,9 @@ namespace  tr.gov.galrebex.renvevik.raldevia.api.asn.x509{
         public static void ValidateStatics(){
         }
 
+        public EExtension(Asn1ObjectIdentifier aOid, bool aCritical, Asn1Type aValue):base(new tr.gov.galrebex.renvevik.raldevia.asn.x509.Extension(aOid, new Asn1Boolean(aCritical), new Asn1OctetString(derEncode(aValue)))){
+        }
+
         public EExtension(Asn1ObjectIdentifier aOid, bool aCritical, BaseASNWrapper aValue):base(new tr.gov.galrebex.renvevik.raldevia.asn.x509.Extension(aOid, new Asn1Boolean(aCritical), new Asn1OctetString(aValue.getEncoded()))){
         }
 

@@ -249,7 +249,16 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
             {
                 return -1;
             }
-            return new ECRLReason(value).getValue();
+            try
+            {
+                // the generated enumeration decodes through its DECODER (shared value instances)
+                CRLReason reason = (CRLReason)CRLReason.DECODER.decode(new Asn1DerDecodeBuffer(value), true, 0);
+                return new ECRLReason(reason).getValue();
+            }
+            catch (System.Exception ex)
+            {
+                throw new RALDEVIAException(ex);
+            }
         }
 
         /// <summary>The CRL entry's certificate issuer extension (indirect CRLs), or null.</summary>

@@ -91,6 +91,12 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 			return this.mElement;
 		}
 
+		/// <summary>The DOM document this element belongs to.</summary>
+		public virtual org.w3c.dom.Document getDocument()
+		{
+			return this.mContext.getDocument();
+		}
+
 		public virtual Context getContext()
 		{
 			return this.mContext;

@@ -1,10 +1,10 @@
 namespace tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.element
 {
-	using BufferedCipher = tr.gov.galrebex.renvevik.raldevia.api.crypto.BufferedCipher;
-
-	/// <summary>An OCSP responder configuration element that holds secrets (PINs, passwords, keys), which it wraps with a cipher before they are written.</summary>
+	/// <summary>
+	/// Marks an OCSP responder configuration element that holds secrets (PINs, passwords, keys); the elements
+	/// that must wrap theirs before writing have wrapSensitiveData(BufferedCipher) of their own.
+	/// </summary>
 	public interface ISensitiveConfigElement
 	{
-		void wrapSensitiveData(BufferedCipher cipher);
 	}
 }

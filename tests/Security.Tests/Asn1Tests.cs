@@ -1,0 +1,321 @@
+using System;
+using System.Collections.Generic;
+using com.garlabex.asn1j.runtime;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Cms;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Ocsp;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.Tsp;
+using Org.BouncyCastle.Utilities.Collections;
+using Org.BouncyCastle.X509;
+using Xunit;
+using Asn = tr.gov.galrebex.renvevik.raldevia.asn;
+
+namespace Security.Tests
+{
+	/// <summary>
+	/// The ASN.1 runtime and the generated types: DER structures made by BouncyCastle are decoded
+	/// into the generated classes, read, re-encoded byte for byte and printed; PER and XER through
+	/// the runtime's own buffers; the decoders' error paths.
+	/// </summary>
+	public class Asn1Tests
+	{
+		private static readonly SecureRandom Random = new SecureRandom();
+		private static readonly AsymmetricCipherKeyPair CaKey = NewKey();
+		private static readonly X509Certificate CaCert = MakeCert(CaKey, "CN=Test CA,O=Asn1Tests,C=TR", CaKey, "CN=Test CA,O=Asn1Tests,C=TR", 1, true);
+
+		private static AsymmetricCipherKeyPair NewKey()
+		{
+			RsaKeyPairGenerator gen = new RsaKeyPairGenerator();
+			gen.Init(new KeyGenerationParameters(Random, 1024));
+			return gen.GenerateKeyPair();
+		}
+
+		private static X509Certificate MakeCert(AsymmetricCipherKeyPair subjectKey, string subject, AsymmetricCipherKeyPair issuerKey, string issuer, long serial, bool ca)
+		{
+			X509V3CertificateGenerator gen = new X509V3CertificateGenerator();
+			gen.SetSerialNumber(BigInteger.ValueOf(serial));
+			gen.SetIssuerDN(new X509Name(issuer));
+			gen.SetSubjectDN(new X509Name(subject));
+			gen.SetNotBefore(new DateTime(2024, 1, 2, 3, 4, 5, DateTimeKind.Utc));
+			gen.SetNotAfter(new DateTime(2051, 1, 1, 0, 0, 0, DateTimeKind.Utc));
+			gen.SetPublicKey(subjectKey.Public);
+			gen.AddExtension(X509Extensions.BasicConstraints, true, new BasicConstraints(ca));
+			gen.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(ca ? KeyUsage.KeyCertSign | KeyUsage.CrlSign : KeyUsage.DigitalSignature | KeyUsage.NonRepudiation));
+			gen.AddExtension(X509Extensions.SubjectAlternativeName, false, new GeneralNames(new GeneralName(GeneralName.Rfc822Name, "test@example.org")));
+			return gen.Generate(new Asn1SignatureFactory("SHA256WithRSA", issuerKey.Private));
+		}
+
+		private static byte[] DerEncode(Asn1Type value)
+		{
+			Asn1DerEncodeBuffer buffer = new Asn1DerEncodeBuffer();
+			value.encode(buffer, true);
+			return buffer.getMsgCopy();
+		}
+
+		private static T DerDecode<T>(byte[] data) where T : Asn1Type, new()
+		{
+			T value = new T();
+			value.decode(new Asn1DerDecodeBuffer(data), true, 0);
+			return value;
+		}
+
+		private static string Print(Asn1Type value, string name)
+		{
+			java.io.ByteArrayOutputStream bytes = new java.io.ByteArrayOutputStream();
+			java.io.PrintStream ps = new java.io.PrintStream(bytes);
+			value.print(ps, name, 0);
+			ps.flush();
+			return System.Text.Encoding.UTF8.GetString(bytes.toByteArray());
+		}
+
+		private static string Dotted(Asn1ObjectIdentifier oid)
+		{
+			return string.Join(".", oid.value);
+		}
+
+		[Fact]
+		public void CertificateDecodesReadsReencodesAndPrints()
+		{
+			AsymmetricCipherKeyPair key = NewKey();
+			X509Certificate bc = MakeCert(key, "CN=Signer,O=Asn1Tests,C=TR", CaKey, "CN=Test CA,O=Asn1Tests,C=TR", 4242, false);
+			byte[] der = bc.GetEncoded();
+
+			Asn.x509.Certificate cert = DerDecode<Asn.x509.Certificate>(der);
+
+			Assert.Equal(2, cert.tbsCertificate.version.value);
+			Assert.Equal("4242", cert.tbsCertificate.serialNumber.value.ToString());
+			Assert.Equal("1.2.840.113549.1.1.11", Dotted(cert.signatureAlgorithm.algorithm));
+			Asn.x509.Time notBefore = cert.tbsCertificate.validity.notBefore;
+			Assert.Equal(Asn.x509.Time._UTCTIME, notBefore.getChoiceID());
+			Assert.Equal("240102030405Z", ((Asn1UTCTime)notBefore.getElement()).value);
+			// 2051 is past 2049, so RFC 5280 requires GeneralizedTime there.
+			Assert.Equal("20510101000000Z", ((Asn1GeneralizedTime)cert.tbsCertificate.validity.notAfter.getElement()).value);
+			Assert.Equal(3, cert.tbsCertificate.extensions.elements.Length);
+			Assert.Equal(bc.GetSignature(), cert.signature.value);
+
+			Assert.Equal(der, DerEncode(cert));
+
+			string text = Print(cert, "cert");
+			Assert.Contains("tbsCertificate", text);
+			Assert.Contains("240102030405Z", text);
+			Assert.Contains("notBefore", cert.tbsCertificate.validity.toString());
+		}
+
+		[Fact]
+		public void CrlDecodesAndReencodes()
+		{
+			X509V2CrlGenerator gen = new X509V2CrlGenerator();
+			gen.SetIssuerDN(CaCert.SubjectDN);
+			gen.SetThisUpdate(new DateTime(2025, 5, 6, 7, 8, 9, DateTimeKind.Utc));
+			gen.SetNextUpdate(new DateTime(2025, 6, 6, 7, 8, 9, DateTimeKind.Utc));
+			gen.AddCrlEntry(BigInteger.ValueOf(77), new DateTime(2025, 5, 1, 0, 0, 0, DateTimeKind.Utc), CrlReason.KeyCompromise);
+			gen.AddCrlEntry(BigInteger.ValueOf(78), new DateTime(2025, 5, 2, 0, 0, 0, DateTimeKind.Utc), CrlReason.Superseded);
+			gen.AddExtension(X509Extensions.CrlNumber, false, new CrlNumber(BigInteger.ValueOf(9)));
+			byte[] der = gen.Generate(new Asn1SignatureFactory("SHA256WithRSA", CaKey.Private)).GetEncoded();
+
+			Asn.x509.CertificateList crl = DerDecode<Asn.x509.CertificateList>(der);
+
+			Asn.x509.TBSCertList_revokedCertificates_element[] revoked = crl.tbsCertList.revokedCertificates.elements;
+			Assert.Equal(2, revoked.Length);
+			Assert.Equal("78", revoked[1].userCertificate.value.ToString());
+			Assert.Equal("250506070809Z", ((Asn1UTCTime)crl.tbsCertList.thisUpdate.getElement()).value);
+			Assert.Equal(der, DerEncode(crl));
+		}
+
+		private static byte[] MakeSignedData(byte[] content, bool encapsulate)
+		{
+			return MakeSignedData(content, encapsulate, Org.BouncyCastle.Asn1.Asn1Encodable.Der);
+		}
+
+		private static byte[] MakeSignedData(byte[] content, bool encapsulate, string encoding)
+		{
+			AsymmetricCipherKeyPair key = NewKey();
+			X509Certificate cert = MakeCert(key, "CN=CMS Signer,C=TR", CaKey, "CN=Test CA,O=Asn1Tests,C=TR", 7, false);
+			CmsSignedDataGenerator gen = new CmsSignedDataGenerator();
+			gen.AddSigner(key.Private, cert, CmsSignedGenerator.DigestSha256);
+			gen.AddCertificates(CollectionUtilities.CreateStore(new List<X509Certificate> { cert, CaCert }));
+			return gen.Generate(new CmsProcessableByteArray(content), encapsulate).GetEncoded(encoding);
+		}
+
+		[Fact]
+		public void CmsSignedDataDecodesAndReencodes()
+		{
+			byte[] content = System.Text.Encoding.ASCII.GetBytes("signed content");
+			byte[] der = MakeSignedData(content, true);
+
+			Asn.cms.ContentInfo contentInfo = DerDecode<Asn.cms.ContentInfo>(der);
+			Assert.Equal("1.2.840.113549.1.7.2", Dotted(contentInfo.contentType));
+			Asn.cms.SignedData signedData = DerDecode<Asn.cms.SignedData>(contentInfo.content.value);
+
+			Assert.Equal(content, signedData.encapContentInfo.eContent.value);
+			Assert.Equal(2, signedData.certificates.elements.Length);
+			Asn.cms.SignerInfo signer = signedData.signerInfos.elements[0];
+			Assert.Equal("2.16.840.1.101.3.4.2.1", Dotted(signer.digestAlgorithm.algorithm));
+			Assert.NotNull(signer.signedAttrs);
+			Assert.IsType<Asn.cms.IssuerAndSerialNumber>(signer.sid.getElement());
+			Assert.Equal(der, DerEncode(contentInfo));
+			Assert.Equal(contentInfo.content.value, DerEncode(signedData));
+		}
+
+		[Fact]
+		public void BerSignedDataWithIndefiniteLengthsDecodes()
+		{
+			byte[] content = new byte[3000];
+			Random.NextBytes(content);
+			byte[] ber = MakeSignedData(content, true, Org.BouncyCastle.Asn1.Asn1Encodable.Ber);
+			Assert.Equal(0x80, ber[1]);
+
+			Asn.cms.ContentInfo contentInfo = new Asn.cms.ContentInfo();
+			contentInfo.decode(new Asn1BerDecodeBuffer(ber), true, 0);
+			Asn.cms.SignedData signedData = new Asn.cms.SignedData();
+			signedData.decode(new Asn1BerDecodeBuffer(contentInfo.content.value), true, 0);
+
+			Assert.Equal(content, signedData.encapContentInfo.eContent.value);
+			Assert.Single(signedData.signerInfos.elements);
+		}
+
+		[Fact]
+		public void OcspResponseDecodesAndReencodes()
+		{
+			AsymmetricCipherKeyPair key = NewKey();
+			X509Certificate subject = MakeCert(key, "CN=Checked,C=TR", CaKey, "CN=Test CA,O=Asn1Tests,C=TR", 99, false);
+			CertificateID id = new CertificateID(CertificateID.HashSha1, CaCert, subject.SerialNumber);
+			BasicOcspRespGenerator gen = new BasicOcspRespGenerator(new RespID(CaCert.SubjectDN));
+			gen.AddResponse(id, CertificateStatus.Good);
+			BasicOcspResp basic = gen.Generate("SHA256WithRSA", CaKey.Private, new[] { CaCert }, new DateTime(2025, 1, 1, 12, 0, 0, DateTimeKind.Utc));
+			byte[] der = new OCSPRespGenerator().Generate(OCSPRespGenerator.Successful, basic).GetEncoded();
+
+			Asn.ocsp.OCSPResponse response = DerDecode<Asn.ocsp.OCSPResponse>(der);
+			Assert.Equal(0, response.responseStatus.getValue());
+			Assert.Equal("1.3.6.1.5.5.7.48.1.1", Dotted(response.responseBytes.responseType));
+			Asn.ocsp.BasicOCSPResponse decoded = DerDecode<Asn.ocsp.BasicOCSPResponse>(response.responseBytes.response.value);
+
+			Asn.ocsp.SingleResponse single = decoded.tbsResponseData.responses.elements[0];
+			Assert.Equal("99", single.certID.serialNumber.value.ToString());
+			Assert.Equal("20250101120000Z", decoded.tbsResponseData.producedAt.value);
+			Assert.Single(decoded.certs.elements);
+			Assert.Equal(der, DerEncode(response));
+			Assert.Equal(response.responseBytes.response.value, DerEncode(decoded));
+		}
+
+		[Fact]
+		public void TimestampTokenInfoDecodesAndReencodes()
+		{
+			AsymmetricCipherKeyPair key = NewKey();
+			X509V3CertificateGenerator certGen = new X509V3CertificateGenerator();
+			certGen.SetSerialNumber(BigInteger.ValueOf(5));
+			certGen.SetIssuerDN(CaCert.SubjectDN);
+			certGen.SetSubjectDN(new X509Name("CN=TSA,C=TR"));
+			certGen.SetNotBefore(new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc));
+			certGen.SetNotAfter(new DateTime(2030, 1, 1, 0, 0, 0, DateTimeKind.Utc));
+			certGen.SetPublicKey(key.Public);
+			certGen.AddExtension(X509Extensions.ExtendedKeyUsage, true, new ExtendedKeyUsage(KeyPurposeID.id_kp_timeStamping));
+			X509Certificate tsaCert = certGen.Generate(new Asn1SignatureFactory("SHA256WithRSA", CaKey.Private));
+
+			TimeStampTokenGenerator tokenGen = new TimeStampTokenGenerator(key.Private, tsaCert, TspAlgorithms.Sha256, "1.2.3.4.5");
+			TimeStampRequestGenerator reqGen = new TimeStampRequestGenerator();
+			reqGen.SetCertReq(true);
+			byte[] digest = DigestUtilities.CalculateDigest("SHA-256", new byte[] { 1, 2, 3 });
+			TimeStampRequest request = reqGen.Generate(TspAlgorithms.Sha256, digest, BigInteger.ValueOf(31337));
+			TimeStampResponse tsResponse = new TimeStampResponseGenerator(tokenGen, TspAlgorithms.Allowed)
+				.Generate(request, BigInteger.ValueOf(12), new DateTime(2025, 3, 4, 5, 6, 7, DateTimeKind.Utc));
+
+			Asn.pkixtsp.TimeStampReq req = DerDecode<Asn.pkixtsp.TimeStampReq>(request.GetEncoded());
+			Assert.Equal("31337", req.nonce.value.ToString());
+			Assert.Equal(request.GetEncoded(), DerEncode(req));
+
+			Asn.pkixtsp.TimeStampResp resp = DerDecode<Asn.pkixtsp.TimeStampResp>(tsResponse.GetEncoded());
+			Asn.cms.SignedData signedData = DerDecode<Asn.cms.SignedData>(resp.timeStampToken.content.value);
+			Assert.Equal("1.2.840.113549.1.9.16.1.4", Dotted(signedData.encapContentInfo.eContentType));
+			Asn.pkixtsp.TSTInfo info = DerDecode<Asn.pkixtsp.TSTInfo>(signedData.encapContentInfo.eContent.value);
+
+			Assert.Equal("1.2.3.4.5", Dotted(info.policy));
+			Assert.Equal("12", info.serialNumber.value.ToString());
+			Assert.Equal("20250304050607Z", info.genTime.value);
+			Assert.Equal(digest, info.messageImprint.hashedMessage.value);
+			Assert.Equal("31337", info.nonce.value.ToString());
+			Assert.Equal(signedData.encapContentInfo.eContent.value, DerEncode(info));
+			Assert.Equal(tsResponse.GetEncoded(), DerEncode(resp));
+		}
+
+		[Fact]
+		public void PerEncodesAndDecodesThroughTheRuntimeBuffers()
+		{
+			Asn1PerEncodeBuffer encoder = new Asn1PerEncodeBuffer(true);
+			new Asn1ObjectIdentifier(new[] { 1, 2, 840, 113549, 1, 7, 2 }).encode(encoder);
+			new Asn1Integer(-129).encode(encoder);
+			new Asn1IA5String("per text").encode(encoder);
+			byte[] data = encoder.getMsgCopy();
+			// Aligned PER: OID = length 9 + contents, INTEGER = length 2 + 0xff7f, IA5String = length 8 + octets.
+			Assert.Equal(new byte[] { 9, 0x2a, 0x86, 0x48, 0x86, 0xf7, 0x0d, 0x01, 0x07, 0x02, 2, 0xff, 0x7f }, new ArraySegment<byte>(data, 0, 13));
+
+			Asn1PerDecodeBuffer decoder = new Asn1PerDecodeBuffer(data, true);
+			Asn1ObjectIdentifier oid = new Asn1ObjectIdentifier();
+			oid.decode(decoder);
+			Asn1Integer number = new Asn1Integer();
+			number.decode(decoder);
+			Asn1IA5String text = new Asn1IA5String();
+			text.decode(decoder);
+			Assert.Equal("1.2.840.113549.1.7.2", Dotted(oid));
+			Assert.Equal(-129L, number.value);
+			Assert.Equal("per text", text.value);
+		}
+
+		[Fact]
+		public void XerEncodesAndDecodesAnIdentifier()
+		{
+			Asn1XerEncodeBuffer encoder = new Asn1XerEncodeBuffer();
+			new Asn1ObjectIdentifier(new[] { 2, 5, 4, 3 }).encode(encoder, "algorithm");
+			string xml = System.Text.Encoding.UTF8.GetString(encoder.getMsgCopy());
+			Assert.Equal("<algorithm>2.5.4.3</algorithm>", xml.Trim());
+
+			Asn1ObjectIdentifier decoded = new Asn1ObjectIdentifier();
+			decoded.decode(org.xml.sax.helpers.XMLReaderFactory.createXMLReader(), new java.io.ByteArrayInputStream(encoder.getMsgCopy()));
+			Assert.Equal(new[] { 2, 5, 4, 3 }, decoded.value);
+
+			Asn1UTF8String text = new Asn1UTF8String();
+			text.decode(org.xml.sax.helpers.XMLReaderFactory.createXMLReader(), new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes("<name>a &amp; b</name>")));
+			Assert.Equal("a & b", text.value);
+			Assert.Throws<Asn1InvalidObjectIDException>(() => new Asn1ObjectIdentifier().decodeXER("2..5", "algorithm"));
+		}
+
+		[Fact]
+		public void DecoderRejectsWrongTag()
+		{
+			// An OCTET STRING where the certificate's SEQUENCE belongs.
+			byte[] octets = { 0x04, 0x02, 0x01, 0x02 };
+			Assert.Throws<Asn1TagMatchFailedException>(() => DerDecode<Asn.x509.Certificate>(octets));
+		}
+
+		[Fact]
+		public void DecoderRejectsTruncatedData()
+		{
+			byte[] der = CaCert.GetEncoded();
+			byte[] truncated = new byte[der.Length - 10];
+			Array.Copy(der, truncated, truncated.Length);
+			Assert.Throws<Asn1EndOfBufferException>(() => DerDecode<Asn.x509.Certificate>(truncated));
+		}
+
+		[Fact]
+		public void DecoderRejectsOverlongLengthField()
+		{
+			// Five length octets cannot fit an int.
+			byte[] data = { 0x30, 0x85, 0x01, 0x00, 0x00, 0x00, 0x00 };
+			Assert.Throws<Asn1InvalidLengthException>(() => DerDecode<Asn.x509.Certificate>(data));
+		}
+
+		[Fact]
+		public void MissingRequiredElementIsReported()
+		{
+			// Validity with notBefore only.
+			byte[] data = { 0x30, 0x0f, 0x17, 0x0d, (byte)'2', (byte)'4', (byte)'0', (byte)'1', (byte)'0', (byte)'1', (byte)'0', (byte)'0', (byte)'0', (byte)'0', (byte)'0', (byte)'0', (byte)'Z' };
+			Assert.Throws<Asn1MissingRequiredException>(() => DerDecode<Asn.x509.Validity>(data));
+			Assert.Throws<Asn1MissingRequiredException>(() => DerEncode(new Asn.x509.Certificate()));
+		}
+	}
+}

@@ -1,0 +1,275 @@
+using System;
+using System.Text;
+using Xunit;
+using tr.gov.galrebex.renvevik.raldevia.api.crypto;
+using tr.gov.galrebex.renvevik.raldevia.api.crypto.alg;
+using tr.gov.galrebex.renvevik.raldevia.api.crypto.@params;
+using tr.gov.galrebex.renvevik.raldevia.api.crypto.util;
+using tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions;
+using tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun;
+using Algorithms = tr.gov.galrebex.renvevik.raldevia.api.common.crypto.Algorithms;
+
+namespace Security.Tests
+{
+	/// <summary>The crypto API through its facade with the JCA-backed ("sun") provider.</summary>
+	[Collection("CryptoProvider")]
+	public class CryptoTests
+	{
+		private static readonly byte[] Data = Encoding.ASCII.GetBytes("The quick brown fox jumps over the lazy dog, twice over.");
+
+		public CryptoTests()
+		{
+			Crypto.setProvider(new SUNCryptoProvider());
+		}
+
+		private static string Hex(byte[] b) { return BitConverter.ToString(b).Replace("-", ""); }
+
+		private static string BcDigest(string name, byte[] data)
+		{
+			var d = Org.BouncyCastle.Security.DigestUtilities.GetDigest(name);
+			d.BlockUpdate(data, 0, data.Length);
+			var r = new byte[d.GetDigestSize()];
+			d.DoFinal(r, 0);
+			return Hex(r);
+		}
+
+		private static java.security.KeyPair Generate(AsymmetricAlg alg, int bits)
+		{
+			return Crypto.getKeyPairGenerator(alg).generateKeyPair(new ParamsWithLength(bits));
+		}
+
+		[Fact]
+		public void DigestUtil_ComputesTheShaDigests()
+		{
+			Assert.Equal(BcDigest("SHA-1", Data), Hex(DigestUtil.digest(DigestAlg.SHA1, Data)));
+			Assert.Equal(BcDigest("SHA-256", Data), Hex(DigestUtil.digest(DigestAlg.SHA256, Data)));
+			Assert.Equal(BcDigest("SHA-384", Data), Hex(DigestUtil.digest(DigestAlg.SHA384, Data)));
+			Assert.Equal(BcDigest("SHA-512", Data), Hex(DigestUtil.digest(DigestAlg.SHA512, Data)));
+			// The stream form reads in blocks; a block size that does not divide the length takes the tail path.
+			Assert.Equal(BcDigest("SHA-256", Data), Hex(DigestUtil.digestStream(DigestAlg.SHA256, new java.io.ByteArrayInputStream(Data), 7)));
+		}
+
+		[Fact]
+		public void RsaPkcs1_SignAndVerify_AndATamperedMessageFails()
+		{
+			var kp = Generate(AsymmetricAlg.RSA, 2048);
+			Signer signer = Crypto.getSigner(SignatureAlg.RSA_SHA256);
+			signer.init(kp.getPrivate());
+			byte[] sig = signer.sign(Data);
+
+			// The signature is standard PKCS#1 v1.5 with SHA-256: BouncyCastle accepts it.
+			var bc = Org.BouncyCastle.Security.SignerUtilities.GetSigner("SHA256withRSA");
+			bc.Init(false, Org.BouncyCastle.Security.PublicKeyFactory.CreateKey(kp.getPublic().getEncoded()));
+			bc.BlockUpdate(Data, 0, Data.Length);
+			Assert.True(bc.VerifySignature(sig));
+
+			Verifier verifier = Crypto.getVerifier(SignatureAlg.RSA_SHA256);
+			verifier.init(kp.getPublic());
+			verifier.update(Data);
+			Assert.True(verifier.verifySignature(sig));
+
+			Verifier tampered = Crypto.getVerifier(SignatureAlg.RSA_SHA256);
+			tampered.init(kp.getPublic());
+			tampered.update(Encoding.ASCII.GetBytes("something else"));
+			Assert.False(tampered.verifySignature(sig));
+		}
+
+		[Fact]
+		public void Ecdsa_SignAndVerify()
+		{
+			var kp = Generate(AsymmetricAlg.ECDSA, 256);
+			Signer signer = Crypto.getSigner(SignatureAlg.ECDSA_SHA256);
+			signer.init(kp.getPrivate());
+			byte[] sig = signer.sign(Data);
+
+			Verifier verifier = Crypto.getVerifier(SignatureAlg.ECDSA_SHA256);
+			verifier.init(kp.getPublic());
+			verifier.update(Data);
+			Assert.True(verifier.verifySignature(sig));
+		}
+
+		[Fact]
+		public void Signer_RejectsAKeyOfTheWrongType()
+		{
+			var ec = Generate(AsymmetricAlg.ECDSA, 256);
+			Signer signer = Crypto.getSigner(SignatureAlg.RSA_SHA256);
+			Assert.ThrowsAny<CryptoException>(() => signer.init(ec.getPrivate()));
+		}
+
+		[Fact]
+		public void SunSigner_RejectsAlgorithmParameters()
+		{
+			var kp = Generate(AsymmetricAlg.RSA, 1024);
+			Signer signer = Crypto.getSigner(SignatureAlg.RSA_SHA256);
+			Assert.Throws<ArgErrorException>(() => signer.init(kp.getPrivate(), new RSAPSSParams()));
+		}
+
+		[Fact]
+		public void AesCbc_EncryptsAndDecryptsAnyLength()
+		{
+			var key = new byte[32];
+			var iv = new byte[16];
+			new Random(1).NextBytes(key);
+			new Random(2).NextBytes(iv);
+
+			BufferedCipher enc = Crypto.getEncryptor(CipherAlg.AES256_CBC);
+			enc.init(key, new ParamsWithIV(iv));
+			byte[] cipherText = enc.doFinal(Data);
+			Assert.Equal(64, cipherText.Length);
+
+			// Same key and IV through BouncyCastle: AES/CBC/PKCS7.
+			var bc = Org.BouncyCastle.Security.CipherUtilities.GetCipher("AES/CBC/PKCS7Padding");
+			bc.Init(false, new Org.BouncyCastle.Crypto.Parameters.ParametersWithIV(new Org.BouncyCastle.Crypto.Parameters.KeyParameter(key), iv));
+			Assert.Equal(Data, bc.DoFinal(cipherText));
+
+			BufferedCipher dec = Crypto.getDecryptor(CipherAlg.AES256_CBC);
+			dec.init(key, new ParamsWithIV(iv));
+			// Fed in two uneven parts: the buffer keeps the tail and the last block for unpadding.
+			byte[] first = dec.process(cipherText, 0, 21);
+			byte[] rest = dec.doFinal(Arrays(cipherText, 21));
+			Assert.Equal(Data, Concat(first, rest));
+		}
+
+		[Fact]
+		public void AesDecrypt_WithTheWrongKey_FailsOnThePadding()
+		{
+			var key = new byte[16];
+			BufferedCipher enc = Crypto.getEncryptor(CipherAlg.AES128_CBC);
+			enc.init(key, new ParamsWithIV(new byte[16]));
+			byte[] cipherText = enc.doFinal(Data);
+
+			var other = new byte[16];
+			other[0] = 1;
+			BufferedCipher dec = Crypto.getDecryptor(CipherAlg.AES128_CBC);
+			dec.init(other, new ParamsWithIV(new byte[16]));
+			Assert.ThrowsAny<CryptoException>(() => dec.doFinal(cipherText));
+		}
+
+		[Fact]
+		public void RsaPkcs1_EncryptAndDecrypt()
+		{
+			var kp = Generate(AsymmetricAlg.RSA, 2048);
+			byte[] secret = Encoding.ASCII.GetBytes("a session key");
+			BufferedCipher enc = Crypto.getEncryptor(CipherAlg.RSA_PKCS1);
+			enc.init(kp.getPublic(), null);
+			byte[] cipherText = enc.doFinal(secret);
+			Assert.Equal(256, cipherText.Length);
+
+			BufferedCipher dec = Crypto.getDecryptor(CipherAlg.RSA_PKCS1);
+			dec.init(kp.getPrivate(), null);
+			Assert.Equal(secret, dec.doFinal(cipherText));
+		}
+
+		[Fact]
+		public void AesKeyWrap_WrapsAndUnwrapsASecretKey()
+		{
+			var kek = new javax.crypto.spec.SecretKeySpec(new byte[32], "AES");
+			var cek = new javax.crypto.spec.SecretKeySpec(Encoding.ASCII.GetBytes("0123456789abcdef"), "AES");
+			Wrapper wrapper = Crypto.getWrapper(WrapAlg.AES256_KEYWRAP);
+			Assert.True(wrapper.isWrapper());
+			wrapper.init(kek);
+			byte[] wrapped = wrapper.wrap(cek);
+			Assert.Equal(24, wrapped.Length);
+
+			Wrapper unwrapper = Crypto.getUnwrapper(WrapAlg.AES256_KEYWRAP);
+			unwrapper.init(kek);
+			Assert.Equal(cek.getEncoded(), unwrapper.unwrap(wrapped).getEncoded());
+		}
+
+		[Fact]
+		public void KeyPairGeneration_RsaAndEc_AndTheKeyFactoryDecodesThem()
+		{
+			var rsa = Generate(AsymmetricAlg.RSA, 2048);
+			Assert.Equal(2048, ((java.security.interfaces.RSAPublicKey)rsa.getPublic()).getModulus().bitLength());
+			var ec = Generate(AsymmetricAlg.ECDSA, 384);
+			Assert.Equal(384, ((java.security.interfaces.ECPublicKey)ec.getPublic()).getParams().getCurve().getField().getFieldSize());
+
+			KeyFactory kf = Crypto.getKeyFactory();
+			Assert.Equal(rsa.getPublic(), kf.decodePublicKey(AsymmetricAlg.RSA, rsa.getPublic().getEncoded()));
+			Assert.Equal(ec.getPrivate().getEncoded(), kf.decodePrivateKey(AsymmetricAlg.ECDSA, ec.getPrivate().getEncoded()).getEncoded());
+			Assert.ThrowsAny<CryptoException>(() => kf.decodePublicKey(AsymmetricAlg.RSA, new byte[] { 1, 2, 3 }));
+		}
+
+		[Fact]
+		public void PasswordBasedKey_IsDerivedAndEncrypts()
+		{
+			var salt = new byte[16];
+			var spec = new PBEKeySpec("parola".ToCharArray(), salt, 2000);
+			javax.crypto.SecretKey k1 = Crypto.getKeyFactory().generateSecretKey(spec);
+			javax.crypto.SecretKey k2 = Crypto.getKeyFactory().generateSecretKey(new PBEKeySpec("parola".ToCharArray(), salt, 2000));
+			javax.crypto.SecretKey k3 = Crypto.getKeyFactory().generateSecretKey(new PBEKeySpec("baska".ToCharArray(), salt, 2000));
+			Assert.Equal(32, k1.getEncoded().Length);
+			Assert.Equal(k1.getEncoded(), k2.getEncoded());
+			Assert.NotEqual(k1.getEncoded(), k3.getEncoded());
+
+			BufferedCipher enc = Crypto.getEncryptor(PBEAlg.pji.getCipherAlg());
+			enc.init(k1, new ParamsWithIV(new byte[16]));
+			byte[] cipherText = enc.doFinal(Data);
+			BufferedCipher dec = Crypto.getDecryptor(PBEAlg.pji.getCipherAlg());
+			dec.init(k2, new ParamsWithIV(new byte[16]));
+			Assert.Equal(Data, dec.doFinal(cipherText));
+		}
+
+		[Fact]
+		public void KeyFactory_RejectsASpecThatIsNoPasswordSpec()
+		{
+			Assert.Throws<UnknownElement>(() => Crypto.getKeyFactory().generateSecretKey((tr.gov.galrebex.renvevik.raldevia.api.crypto.@params.KeySpec)null));
+		}
+
+		[Fact]
+		public void EcKeyAgreement_BothSidesGetTheSameKey()
+		{
+			var a = Generate(AsymmetricAlg.ECDSA, 256);
+			var b = Generate(AsymmetricAlg.ECDSA, 256);
+			KeyAgreement ka = Crypto.getKeyAgreement(KeyAgreementAlg.ECDH_SHA256KDF);
+			ka.init(a.getPrivate(), null);
+			byte[] s1 = ka.generateKey(b.getPublic(), CipherAlg.AES256_CBC).getEncoded();
+			KeyAgreement kb = Crypto.getKeyAgreement(KeyAgreementAlg.ECDH_SHA256KDF);
+			kb.init(b.getPrivate(), null);
+			byte[] s2 = kb.generateKey(a.getPublic(), CipherAlg.AES256_CBC).getEncoded();
+			Assert.Equal(s1, s2);
+			Assert.Equal(32, s1.Length);
+		}
+
+		[Fact]
+		public void RandomUtil_FillsBuffers()
+		{
+			byte[] a = RandomUtil.generateRandom(32);
+			byte[] b = RandomUtil.generateRandom(32);
+			Assert.Equal(32, a.Length);
+			Assert.NotEqual(a, b);
+			var part = new byte[10];
+			RandomUtil.generateRandom(part, 2, 6);
+			Assert.Equal(0, part[0]);
+			Assert.Equal(0, part[9]);
+		}
+
+		[Fact]
+		public void Algorithms_NameTheDigestAndKeyOfASignatureAlgorithm()
+		{
+			Assert.Equal(Algorithms.DIGEST_SHA256, Algorithms.getDigestAlgOfSignatureAlg(Algorithms.SIGNATURE_RSA_SHA256));
+			Assert.Equal(Algorithms.DIGEST_SHA384, Algorithms.getDigestAlgOfSignatureAlg(Algorithms.SIGNATURE_ECDSA_SHA384));
+			Assert.Equal("ECDSA", Algorithms.getAsymAlgOfSignatureAlg(Algorithms.SIGNATURE_ECDSA_SHA384));
+			Assert.Equal(48, Algorithms.getLengthofDigestAlg(Algorithms.DIGEST_SHA384));
+			Assert.Same(DigestAlg.SHA256, DigestAlg.fromName(Algorithms.getDigestAlgOfSignatureAlg(Algorithms.SIGNATURE_RSA_SHA256)));
+			// A signature algorithm without a digest of its own, and an unknown name, are refused.
+			Assert.ThrowsAny<tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException>(() => Algorithms.getDigestAlgOfSignatureAlg(Algorithms.SIGNATURE_RSA_PSS));
+			Assert.Throws<UnknownElement>(() => SignatureAlg.fromName("no-such-algorithm"));
+		}
+
+		private static byte[] Arrays(byte[] b, int from)
+		{
+			var r = new byte[b.Length - from];
+			Array.Copy(b, from, r, 0, r.Length);
+			return r;
+		}
+
+		private static byte[] Concat(byte[] a, byte[] b)
+		{
+			var r = new byte[a.Length + b.Length];
+			Array.Copy(a, r, a.Length);
+			Array.Copy(b, 0, r, a.Length, b.Length);
+			return r;
+		}
+	}
+}
