@@ -14,8 +14,41 @@ using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.wrapper;
 using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.wrapper.signer;
 using Xunit;
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
 namespace Security.Tests
 {
+    /// <summary>
+    /// Two Mono traits of System.Configuration, handled once when the test assembly loads,
+    /// before any test runs. (1) Mono's SOAP client (SoapHttpClientProtocol), when first
+    /// constructed in a process, swaps ConfigurationManager's configuration system for
+    /// System.Web's, which under the test host no longer reads the test's App.config; the swap
+    /// happens once, so it is made here and the original system is put back. (2) Sections are
+    /// loaded lazily and without locks, so a first read racing with other test threads can come
+    /// back empty; the sections the tests use are read here first.
+    /// </summary>
+    internal static class MonoSoapConfigurationGuard
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Init()
+        {
+            var configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            if (configSystem == null)
+                return;
+            object original = configSystem.GetValue(null);
+            new MSSPService().Dispose();
+            configSystem.SetValue(null, original);
+            foreach (string section in new[] { "appSettings", "connectionStrings", "system.data", "entityFramework" })
+                System.Configuration.ConfigurationManager.GetSection(section);
+        }
+    }
+
     /// <summary>
     /// A stand-in MSSP on 127.0.0.1 that signs for one phone number with a test key.
     /// </summary>
@@ -45,6 +78,7 @@ namespace Security.Tests
             Certificate = cg.Generate(new Asn1SignatureFactory("SHA256WITHRSA", Keys.Private));
             Mssp = new mssp.StandInMssp(Keys.Private, Phone, Profile);
             Mssp.Start();
+
         }
 
         public MSSParams Params()

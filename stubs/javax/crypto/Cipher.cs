@@ -33,6 +33,7 @@ namespace javax.crypto
 		private int opmode;
 		private byte[] iv;
 		private bool initialized;
+		private long pending;
 
 		private Cipher(string transformation, Kind kind, string algorithm, string mode, string padding)
 		{
@@ -156,6 +157,7 @@ namespace javax.crypto
 						else iv = null;
 						if (iv != null && needsIv) cp = new ParametersWithIV(cp, iv);
 						block = CipherUtilities.GetCipher(transformation);
+						pending = 0;
 						try { block.Init(forEncryption, cp); }
 						catch (Exception e) { throw new java.security.InvalidKeyException(e.Message, e); }
 						break;
@@ -222,6 +224,7 @@ namespace javax.crypto
 				rsaInput.Write(input, offset, len);
 				return new byte[0];
 			}
+			pending += len;
 			byte[] r = block.ProcessBytes(input, offset, len);
 			return r;
 		}
@@ -247,6 +250,10 @@ namespace javax.crypto
 						throw new IllegalBlockSizeException("Data must not be longer than " + rsa.GetInputBlockSize() + " bytes");
 					return rsa.ProcessBlock(data, 0, data.Length);
 				}
+				long total = pending + len;
+				pending = 0;
+				// Java's ciphers finish a decryption that was given no data at all with no output.
+				if (total == 0 && opmode == DECRYPT_MODE) { block.Reset(); return new byte[0]; }
 				return block.DoFinal(input, offset, len);
 			}
 			catch (IllegalBlockSizeException) { throw; }

@@ -21,6 +21,7 @@ namespace com.garlabex.asn1j.runtime
 
 		[System.NonSerialized]
 		private Asn1XerSaxHandler saxHandler;
+		internal static void a(Asn1XerCHARACTER_STRING owner, Asn1XerSaxHandler handler) { owner.saxHandler = handler; }
 
 		static Asn1XerCHARACTER_STRING()
 		{

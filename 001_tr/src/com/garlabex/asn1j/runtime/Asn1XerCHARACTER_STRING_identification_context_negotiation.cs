@@ -379,6 +379,7 @@ namespace com.garlabex.asn1j.runtime
 		/// </summary>
 		[NonSerialized]
 		private Asn1XerSaxHandler saxHandler;
+		internal static void a(Asn1XerCHARACTER_STRING_identification_context_negotiation owner, Asn1XerSaxHandler handler) { owner.saxHandler = handler; }
 
 		public Asn1Integer presentation_context_id;
 

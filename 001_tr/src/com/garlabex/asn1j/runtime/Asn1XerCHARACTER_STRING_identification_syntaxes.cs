@@ -20,6 +20,7 @@ public class Asn1XerCHARACTER_STRING_identification_syntaxes : Asn1Type
 
     [System.NonSerialized]
     private Asn1XerSaxHandler saxHandler;
+    internal static void a(Asn1XerCHARACTER_STRING_identification_syntaxes owner, Asn1XerSaxHandler handler) { owner.saxHandler = handler; }
 
     static Asn1XerCHARACTER_STRING_identification_syntaxes()
     {

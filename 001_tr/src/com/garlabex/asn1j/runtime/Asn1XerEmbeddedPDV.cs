@@ -603,5 +603,6 @@ namespace com.garlabex.asn1j.runtime
 
 		[NonSerialized]
 		private Asn1XerSaxHandler saxHandler;
+		internal static void a(Asn1XerEmbeddedPDV owner, Asn1XerSaxHandler handler) { owner.saxHandler = handler; }
 	}
 }

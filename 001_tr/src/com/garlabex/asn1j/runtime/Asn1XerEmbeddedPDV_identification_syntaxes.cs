@@ -26,6 +26,7 @@ namespace com.garlabex.asn1j.runtime
 		/// </summary>
 		[NonSerialized]
 		private Asn1XerSaxHandler handler_;
+		internal static void a(Asn1XerEmbeddedPDV_identification_syntaxes owner, Asn1XerSaxHandler handler) { owner.handler_ = handler; }
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static Asn1Tag TAG

@@ -450,6 +450,7 @@ namespace com.garlabex.asn1j.runtime {
 
 		[NonSerialized]
 		private Asn1XerSaxHandler saxHandler;
+		internal static void a(Asn1XmlCHARACTER_STRING owner, Asn1XerSaxHandler handler) { owner.saxHandler = handler; }
 		public Asn1XmlCHARACTER_STRING_identification identification;
 		public Asn1ObjectDescriptor data_value_descriptor;
 		public Asn1OctetString string_value;

@@ -39,7 +39,7 @@ namespace com.garlabex.asn1j.runtime
 		{
 			// With explicit tagging, the outer ChoiceTag must come first and its length is
 			// returned. Otherwise the caller supplies the length.
-			int outerLength = !explicitTagging ? implicitLength : this.matchTag(buffer, Asn1XmlCHARACTER_STRING_identification.ChoiceTag);
+			int outerLength = !explicitTagging ? implicitLength : matchTag(buffer, Asn1XmlCHARACTER_STRING_identification.ChoiceTag);
 			Asn1Tag tag = new Asn1Tag();
 			// Mark before reading the alternative's tag. The constructed alternatives reset to
 			// this mark because they decode with explicit tagging and read their own tag again.
@@ -117,7 +117,7 @@ namespace com.garlabex.asn1j.runtime
 			// is consumed here.
 			if (explicitTagging && outerLength == -9999)
 			{
-				this.matchTag(buffer, Asn1Tag.azk);
+				matchTag(buffer, Asn1Tag.azk);
 			}
 		}
 		

@@ -12,6 +12,7 @@ namespace com.garlabex.asn1j.runtime
 		
 		[NonSerialized]
 		private Asn1XerSaxHandler saxHandler;
+		internal static void a(Asn1XmlCHARACTER_STRING_identification_context_negotiation owner, Asn1XerSaxHandler handler) { owner.saxHandler = handler; }
 		
 		/// <summary>
 		/// Set to null by init and by decoding when absent; encoders treat null as missing.

@@ -15,6 +15,7 @@ namespace com.garlabex.asn1j.runtime
         /// </summary>
         [NonSerialized()]
         private Asn1XerSaxHandler handlerInstance = null;
+        internal static void a(Asn1XmlCHARACTER_STRING_identification_syntaxes owner, Asn1XerSaxHandler handler) { owner.handlerInstance = handler; }
         public Asn1ObjectIdentifier abstract_ = null;
         public Asn1ObjectIdentifier transfer = null;
         /// <summary>

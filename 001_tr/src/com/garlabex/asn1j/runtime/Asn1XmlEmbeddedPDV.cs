@@ -21,6 +21,7 @@ namespace com.garlabex.asn1j.runtime
 
 		[NonSerialized]
 		private Asn1XerSaxHandler saxHandler;
+		internal static void a(Asn1XmlEmbeddedPDV owner, Asn1XerSaxHandler handler) { owner.saxHandler = handler; }
 
 		public static Asn1Tag TAG {
 			[HideFromJava]

@@ -44,6 +44,7 @@ public class Asn1XmlEmbeddedPDV_identification_context_negotiation:Asn1Type
     ///</summary>
     [NonSerialized]
     private Asn1XerSaxHandler saxHandler;
+    internal static void a(Asn1XmlEmbeddedPDV_identification_context_negotiation owner, Asn1XerSaxHandler handler) { owner.saxHandler = handler; }
 
   //-------------------------------
   //		  Component Fields.

@@ -24,6 +24,7 @@ namespace com.garlabex.asn1j.runtime
 		/// </summary>
 		[NonSerialized]
 		private Asn1XerSaxHandler saxHandler;
+		internal static void a(Asn1XmlEmbeddedPDV_identification_syntaxes owner, Asn1XerSaxHandler handler) { owner.saxHandler = handler; }
 		public virtual Asn1XerSaxHandler getSaxHandler()
 		{
 			if (this.saxHandler == null)

@@ -14,6 +14,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find
 
 		protected internal object mCurrentItem;
 
+		/// <summary>Runs the static initialisation of the class.</summary>
+		public static void InitializeCertificateFinder()
+		{
+		}
+
 		protected internal abstract void _initSources(ValidationSystem aValidationSystem);
 
 		/// <summary>Makes the next source current; false when there is none.</summary>

@@ -16,7 +16,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.xml
 	using ECertificate = tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate;
 	using RALDEVIAException = tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException;
 	using DepoKokSertifika = tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.model.DepoKokSertifika;
-	using XmlStoreUtil = tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.xml.XmlStoreUtil;
 	using Document = org.w3c.dom.Document;
 	using Element = org.w3c.dom.Element;
 	using Node = org.w3c.dom.Node;

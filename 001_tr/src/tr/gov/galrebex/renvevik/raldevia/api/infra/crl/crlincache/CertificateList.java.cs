@@ -199,7 +199,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache
             }
 
             RevokedCertificateInfo.InitializeStatics();
-            RevokedCertificateInfo info = new RevokedCertificateInfo(UtilTime.timeToDate(time).getTime(), (sbyte) reasonCode);
+            RevokedCertificateInfo info = new RevokedCertificateInfo(UtilTime.timeToDate(time).getTime(), (byte) reasonCode);
             return new SimpleEntry(serialNumber, info);
         }
 
@@ -210,7 +210,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache
             this.revokedEntries = new ArrayList();
         }
 
-        public virtual TBSCertList GetTbsCertList()
+        public virtual TBSCertList getTbsCertList()
         {
             return this.tbsCertList;
         }
@@ -260,7 +260,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache
 
         [Signature("()Ljava/util/List<Ljava/util/Map$Entry<[BLtr/gov/galrebex/renvevik/raldevia/api/infra/crl" +
             "/crlincache/RevokedCertificateInfo;>;>;")]
-        public virtual List GetRevokedEntries()
+        public virtual List getRevokedList()
         {
             return this.revokedEntries;
         }

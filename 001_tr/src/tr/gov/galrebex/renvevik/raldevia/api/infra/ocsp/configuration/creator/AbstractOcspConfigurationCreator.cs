@@ -267,6 +267,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.creator
 			return outputStream.toByteArray();
 		}
 
+		public static void EnsureInitialized() { }
+
 		static AbstractOcspConfigurationCreator()
 		{
 			messages = new string[]

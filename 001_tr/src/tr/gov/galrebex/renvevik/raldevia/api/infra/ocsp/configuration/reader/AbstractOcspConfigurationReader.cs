@@ -270,6 +270,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.reader
 			this.multiMap = new HashMultiMap();
 		}
 
+        public static void InitializeClassState() { }
+
         static AbstractOcspConfigurationReader()
 		{
 			elementNames = new OcspConfigTags[]

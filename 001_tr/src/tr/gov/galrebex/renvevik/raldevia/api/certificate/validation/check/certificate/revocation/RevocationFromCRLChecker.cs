@@ -54,6 +54,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 			}
 		}
 
+		/// <summary>Runs the static initialisation of the class.</summary>
+		public static void ndq()
+		{
+		}
+
 		/// <summary>A delta CRL of the base CRL, or null (this checker uses base CRLs only).</summary>
 		internal virtual ECRL FindDeltaCrl(ECRL aCRL, CertificateStatusInfo aCertStatusInfo)
 		{
