@@ -182,6 +182,24 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void CertificateFinderFromLDAP_Reads_The_Issuer_From_The_Directory()
+		{
+			string caDn = "cn=SubCA," + SlapdFixture.Suffix;
+			using (TestPki pki = new TestPki(ldapIssuerUrl: "ldap://127.0.0.1:" + slapd.Port + "/" + caDn + "?cACertificate;binary"))
+			{
+				AddEntry entry = new AddEntry(slapd.Info());
+				entry.addAttribute("objectClass", "organizationalRole");
+				entry.addAttribute("objectClass", "pkiCA");
+				entry.addAttribute("cn", "SubCA");
+				entry.addAttribute("cACertificate;binary", pki.Sub.GetEncoded());
+				Assert.True(entry.write(caDn));
+				java.util.List found = new tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.certificate.CertificateFinderFromLDAP().findCertificate(TestPki.E(pki.Ee));
+				Assert.Equal(1, found.size());
+				Assert.Equal(pki.Sub.GetEncoded(), ((tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate)found.get(0)).getEncoded());
+			}
+		}
+
+		[Fact]
 		public void A_Wrong_Password_Leaves_The_Tool_Unconnected()
 		{
 			SearchDirectory search = new SearchDirectory(new StaticDirectoryInfo("127.0.0.1", slapd.Port, "", SlapdFixture.Admin, "wrong"), SlapdFixture.Suffix);

@@ -97,7 +97,7 @@ namespace ralvoNor.transactions
             signCertificateHash = new Dictionary<string, CertificateSource>();
         }
 
-        public IAlgorithmParameterSpec getAlgorithmParameterSpec()
+        public java.security.spec.AlgorithmParameterSpec getAlgorithmParameterSpec()
         {
             return null;
         }
@@ -341,7 +341,7 @@ namespace ralvoNor.transactions
                 result res = new result();
                 try
                 {
-                    XmlDocument xml = new XmlDocument();
+                    XmlDocument xml = new org.w3c.dom.DomDocument();
                     xml.LoadBytearray(xmlAsByteArray);
 
                     XmlElement eSignatureElement = null;
@@ -363,8 +363,8 @@ namespace ralvoNor.transactions
                     }
 
                     Context ctx = new Context(ConfigrationManagerBridge.ContextPath);
-                    ctx.Config = new Config(ConfigrationManagerBridge.XmlSignConfFilePath);
-                    ctx.Document = xml;
+                    ctx.setConfig(new Config(ConfigrationManagerBridge.XmlSignConfFilePath));
+                    ctx.setDocument((org.w3c.dom.Document)xml);
 
 
                     XMLSignature signature = new XMLSignature(ctx, false);
@@ -382,19 +382,19 @@ namespace ralvoNor.transactions
                     {
                         signatureId = "Signature_" + Guid.NewGuid().ToString();
                     }
-                    signature.Id = signatureId;
+                    signature.setId(signatureId);
 
 
                     // The signature element is placed in the document before the reference and key
                     // info are added. Signing happens later, in signature.sign.
-                    eSignatureElement.AppendChild(signature.Element);
+                    eSignatureElement.AppendChild((XmlNode)signature.getElement());
 
                     Transforms transforms = new Transforms(ctx);
-                    transforms.addTransform(new Transform(ctx, TransformType.ENVELOPED.Url));
+                    transforms.addTransform(new Transform(ctx, TransformType.ENVELOPED.getUrl()));
                     // An empty URI with the enveloped transform signs the whole document while
                     // excluding this signature element.
                     signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
-                    signature.SignedInfo.SignatureMethod = SignatureMethod.RSA_SHA256;
+                    signature.getSignedInfo().setSignatureMethod(SignatureMethod.RSA_SHA256);
 
 
                     CertificateSource _certificateSource = null;
@@ -451,11 +451,11 @@ namespace ralvoNor.transactions
                         }
                         // Sertifika validasyon testlerinden geçti mi?
                         System.Security.Cryptography.X509Certificates.X509Certificate2 x509Certificate = _certificate.asX509Certificate2();
-                        signature.addKeyInfo(x509Certificate.PublicKey.Key);
+                        signature.addKeyInfo(_certificate.getPublicKey());
                         signature.addKeyInfo(_certificate);
 
                         KeyInfo keyInfo = signature.createOrGetKeyInfo();
-                        int kiECount = keyInfo.ElementCount;
+                        int kiECount = keyInfo.getElementCount();
                         for (int i = 0; i < kiECount; i++)
                         {
                             KeyInfoElement ki = keyInfo.get(i);
@@ -469,9 +469,9 @@ namespace ralvoNor.transactions
                             }
                         }
                         var signerRole = new SignerRole(ctx, new ClaimedRole[] { new ClaimedRole(ctx, "Tedarikçi") });
-                        signature.QualifyingProperties.SignedSignatureProperties.SignerRole = signerRole;
+                        signature.createOrGetQualifyingProperties().getSignedSignatureProperties().setSignerRole(signerRole);
                         // Uses local time, not UTC.
-                        signature.QualifyingProperties.SignedSignatureProperties.SigningTime = DateTime.Now;
+                        signature.createOrGetQualifyingProperties().getSignedSignatureProperties().setSigningTime(java.util.Calendar.getInstance());
 
                         signature.sign(this);
 
@@ -524,7 +524,7 @@ namespace ralvoNor.transactions
                     File.WriteAllBytes(fileName, signedXmlAsByteArray);
 
                     Context ctx = new Context(ConfigrationManagerBridge.ContextPath);
-                    ctx.Config = new Config(ConfigrationManagerBridge.XmlSignConfFilePath);
+                    ctx.setConfig(new Config(ConfigrationManagerBridge.XmlSignConfFilePath));
 
                     Document document = Resolver.resolve(fileName, ctx);
 
@@ -533,9 +533,9 @@ namespace ralvoNor.transactions
                     XMLSignature counterSignature = originalSignature.createCounterSignature();
 
                     Transforms transforms = new Transforms(ctx);
-                    transforms.addTransform(new Transform(ctx, TransformType.ENVELOPED.Url));
+                    transforms.addTransform(new Transform(ctx, TransformType.ENVELOPED.getUrl()));
                     counterSignature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
-                    counterSignature.SignedInfo.SignatureMethod = SignatureMethod.RSA_SHA256;
+                    counterSignature.getSignedInfo().setSignatureMethod(SignatureMethod.RSA_SHA256);
 
                     string origSignId = "";
                     XmlDocument xdoc1 = new XmlDocument();
@@ -546,7 +546,7 @@ namespace ralvoNor.transactions
                     // no Id attribute, throws and is reported as a serial signing error.
                     XmlNode nodeSig = nodes[0];
                     origSignId = nodeSig.Attributes["Id"].Value;
-                    counterSignature.Id = "Counter_" + origSignId;
+                    counterSignature.setId("Counter_" + origSignId);
 
                     CertificateSource _certificateSource = null;
                     try
@@ -590,7 +590,7 @@ namespace ralvoNor.transactions
                     counterSignature.addKeyInfo(_certificate);
 
                     KeyInfo keyInfo = counterSignature.createOrGetKeyInfo();
-                    int kiECount = keyInfo.ElementCount;
+                    int kiECount = keyInfo.getElementCount();
                     for (int i = 0; i < kiECount; i++)
                     {
                         KeyInfoElement ki = keyInfo.get(i);
@@ -603,16 +603,16 @@ namespace ralvoNor.transactions
                         }
                     }
                     var signerRole = new SignerRole(ctx, new ClaimedRole[] { new ClaimedRole(ctx, "Tedarikçi") });
-                    counterSignature.QualifyingProperties.SignedSignatureProperties.SignerRole = signerRole;
-                    counterSignature.KeyInfo.add(new KeyValue(ctx, _certificate.asX509Certificate2().PublicKey.Key));
-                    counterSignature.QualifyingProperties.SignedSignatureProperties.SigningTime = DateTime.Now;
+                    counterSignature.createOrGetQualifyingProperties().getSignedSignatureProperties().setSignerRole(signerRole);
+                    counterSignature.createOrGetKeyInfo().add(new KeyValue(ctx, _certificate.getPublicKey()));
+                    counterSignature.createOrGetQualifyingProperties().getSignedSignatureProperties().setSigningTime(java.util.Calendar.getInstance());
 
                     counterSignature.sign(this);
                     // The temporary file is removed only on success. If an exception occurs, the
                     // file stays in the working directory.
                     File.Delete(fileName);
 
-                    res.returnedValue = counterSignature.Document;
+                    res.returnedValue = counterSignature.getDocument();
 
                     return res;
                 }
@@ -638,7 +638,7 @@ namespace ralvoNor.transactions
                 timestamp = null;
                 try
                 {
-                    XmlDocument xml = new XmlDocument();
+                    XmlDocument xml = new org.w3c.dom.DomDocument();
                     xml.LoadBytearray(xmlAsByteArray);
 
                     XmlElement eSignatureElement = null;
@@ -658,8 +658,8 @@ namespace ralvoNor.transactions
                     }
 
                     Context ctx = new Context(ConfigrationManagerBridge.ContextPath);
-                    ctx.Config = new Config(ConfigrationManagerBridge.XmlSignConfFilePath);
-                    ctx.Document = xml;
+                    ctx.setConfig(new Config(ConfigrationManagerBridge.XmlSignConfFilePath));
+                    ctx.setDocument((org.w3c.dom.Document)xml);
 
 
                     XMLSignature signature = new XMLSignature(ctx, false);
@@ -674,15 +674,15 @@ namespace ralvoNor.transactions
                     {
                         signatureId = "Signature_" + Guid.NewGuid().ToString();
                     }
-                    signature.Id = signatureId;
+                    signature.setId(signatureId);
 
 
-                    eSignatureElement.AppendChild(signature.Element);
+                    eSignatureElement.AppendChild((XmlNode)signature.getElement());
 
                     Transforms transforms = new Transforms(ctx);
-                    transforms.addTransform(new Transform(ctx, TransformType.ENVELOPED.Url));
+                    transforms.addTransform(new Transform(ctx, TransformType.ENVELOPED.getUrl()));
                     signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
-                    signature.SignedInfo.SignatureMethod = SignatureMethod.RSA_SHA256;
+                    signature.getSignedInfo().setSignatureMethod(SignatureMethod.RSA_SHA256);
 
 
                     CertificateSource _certificateSource = null;
@@ -735,11 +735,11 @@ namespace ralvoNor.transactions
                         }
                         // Sertifika validasyon testlerinden geçti mi?
                         System.Security.Cryptography.X509Certificates.X509Certificate2 x509Certificate = _certificate.asX509Certificate2();
-                        signature.addKeyInfo(x509Certificate.PublicKey.Key);
+                        signature.addKeyInfo(_certificate.getPublicKey());
                         signature.addKeyInfo(_certificate);
 
                         KeyInfo keyInfo = signature.createOrGetKeyInfo();
-                        int kiECount = keyInfo.ElementCount;
+                        int kiECount = keyInfo.getElementCount();
                         for (int i = 0; i < kiECount; i++)
                         {
                             KeyInfoElement ki = keyInfo.get(i);
@@ -752,8 +752,8 @@ namespace ralvoNor.transactions
                             }
                         }
                         var signerRole = new SignerRole(ctx, new ClaimedRole[] { new ClaimedRole(ctx, "Tedarikçi") });
-                        signature.QualifyingProperties.SignedSignatureProperties.SignerRole = signerRole;
-                        signature.QualifyingProperties.SignedSignatureProperties.SigningTime = DateTime.Now;
+                        signature.createOrGetQualifyingProperties().getSignedSignatureProperties().setSignerRole(signerRole);
+                        signature.createOrGetQualifyingProperties().getSignedSignatureProperties().setSigningTime(java.util.Calendar.getInstance());
 
                         signature.sign(this);
 

@@ -68,7 +68,7 @@ namespace ralvoNor.transactions
                     try
                     {
                         FileStream myFs = new FileStream(ConfigrationManagerBridge.SmartCardConfigFilePath, FileMode.Open, FileAccess.Read);
-                        List<CardTypeConfig> cardTypeConfigs = parser.readConfig(myFs);
+                        java.util.List cardTypeConfigs = parser.readConfig(new java.io.InputStreamWrapper(myFs));
                         CardType.applyCardTypeConfig(cardTypeConfigs);
                     }
                     catch
@@ -134,8 +134,8 @@ namespace ralvoNor.transactions
                                 }
                                 // Only signing certificates are listed. A slot with none adds
                                 // nothing and is still closed in finally.
-                                List<Byte[]> certs = smartCard.getSignatureCertificates(sid);
-                                if (certs.Count > 0)
+                                java.util.List certs = smartCard.getSignatureCertificates(sid);
+                                if (certs.size() > 0)
                                 {
                                     foreach (byte[] cert in certs)
                                     {
@@ -230,7 +230,7 @@ namespace ralvoNor.transactions
                 try
                 {
                     // imzalama işleminde Xml in imzaya girmesini basitleştirmek için Document tipinde formata çevirdik.
-                    XmlDocument doc = new XmlDocument();
+                    XmlDocument doc = new org.w3c.dom.DomDocument();
                     doc.LoadBytearray(xmlAsByteArray);
 
                     XmlElement elem = null;
@@ -260,10 +260,10 @@ namespace ralvoNor.transactions
                     Context context = new Context(ConfigrationManagerBridge.ContextPath);
 
                     // ayrıca config dosyasıda mevcut, imza algoritmalarını tanımlıyor.
-                    context.Config = new Config(ConfigrationManagerBridge.XmlSignConfFilePath);
+                    context.setConfig(new Config(ConfigrationManagerBridge.XmlSignConfFilePath));
 
                     // xade imzalayacağız, xade imza oluşturan sınıf, parametre ayarları
-                    context.Document = doc;
+                    context.setDocument((org.w3c.dom.Document)doc);
                     XMLSignature xadesT = new XMLSignature(context, false);
                     string id = "";
                     // For Invoice and ApplicationResponse documents the signature Id comes from
@@ -278,22 +278,22 @@ namespace ralvoNor.transactions
                         id = "Signature_" + Guid.NewGuid().ToString();
                     }
 
-                    xadesT.Id = id;
+                    xadesT.setId(id);
                     // The signature element is placed in the document before the reference is
                     // added. The ENVELOPED transform then leaves this element out of the digest,
                     // so adding the signature value later does not change what was hashed.
-                    elem.AppendChild(xadesT.Element);
+                    elem.AppendChild((XmlNode)xadesT.getElement());
 
                     // Hangi Transform türlerinde imzalayacağımızı set ettik.
                     Transforms transforms = new Transforms(context);
-                    transforms.addTransform(new Transform(context, TransformType.ENVELOPED.Url));
+                    transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
                     // İmzalama işlemi sırasında hashleme işleminde referans verilecek
                     // dosya veya xml parçaları
                     xadesT.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
 
 
                     // sign edecek algoritma tipini söylüyoruz
-                    xadesT.SignedInfo.SignatureMethod = SignatureMethod.RSA_SHA256;
+                    xadesT.getSignedInfo().setSignatureMethod(SignatureMethod.RSA_SHA256);
 
 
                     CertificateSource certificate = null;
@@ -384,21 +384,21 @@ namespace ralvoNor.transactions
                         {
                             // The signer uses the algorithm stored on the CertificateSource. Only
                             // signSerialXML sets that field in this class.
-                            signer = cardCard.getSigner(eCert, certificate.algorithm);
+                            signer = cardCard.getSigner(eCert.asX509Certificate(), certificate.algorithm);
 
 
                             cert = eCert.asX509Certificate2();
                             // Both the raw public key and the certificate are added as key info.
                             // The loop below then adds the subject name to the first X509Data
                             // element.
-                            xadesT.addKeyInfo(cert.PublicKey.Key);
+                            xadesT.addKeyInfo(eCert.getPublicKey());
                             xadesT.addKeyInfo(eCert);
 
                             // Bu qualifying kısmı xades imza için olmazsa olmaz kısımlar, bunlarda
                             // erişilerek set edilen propertyler XAdesSignature içerisinde imzaya eklenecek
                             // xml bloğu olarak XAdesSignature.Element ile alınıyor.
                             KeyInfo ki = xadesT.createOrGetKeyInfo();
-                            int cnt = ki.ElementCount;
+                            int cnt = ki.getElementCount();
                             for (int i = 0; i < cnt; i++)
                             {
                                 KeyInfoElement kie = ki.get(i);
@@ -419,10 +419,10 @@ namespace ralvoNor.transactions
                         new ClaimedRole[]{
                           new ClaimedRole(context,"Tedarikçi")
                     });
-                            xadesT.QualifyingProperties.SignedSignatureProperties.SignerRole = role;
+                            xadesT.createOrGetQualifyingProperties().getSignedSignatureProperties().setSignerRole(role);
                             // SigningTime uses local machine time, and it is read back as
                             // timestamp after signing.
-                            xadesT.QualifyingProperties.SignedSignatureProperties.SigningTime = DateTime.Now;
+                            xadesT.createOrGetQualifyingProperties().getSignedSignatureProperties().setSigningTime(java.util.Calendar.getInstance());
 
                         }
                         catch (Exception ex)
@@ -444,7 +444,7 @@ namespace ralvoNor.transactions
                         // The signing time is taken before the upgrade to XAdES-T. The returned
                         // value is therefore the signed SigningTime, not the time from the
                         // timestamp token.
-                        timestamp = xadesT.SigningTime;
+                        timestamp = DateTimeOffset.FromUnixTimeMilliseconds(xadesT.getQualifyingProperties().getSignedSignatureProperties().getSigningTime().toGregorianCalendar().getTimeInMillis()).LocalDateTime;
                         // The upgrade adds a signature timestamp over the signature value, so it
                         // has to come after sign.
                         xadesT.upgradeToXAdES_T();
@@ -490,7 +490,7 @@ namespace ralvoNor.transactions
                 try
                 {
                     // imzalama işleminde Xml in imzaya girmesini basitleştirmek için Document tipinde formata çevirdik.
-                    XmlDocument doc = new XmlDocument();
+                    XmlDocument doc = new org.w3c.dom.DomDocument();
                     doc.LoadBytearray(xmlAsByteArray);
 
                     XmlElement elem = null;
@@ -517,10 +517,10 @@ namespace ralvoNor.transactions
                     Context context = new Context(ConfigrationManagerBridge.ContextPath);
 
                     // ayrıca config dosyasıda mevcut, imza algoritmalarını tanımlıyor.
-                    context.Config = new Config(ConfigrationManagerBridge.XmlSignConfFilePath);
+                    context.setConfig(new Config(ConfigrationManagerBridge.XmlSignConfFilePath));
 
                     // xade imzalayacağız, xade imza oluşturan sınıf, parametre ayarları
-                    context.Document = doc;
+                    context.setDocument((org.w3c.dom.Document)doc);
                     XMLSignature xadesT = new XMLSignature(context, false);
                     string id = "";
                     // The Id is "Signature_" plus the first cbc:ID for invoices and application
@@ -534,21 +534,21 @@ namespace ralvoNor.transactions
                         id = "Signature_" + Guid.NewGuid().ToString();
                     }
 
-                    xadesT.Id = id;
+                    xadesT.setId(id);
                     // The signature is attached before signing, so the enveloped transform can
                     // exclude it from the digest.
-                    elem.AppendChild(xadesT.Element);
+                    elem.AppendChild((XmlNode)xadesT.getElement());
 
                     // Hangi Transform türlerinde imzalayacağımızı set ettik.
                     Transforms transforms = new Transforms(context);
-                    transforms.addTransform(new Transform(context, TransformType.ENVELOPED.Url));
+                    transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
                     // İmzalama işlemi sırasında hashleme işleminde referans verilecek
                     // dosya veya xml parçaları
                     xadesT.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
 
 
                     // sign edecek algoritma tipini söylüyoruz
-                    xadesT.SignedInfo.SignatureMethod = SignatureMethod.RSA_SHA256;
+                    xadesT.getSignedInfo().setSignatureMethod(SignatureMethod.RSA_SHA256);
 
 
                     CertificateSource certificate = null;
@@ -630,18 +630,18 @@ namespace ralvoNor.transactions
                         System.Security.Cryptography.X509Certificates.X509Certificate2 cert = null;
                         try
                         {
-                            signer = cardCard.getSigner(eCert, certificate.algorithm);
+                            signer = cardCard.getSigner(eCert.asX509Certificate(), certificate.algorithm);
 
 
                             cert = eCert.asX509Certificate2();
-                            xadesT.addKeyInfo(cert.PublicKey.Key);
+                            xadesT.addKeyInfo(eCert.getPublicKey());
                             xadesT.addKeyInfo(eCert);
 
                             // Bu qualifying kısmı xades imza için olmazsa olmaz kısımlar, bunlarda
                             // erişilerek set edilen propertyler XAdesSignature içerisinde imzaya eklenecek
                             // xml bloğu olarak XAdesSignature.Element ile alınıyor.
                             KeyInfo ki = xadesT.createOrGetKeyInfo();
-                            int cnt = ki.ElementCount;
+                            int cnt = ki.getElementCount();
                             for (int i = 0; i < cnt; i++)
                             {
                                 KeyInfoElement kie = ki.get(i);
@@ -660,8 +660,8 @@ namespace ralvoNor.transactions
                         new ClaimedRole[]{
                           new ClaimedRole(context,"Tedarikçi")
                     });
-                            xadesT.QualifyingProperties.SignedSignatureProperties.SignerRole = role;
-                            xadesT.QualifyingProperties.SignedSignatureProperties.SigningTime = DateTime.Now;
+                            xadesT.createOrGetQualifyingProperties().getSignedSignatureProperties().setSignerRole(role);
+                            xadesT.createOrGetQualifyingProperties().getSignedSignatureProperties().setSigningTime(java.util.Calendar.getInstance());
 
                         }
                         catch (Exception ex)
@@ -732,7 +732,7 @@ namespace ralvoNor.transactions
                     Context context = new Context(ConfigrationManagerBridge.ContextPath);
 
                     // ayrıca config dosyasıda mevcut, imza algoritmalarını tanımlıyor.
-                    context.Config = new Config(ConfigrationManagerBridge.XmlSignConfFilePath);
+                    context.setConfig(new Config(ConfigrationManagerBridge.XmlSignConfFilePath));
 
                     Document doc = Resolver.resolve(key, context);
                     // xade imzalayacağız, xade imza oluşturan sınıf, parametre ayarları
@@ -742,13 +742,13 @@ namespace ralvoNor.transactions
                     XMLSignature counterSign = xadesT.createCounterSignature();
 
                     Transforms transforms = new Transforms(context);
-                    transforms.addTransform(new Transform(context, TransformType.ENVELOPED.Url));
+                    transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
                     // The enveloped transform is set on reference index 1 of the
                     // counter-signature. It is not set on index 0.
-                    counterSign.SignedInfo.getReference(1).setTransforms(transforms);
+                    counterSign.getSignedInfo().getReference(1).setTransforms(transforms);
 
                     // sign edecek algoritma tipini söylüyoruz
-                    counterSign.SignedInfo.SignatureMethod = SignatureMethod.RSA_SHA256;
+                    counterSign.getSignedInfo().setSignatureMethod(SignatureMethod.RSA_SHA256);
 
                     string id = "";
                     XmlDocument xmlDoc = new XmlDocument();
@@ -761,7 +761,7 @@ namespace ralvoNor.transactions
                     // throws, and the general error is returned.
                     id = SignNode.Attributes["Id"].Value;
 
-                    counterSign.Id = "Counter_" + id;
+                    counterSign.setId("Counter_" + id);
 
                     CertificateSource certificate = null;
                     try
@@ -801,7 +801,7 @@ namespace ralvoNor.transactions
 
                     counterSign.addKeyInfo(eCert);
                     KeyInfo ki = counterSign.createOrGetKeyInfo();
-                    int cnt = ki.ElementCount;
+                    int cnt = ki.getElementCount();
                     for (int i = 0; i < cnt; i++)
                     {
                         KeyInfoElement kie = ki.get(i);
@@ -818,7 +818,7 @@ namespace ralvoNor.transactions
                 new ClaimedRole[]{
                           new ClaimedRole(context,"Tedarikçi")
                 });
-                    counterSign.QualifyingProperties.SignedSignatureProperties.SignerRole = role;
+                    counterSign.createOrGetQualifyingProperties().getSignedSignatureProperties().setSignerRole(role);
 
                     System.Security.Cryptography.X509Certificates.X509Certificate2 cert = certificate.certificate.asX509Certificate2();
                     // The key algorithm name is read in upper case, for example "RSA" or "ECC". It
@@ -831,14 +831,14 @@ namespace ralvoNor.transactions
                         // the certificate is added to key info a second time.
                         certificate.algorithm = Algorithms.SIGNATURE_ECDSA_SHA384;
                         counterSign.addKeyInfo(eCert);
-                        counterSign.SignedInfo.SignatureMethod = SignatureMethod.ECDSA_SHA384;
+                        counterSign.getSignedInfo().setSignatureMethod(SignatureMethod.ECDSA_SHA384);
                     }
                     else if (algorithmName != null && algorithmName.Contains("RSA"))
                     {
                         certificate.algorithm = Algorithms.SIGNATURE_RSA_SHA256;
                         // For an RSA key the public key value is added as a KeyValue, and the
                         // RSA_SHA256 method set earlier stays in place.
-                        counterSign.KeyInfo.add(new KeyValue(context, eCert.asX509Certificate2().PublicKey.Key));
+                        counterSign.createOrGetKeyInfo().add(new KeyValue(context, eCert.getPublicKey()));
                     }
                     else
                     {
@@ -847,7 +847,7 @@ namespace ralvoNor.transactions
                         return _result;
                     }
 
-                    counterSign.QualifyingProperties.SignedSignatureProperties.SigningTime = DateTime.Now;
+                    counterSign.createOrGetQualifyingProperties().getSignedSignatureProperties().setSigningTime(java.util.Calendar.getInstance());
 
                     // karşı imzalama
                     IBaseSmartCard smartcard = new P11SmartCard(certificate.cardType);
@@ -859,7 +859,7 @@ namespace ralvoNor.transactions
                     }
                     smartcard.login(certificate.pin);
 
-                    BaseSigner signer = smartcard.getSigner(certificate.certificate, certificate.algorithm);
+                    BaseSigner signer = smartcard.getSigner(certificate.certificate.asX509Certificate(), certificate.algorithm);
                     // There is no certificate validation and no PIN clearing on this path. A login
                     // failure goes to the general catch and the PIN stays stored.
                     counterSign.sign(signer);
@@ -871,7 +871,7 @@ namespace ralvoNor.transactions
 
                     // The whole document is returned through the counter-signature element, so it
                     // holds both the original and the new signature.
-                    _result.returnedValue = ((BaseElement)counterSign).Document;
+                    _result.returnedValue = ((BaseElement)counterSign).getDocument();
                     return _result;
                 }
                 catch (Exception ex)

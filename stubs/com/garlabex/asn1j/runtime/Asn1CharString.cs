@@ -194,6 +194,11 @@ namespace com.garlabex.asn1j.runtime
 			value = text ?? "";
 		}
 
+		public virtual void decodeXER(string text, string qName)
+		{
+			decodeXML(text, qName);
+		}
+
 		internal static string EscapeXml(string text)
 		{
 			if (text == null)

@@ -140,6 +140,10 @@ namespace com.garlabex.asn1j.runtime
             }
         }
 
+        public static void ResetStatics()
+        {
+        }
+
         public Asn1BerOutputStream(java.io.OutputStream stream)
             : base(new java.io.BufferedOutputStream(stream))
         {

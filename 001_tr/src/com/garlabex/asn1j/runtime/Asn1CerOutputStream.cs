@@ -50,7 +50,7 @@ namespace com.garlabex.asn1j.runtime
 				{
 					// Constructed form (flag 32) with indefinite length, so the total length never
 					// has to be known before the segments are written.
-					encodeTagAndIndefLen(Asn1OctetString.Tag.mClass, 32, Asn1OctetString.Tag.mIDCode);
+					encodeTagAndIndefLen(Asn1OctetString.TAG.mClass, 32, Asn1OctetString.TAG.mIDCode);
 				}
 				else
 				{
@@ -65,7 +65,7 @@ namespace com.garlabex.asn1j.runtime
 					{
 						num2 = 1000;
 					}
-					encodeTagAndLength(Asn1OctetString.Tag, num2);
+					encodeTagAndLength(Asn1OctetString.TAG, num2);
 					write(barr, i, num2);
 				}
 				encodeEOC();
@@ -93,7 +93,7 @@ namespace com.garlabex.asn1j.runtime
 			{
 				if (num != 0)
 				{
-					encodeTagAndIndefLen(Asn1BMPString.Tag.mClass, 32, Asn1BMPString.Tag.mIDCode);
+					encodeTagAndIndefLen(Asn1BMPString.TAG.mClass, 32, Asn1BMPString.TAG.mIDCode);
 				}
 				else
 				{
@@ -108,7 +108,7 @@ namespace com.garlabex.asn1j.runtime
 					}
 					// Each segment carries two bytes per character, so 500 characters give a
 					// 1000-byte segment under the octet string tag.
-					encodeTagAndLength(Asn1OctetString.Tag, num2 * 2);
+					encodeTagAndLength(Asn1OctetString.TAG, num2 * 2);
 					for (int j = 0; j < num2; j++)
 					{
 						int num3 = (int)str[j + i];
@@ -146,7 +146,7 @@ namespace com.garlabex.asn1j.runtime
 			{
 				if (num != 0)
 				{
-					encodeTagAndIndefLen(Asn1BitString.Tag.mClass, 32, Asn1BitString.Tag.mIDCode);
+					encodeTagAndIndefLen(Asn1BitString.TAG.mClass, 32, Asn1BitString.TAG.mIDCode);
 				}
 				else
 				{
@@ -174,11 +174,11 @@ namespace com.garlabex.asn1j.runtime
 					if (num9 > 1000)
 					{
 						num9 = 1000;
-						encodeTagAndLength(Asn1BitString.Tag, num9);
+						encodeTagAndLength(Asn1BitString.TAG, num9);
 					}
 					else
 					{
-						encodeTagAndLength(Asn1BitString.Tag, num9 + 1);
+						encodeTagAndLength(Asn1BitString.TAG, num9 + 1);
 						UnderlyingStream.write(num6);
 					}
 					if (num9 > 0)
@@ -267,7 +267,7 @@ namespace com.garlabex.asn1j.runtime
 			{
 				if (num != 0)
 				{
-					encodeTagAndIndefLen(Asn1UniversalString.Tag.mClass, 32, Asn1UniversalString.Tag.mIDCode);
+					encodeTagAndIndefLen(Asn1UniversalString.TAG.mClass, 32, Asn1UniversalString.TAG.mIDCode);
 				}
 				else
 				{
@@ -282,7 +282,7 @@ namespace com.garlabex.asn1j.runtime
 					}
 					// Four bytes per character, so 250 characters fill a 1000-byte segment; each
 					// value is written big-endian.
-					encodeTagAndLength(Asn1OctetString.Tag, num2 * 4);
+					encodeTagAndLength(Asn1OctetString.TAG, num2 * 4);
 					for (int j = 0; j < num2; j++)
 					{
 						int num3 = iarr[j + i];

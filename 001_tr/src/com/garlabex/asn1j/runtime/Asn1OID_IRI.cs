@@ -67,6 +67,16 @@ namespace com.garlabex.asn1j.runtime
 		{
 		}
 
+		protected Asn1OID_IRI(short typeCode)
+			: base(typeCode)
+		{
+		}
+
+		protected Asn1OID_IRI(string v, short typeCode)
+			: base(v, typeCode)
+		{
+		}
+
 		public override void decode(Asn1BerDecodeBuffer bdb, bool explicitTagging, int explicitLength)
 		{
 			// With implicit tagging no tag is passed, so only the length and contents are read.

@@ -9,6 +9,9 @@ namespace com.garlabex.asn1j.runtime {
             }
         }
 
+        public static void TouchStatics() {
+        }
+
         static Asn1UTF8String() {
             Utf8Tag = new Asn1Tag((short)0, (short)0, 12);
         }

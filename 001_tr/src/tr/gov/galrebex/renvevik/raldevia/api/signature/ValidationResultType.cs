@@ -21,6 +21,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.signature
 		public static ValidationResultType ValidResult { get { return VALID; } }
 		public static ValidationResultType InvalidResult { get { return INVALID; } }
 		public static ValidationResultType IncompleteResult { get { return INCOMPLETE; } }
+		public static ValidationResultType SUCCESS { get { return VALID; } }
+		public static ValidationResultType INDETERMINED { get { return INCOMPLETE; } }
 
 		private ValidationResultType(string name, int ordinal) : base(name, ordinal)
 		{

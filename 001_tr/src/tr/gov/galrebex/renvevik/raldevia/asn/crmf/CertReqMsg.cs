@@ -6,7 +6,7 @@ using IKVM.Attributes;
 namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 {
 	/// <summary>
-	/// CertReqMsg ::= SEQUENCE { certReq CertRequest, popo ProofOfPossession OPTIONAL, regInfo SEQUENCE OF AttributeTypeAndValue OPTIONAL } (RFC 4211 3).
+	/// CertReqMsg ::= SEQUENCE { certReq CertRequest, popo ProofOfPossession OPTIONAL, regInfo SEQUENCE OF AttributeTypeAndValue OPTIONAL } (RFC 4211 3); popo is held in the field pop, the name its callers use.
 	/// </summary>
 	[Serializable]
 	public class CertReqMsg : Asn1Type
@@ -14,7 +14,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 		private const long serialVersionUID = 55L;
 
 		public CertRequest certReq;
-		public ProofOfPossession popo;
+		public ProofOfPossession pop;
 		public CertReqMsg_regInfo regInfo;
 
 		public CertReqMsg()
@@ -25,7 +25,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 		public CertReqMsg(CertRequest certReq_, ProofOfPossession popo_, CertReqMsg_regInfo regInfo_)
 		{
 			certReq = certReq_;
-			popo = popo_;
+			pop = popo_;
 			regInfo = regInfo_;
 		}
 
@@ -37,7 +37,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 		public virtual void init()
 		{
 			certReq = null;
-			popo = null;
+			pop = null;
 			regInfo = null;
 		}
 
@@ -61,8 +61,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 
 			if (!context.expired() && IsTag(buffer.peekTag(), new short[][] { new short[] { 128, 0, 0 }, new short[] { 128, 32, 0 }, new short[] { 128, 32, 1 }, new short[] { 128, 32, 2 }, new short[] { 128, 32, 3 } }))
 			{
-				popo = new ProofOfPossession();
-				popo.decode(buffer, true, elemLen.value);
+				pop = new ProofOfPossession();
+				pop.decode(buffer, true, elemLen.value);
 			}
 
 			if (context.matchElemTag(0, 32, 16, elemLen, false))
@@ -107,9 +107,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 				elemLen = regInfo.encode(buffer, true);
 				length += elemLen;
 			}
-			if (popo != null)
+			if (pop != null)
 			{
-				elemLen = popo.encode(buffer, true);
+				elemLen = pop.encode(buffer, true);
 				length += elemLen;
 			}
 			if (certReq != null)
@@ -136,9 +136,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 			{
 				certReq.print(_out, "certReq", _level + 1);
 			}
-			if (popo != null)
+			if (pop != null)
 			{
-				popo.print(_out, "popo", _level + 1);
+				pop.print(_out, "pop", _level + 1);
 			}
 			if (regInfo != null)
 			{
@@ -163,7 +163,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 			{
 				return false;
 			}
-			if (popo == null ? other.popo != null : !popo.equals(other.popo))
+			if (pop == null ? other.pop != null : !pop.equals(other.pop))
 			{
 				return false;
 			}
@@ -181,9 +181,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 			{
 				hash = 31 * hash + certReq.hashCode();
 			}
-			if (popo != null)
+			if (pop != null)
 			{
-				hash = 31 * hash + popo.hashCode();
+				hash = 31 * hash + pop.hashCode();
 			}
 			if (regInfo != null)
 			{

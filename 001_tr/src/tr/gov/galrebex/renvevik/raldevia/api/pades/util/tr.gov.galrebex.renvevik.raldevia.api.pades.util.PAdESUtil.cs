@@ -21,6 +21,7 @@ using tr.gov.galrebex.renvevik.raldevia.api.signature.attribute;
 using tr.gov.galrebex.renvevik.raldevia.api.signature.certval;
 using tr.gov.galrebex.renvevik.raldevia.api.signature.config;
 using tr.gov.galrebex.renvevik.raldevia.api.signature.impl;
+using SignatureType = tr.gov.galrebex.renvevik.raldevia.api.signature.SignatureType;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.pades.util
 {

@@ -8,7 +8,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.signature.config
 	/// <summary>
 	/// Format-neutral settings: algorithms, HTTP, locale, timestamp server, certificate validation and parameters.
 	/// A file read by Config(path) holds, under its root element, any of:
-	/// timestamp (attributes host, user, password, digest-alg); certificate-validation (attributes grace-period,
+	/// timestamp (attributes host, user, password, digest-alg; any attribute value may name environment variables as ${NAME}); certificate-validation (attributes grace-period,
 	/// last-revocation-period, use-validation-data-published-after-creation, validate-before-signing; child
 	/// policy-file elements with a key attribute and the file path as text, relative paths resolving against the
 	/// configuration file's folder); http (attributes connection-timeout, proxy-host, proxy-port); parameters
@@ -81,9 +81,16 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.signature.config
 			}
 		}
 
+		/// <summary>An attribute's value with ${NAME} replaced by the environment variable NAME; unset variables and empty values give null.</summary>
 		private static string Attr(XmlElement e, string name)
 		{
-			return e.HasAttribute(name) ? e.GetAttribute(name) : null;
+			if (!e.HasAttribute(name))
+			{
+				return null;
+			}
+			string value = System.Text.RegularExpressions.Regex.Replace(e.GetAttribute(name), @"\$\{([A-Za-z0-9_]+)\}",
+				m => System.Environment.GetEnvironmentVariable(m.Groups[1].Value) ?? "");
+			return value.Length == 0 ? null : value;
 		}
 
 		private static bool Bool(XmlElement e, string name)

@@ -1,0 +1,302 @@
+using System;
+using System.IO;
+using System.Text;
+using Xunit;
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature;
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model;
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver;
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.transforms;
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util;
+using XDocument = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document;
+
+namespace Security.Tests
+{
+	/// <summary>XML signature jobs: reference resolution, transforms, signature detection and the mains of the xmlsignature package.</summary>
+	public class XmlSignatureTests : IDisposable
+	{
+		private const string DSIG = "http://www.w3.org/2000/09/xmldsig#";
+		private readonly string dir;
+
+		public XmlSignatureTests()
+		{
+			this.dir = Path.Combine(Path.GetTempPath(), "xmlsig-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(this.dir);
+		}
+
+		public void Dispose()
+		{
+			try { Directory.Delete(this.dir, true); } catch (IOException) { }
+		}
+
+		private static org.w3c.dom.Document Parse(string xml)
+		{
+			return Parse(Encoding.UTF8.GetBytes(xml));
+		}
+
+		private static org.w3c.dom.Document Parse(byte[] xml)
+		{
+			javax.xml.parsers.DocumentBuilderFactory factory = javax.xml.parsers.DocumentBuilderFactory.newInstance();
+			factory.setNamespaceAware(true);
+			return factory.newDocumentBuilder().parse(new java.io.ByteArrayInputStream(xml));
+		}
+
+		private Context NewContext(string xml)
+		{
+			Context context = new Context(this.dir);
+			org.w3c.dom.Document doc = Parse(xml);
+			context.setDocument(doc);
+			org.w3c.dom.NodeList all = doc.getElementsByTagName("*");
+			for (int i = 0; i < all.getLength(); i++)
+			{
+				org.w3c.dom.Element e = (org.w3c.dom.Element)all.item(i);
+				if (e.hasAttribute("Id")) context.getIdRegistry().Register(e.getAttribute("Id"), e);
+			}
+			return context;
+		}
+
+		private static string Text(XDocument d)
+		{
+			return Encoding.UTF8.GetString(d.getBytes());
+		}
+
+		private static string CaptureOut(Action action)
+		{
+			java.io.PrintStream saved = java.lang.System.@out;
+			java.io.ByteArrayOutputStream buffer = new java.io.ByteArrayOutputStream();
+			java.lang.System.setOut(new java.io.PrintStream(buffer, true));
+			try { action(); }
+			finally { java.lang.System.setOut(saved); }
+			return Encoding.UTF8.GetString(buffer.toByteArray());
+		}
+
+		private const string PFX_PASSWORD = "test1234";
+
+		/// <summary>A PFX holding a fresh RSA key and its self-signed certificate, made with BouncyCastle.</summary>
+		private static byte[] MakePfx()
+		{
+			Org.BouncyCastle.Crypto.Generators.RsaKeyPairGenerator generator = new Org.BouncyCastle.Crypto.Generators.RsaKeyPairGenerator();
+			generator.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(new Org.BouncyCastle.Security.SecureRandom(), 2048));
+			Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair pair = generator.GenerateKeyPair();
+			Org.BouncyCastle.X509.X509V3CertificateGenerator certGen = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+			Org.BouncyCastle.Asn1.X509.X509Name name = new Org.BouncyCastle.Asn1.X509.X509Name("CN=XML Signer, O=Test, C=TR");
+			certGen.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(4242));
+			certGen.SetIssuerDN(name);
+			certGen.SetSubjectDN(name);
+			certGen.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+			certGen.SetNotAfter(DateTime.UtcNow.AddYears(1));
+			certGen.SetPublicKey(pair.Public);
+			Org.BouncyCastle.X509.X509Certificate cert = certGen.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WITHRSA", pair.Private));
+			Org.BouncyCastle.Pkcs.Pkcs12Store store = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
+			store.SetKeyEntry("signer", new Org.BouncyCastle.Pkcs.AsymmetricKeyEntry(pair.Private), new Org.BouncyCastle.Pkcs.X509CertificateEntry[] { new Org.BouncyCastle.Pkcs.X509CertificateEntry(cert) });
+			using (MemoryStream ms = new MemoryStream())
+			{
+				store.Save(ms, PFX_PASSWORD.ToCharArray(), new Org.BouncyCastle.Security.SecureRandom());
+				return ms.ToArray();
+			}
+		}
+
+		private sealed class PfxKey
+		{
+			public java.security.PrivateKey PrivateKey;
+			public java.security.PublicKey PublicKey;
+			public byte[] Certificate;
+		}
+
+		private static PfxKey LoadPfx()
+		{
+			java.security.KeyStore keyStore = java.security.KeyStore.getInstance("PKCS12");
+			keyStore.load(new java.io.ByteArrayInputStream(MakePfx()), PFX_PASSWORD.ToCharArray());
+			string alias = (string)keyStore.aliases().nextElement();
+			java.security.cert.Certificate cert = keyStore.getCertificate(alias);
+			return new PfxKey { PrivateKey = (java.security.PrivateKey)keyStore.getKey(alias, PFX_PASSWORD.ToCharArray()), PublicKey = cert.getPublicKey(), Certificate = cert.getEncoded() };
+		}
+
+		private static tr.gov.galrebex.renvevik.raldevia.api.crypto.Signer SignerOf(PfxKey key)
+		{
+			tr.gov.galrebex.renvevik.raldevia.api.crypto.Signer signer = tr.gov.galrebex.renvevik.raldevia.api.crypto.Crypto.getSigner(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.SignatureAlg.RSA_SHA256);
+			signer.init(key.PrivateKey);
+			return signer;
+		}
+
+		private static byte[] Write(XMLSignature signature)
+		{
+			java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
+			signature.write(output);
+			return output.toByteArray();
+		}
+
+		private static ValidationResultType Verify(byte[] xml, string dir, java.security.PublicKey key)
+		{
+			XMLSignature parsed = XMLSignature.parse(Parse(xml), new Context(dir));
+			return parsed.verify(key).getType();
+		}
+
+		[Fact]
+		public void EnvelopedSignature_WithPfxKey_Validates()
+		{
+			PfxKey key = LoadPfx();
+			Context context = this.NewContext("<invoice><id>42</id><amount>10</amount></invoice>");
+			XMLSignature signature = new XMLSignature(context);
+			Transforms transforms = new Transforms(context);
+			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
+			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			signature.sign(SignerOf(key));
+			Assert.Equal(ValidationResultType.VALID, Verify(Write(signature), this.dir, key.PublicKey));
+		}
+
+		[Fact]
+		public void EnvelopedSignature_DetectsAChangedDocument()
+		{
+			PfxKey key = LoadPfx();
+			Context context = this.NewContext("<invoice><id>42</id><amount>10</amount></invoice>");
+			XMLSignature signature = new XMLSignature(context);
+			Transforms transforms = new Transforms(context);
+			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
+			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			signature.sign(SignerOf(key));
+			string changed = Encoding.UTF8.GetString(Write(signature)).Replace("<amount>10</amount>", "<amount>99</amount>");
+			Assert.Equal(ValidationResultType.INVALID, Verify(Encoding.UTF8.GetBytes(changed), this.dir, key.PublicKey));
+		}
+
+		[Fact]
+		public void Signature_DetectsAChangedSignatureValue()
+		{
+			PfxKey key = LoadPfx();
+			Context context = this.NewContext("<invoice><id>42</id></invoice>");
+			XMLSignature signature = new XMLSignature(context);
+			Transforms transforms = new Transforms(context);
+			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
+			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			signature.sign(SignerOf(key));
+			byte[] value = signature.getSignatureValue();
+			value[10] ^= 0x55;
+			signature.setSignatureValue(value);
+			Assert.Equal(ValidationResultType.INVALID, Verify(Write(signature), this.dir, key.PublicKey));
+		}
+
+		[Fact]
+		public void DetachedSignature_ValidatesAndDetectsAChangedFile()
+		{
+			PfxKey key = LoadPfx();
+			File.WriteAllText(Path.Combine(this.dir, "data.txt"), "detached content");
+			XMLSignature signature = new XMLSignature(new Context(this.dir));
+			signature.addDocument("data.txt", "text/plain", null, DigestMethod.SHA_256, false);
+			signature.sign(SignerOf(key));
+			byte[] xml = Write(signature);
+			Assert.Equal(ValidationResultType.VALID, Verify(xml, this.dir, key.PublicKey));
+			File.WriteAllText(Path.Combine(this.dir, "data.txt"), "changed content");
+			Assert.Equal(ValidationResultType.INVALID, Verify(xml, this.dir, key.PublicKey));
+		}
+
+		[Fact]
+		public void EnvelopingSignature_CarriesTheDocumentInAnObject()
+		{
+			PfxKey key = LoadPfx();
+			File.WriteAllText(Path.Combine(this.dir, "doc.xml"), "<doc><p>inside</p></doc>");
+			XMLSignature signature = new XMLSignature(new Context(this.dir));
+			signature.addDocument("doc.xml", "text/xml", null, DigestMethod.SHA_256, true);
+			signature.sign(SignerOf(key));
+			byte[] xml = Write(signature);
+			File.Delete(Path.Combine(this.dir, "doc.xml"));
+			Assert.Equal(1, XMLSignature.parse(Parse(xml), new Context(this.dir)).getObjectCount());
+			Assert.Equal(ValidationResultType.VALID, Verify(xml, this.dir, key.PublicKey));
+		}
+
+		[Fact]
+		public void IdReference_ResolvesToCanonicalElementWithoutComments()
+		{
+			Context context = this.NewContext("<r xmlns:p='urn:p'><a Id='x1'>one<!-- c --></a><b/></r>");
+			Assert.Equal("<a xmlns:p=\"urn:p\" Id=\"x1\">one</a>", Text(Resolver.resolve("#x1", context)));
+		}
+
+		[Fact]
+		public void XPointerIdReference_KeepsComments()
+		{
+			Context context = this.NewContext("<r><a Id='x1'>one<!-- c --></a></r>");
+			Assert.Equal("<a Id=\"x1\">one<!-- c --></a>", Text(Resolver.resolve("#xpointer(id('x1'))", context)));
+		}
+
+		[Fact]
+		public void UnknownIdReference_IsRejected()
+		{
+			Context context = this.NewContext("<r><a Id='x1'/></r>");
+			Assert.ThrowsAny<Exception>(() => Resolver.resolve("#nope", context).getBytes());
+		}
+
+		[Fact]
+		public void FileReference_ResolvesRelativeToContextBase()
+		{
+			File.WriteAllText(Path.Combine(this.dir, "data.txt"), "hello file");
+			Context context = this.NewContext("<r/>");
+			Assert.Equal("hello file", Text(Resolver.resolve("data.txt", context)));
+		}
+
+		[Fact]
+		public void ExclusiveC14nTransform_DropsUnusedNamespaces()
+		{
+			Context context = this.NewContext("<r xmlns:p='urn:p'><a Id='x1'>one</a></r>");
+			Transforms transforms = new Transforms(context);
+			transforms.addTransform(new Transform(context, C14nMethod.EXCLUSIVE.getURL()));
+			Assert.Equal("<a Id=\"x1\">one</a>", Text(transforms.apply(Resolver.resolve("#x1", context))));
+		}
+
+		[Fact]
+		public void EnvelopedTransform_RemovesTheEnclosingSignature()
+		{
+			Context context = this.NewContext("<r xmlns:ds='" + DSIG + "'><a>one</a><ds:Signature><ds:SignedInfo/></ds:Signature></r>");
+			org.w3c.dom.Element signature = (org.w3c.dom.Element)context.getDocument().getElementsByTagNameNS(DSIG, "Signature").item(0);
+			Transform transform = new Transform(context, TransformType.ENVELOPED.getUrl());
+			((org.w3c.dom.Node)signature.getFirstChild()).appendChild(transform.getElement());
+			object result = TransformEngine.transform(Resolver.resolve("", context), transform.getAlgorithm(), transform.getParameters(), transform.getElement(), this.dir);
+			string output = Encoding.UTF8.GetString(XmlUtil.outputDOM((org.w3c.dom.NodeList)result, C14nMethod.INCLUSIVE));
+			Assert.Equal("<r xmlns:ds=\"" + DSIG + "\"><a>one</a></r>", output);
+		}
+
+		[Fact]
+		public void Base64Transform_DecodesTheText()
+		{
+			Context context = this.NewContext("<r><b Id='b1'>aGVsbG8=</b></r>");
+			Transforms transforms = new Transforms(context);
+			transforms.addTransform(new Transform(context, TransformType.BASE64.getUrl()));
+			Assert.Equal("hello", Text(transforms.apply(Resolver.resolve("#b1", context))));
+		}
+
+		[Fact]
+		public void XPathTransform_FiltersTheNodeSet()
+		{
+			Context context = this.NewContext("<r xmlns:ds='" + DSIG + "'><a>one</a><ds:Signature><x/></ds:Signature></r>");
+			java.util.HashMap namespaces = new java.util.HashMap();
+			namespaces.put("ds", DSIG);
+			Transforms transforms = new Transforms(context);
+			transforms.addTransform(new Transform(context, TransformType.XPATH.getUrl(), "not(ancestor-or-self::ds:Signature)", namespaces));
+			Assert.Equal("<r xmlns:ds=\"" + DSIG + "\"><a>one</a></r>", Text(transforms.apply(Resolver.resolve("", context))));
+		}
+
+		[Fact]
+		public void SignatureDetector_ReadsXmlWithSax_AndRejectsNonXml()
+		{
+			XmlSigDetector detector = new XmlSigDetector();
+			Assert.True(detector.isSignature(new java.io.ByteArrayInputStream(Encoding.UTF8.GetBytes("<ds:Signature xmlns:ds='" + DSIG + "'/>"))));
+			Assert.False(detector.isSignature(new java.io.ByteArrayInputStream(Encoding.UTF8.GetBytes("not xml"))));
+		}
+
+		[Fact]
+		public void UniqueIdGeneratorMain_PrintsATestIdWithAUuid()
+		{
+			string output = CaptureOut(() => UniqueIdGenerator.main(new string[0]));
+			Assert.Matches("^TESTUUID[0-9a-f]{8}-[0-9a-f]{4}-[0-9a-f]{4}-[0-9a-f]{4}-[0-9a-f]{12}", output.Trim());
+		}
+
+		[Fact]
+		public void XPointerResolverMain_RecognisesItsSampleIdPointer()
+		{
+			Assert.Equal("true", CaptureOut(() => XPointerResolver.main(new string[0])).Trim());
+		}
+
+		[Fact]
+		public void UriMain_RejectsItsRelativeSampleWithoutABase()
+		{
+			Assert.Throws<URI.MalformedURIException>(() => URI.main(new string[0]));
+		}
+	}
+}
