@@ -5,7 +5,6 @@ using hm.common.Enums;
 using kamusmSign.Configurations;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature;
-using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.config;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator;
 
 namespace ralvoNor
@@ -60,9 +59,9 @@ namespace ralvoNor
         }
 
         /// <summary>
-        /// Verifies the first signature of a signed document with the library (the certificate in
-        /// its KeyInfo). returnedValue holds the validation result; success is false unless the
-        /// result is VALID.
+        /// Verifies the first signature of a signed document with the library, using the public
+        /// key of the first certificate in its KeyInfo. returnedValue holds the validation result;
+        /// success is false unless the result is VALID.
         /// </summary>
         public virtual result verifySignedXML(byte[] xmlAsByteArray)
         {
@@ -71,9 +70,16 @@ namespace ralvoNor
             {
                 org.w3c.dom.DomDocument doc = org.w3c.dom.DomDocument.parse(new System.IO.MemoryStream(xmlAsByteArray), null);
                 Context ctx = new Context(ConfigrationManagerBridge.ContextPath);
-                ctx.setConfig(new Config(ConfigrationManagerBridge.XmlSignConfFilePath));
                 XMLSignature signature = XMLSignature.parse(doc, ctx);
-                SignatureValidationResult vr = signature.verify();
+                System.Xml.XmlElement sigElement = (System.Xml.XmlElement)signature.getElement();
+                System.Xml.XmlNodeList certs = sigElement.GetElementsByTagName("X509Certificate", "http://www.w3.org/2000/09/xmldsig#");
+                if (certs.Count == 0)
+                {
+                    rt.addError("İmzada sertifika bulunamadı");
+                    return rt;
+                }
+                ECertificate signer = new ECertificate(certs[0].InnerText.Trim());
+                SignatureValidationResult vr = signature.verify(signer.getPublicKey());
                 rt.returnedValue = vr;
                 if (vr.getType() != ValidationResultType.VALID)
                     rt.addError("İmza doğrulanamadı: " + vr.getMessage());

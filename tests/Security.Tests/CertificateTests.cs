@@ -11,6 +11,7 @@ using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.cms;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.ocsp;
+using tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
 using tr.gov.galrebex.renvevik.raldevia.api.common;
 using Xunit;
@@ -255,7 +256,44 @@ namespace Security.Tests
             Assert.Null(response.getBasicOCSPResponse());
         }
 
-                                private sealed class RsaDigestInfoSigner : tr.gov.galrebex.renvevik.raldevia.api.common.crypto.BaseSigner
+        [Fact]
+        public void ReadsTimestampTokenTime()
+        {
+            TestPki pki = MakePki();
+            X509V3CertificateGenerator tsaGen = new X509V3CertificateGenerator();
+            AsymmetricCipherKeyPair tsaKeys = NewKeys();
+            tsaGen.SetSerialNumber(BigInteger.ValueOf(9));
+            tsaGen.SetIssuerDN(new X509Name("C=TR,O=Test,CN=Test CA"));
+            tsaGen.SetSubjectDN(new X509Name("C=TR,O=Test,CN=Test TSA"));
+            tsaGen.SetNotBefore(NotBefore);
+            tsaGen.SetNotAfter(NotAfter);
+            tsaGen.SetPublicKey(tsaKeys.Public);
+            tsaGen.AddExtension(X509Extensions.ExtendedKeyUsage, true, new ExtendedKeyUsage(KeyPurposeID.id_kp_timeStamping));
+            X509Certificate tsaCert = tsaGen.Generate(new Asn1SignatureFactory("SHA256WITHRSA", pki.CaKeys.Private, Random));
+
+            byte[] digest = DigestUtilities.CalculateDigest("SHA-256", new byte[] { 1, 2, 3 });
+            Org.BouncyCastle.Tsp.TimeStampRequestGenerator reqGen = new Org.BouncyCastle.Tsp.TimeStampRequestGenerator();
+            reqGen.SetCertReq(true);
+            Org.BouncyCastle.Tsp.TimeStampRequest request = reqGen.Generate(Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, digest, BigInteger.ValueOf(1234));
+            Org.BouncyCastle.Tsp.TimeStampTokenGenerator tokenGen = new Org.BouncyCastle.Tsp.TimeStampTokenGenerator(tsaKeys.Private, tsaCert, Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, "1.2.3.4");
+            tokenGen.SetCertificates(Org.BouncyCastle.Utilities.Collections.CollectionUtilities.CreateStore(new X509Certificate[] { tsaCert }));
+            DateTime genTime = new DateTime(2025, 3, 4, 5, 6, 7, DateTimeKind.Utc);
+            Org.BouncyCastle.Tsp.TimeStampResponse bcResponse = new Org.BouncyCastle.Tsp.TimeStampResponseGenerator(tokenGen, Org.BouncyCastle.Tsp.TspAlgorithms.Allowed)
+                .Generate(request, BigInteger.ValueOf(77), genTime);
+
+            ETimeStampResponse response = new ETimeStampResponse(bcResponse.GetEncoded());
+            Assert.Equal(0, response.getStatus());
+            ESignedData signedData = new ESignedData(response.getContentInfo().getContent());
+            ETSTInfo info = new ETSTInfo(signedData.getEncapsulatedContentInfo().getContent());
+            Assert.Equal(Millis(genTime), info.getTime().getTimeInMillis());
+            Assert.Equal(digest, info.getHashedMessage());
+            Assert.Equal("1234", info.getNonce().ToString());
+            Assert.Equal("Test TSA", ((ECertificate)signedData.getCertificates().get(0)).getSubject().getCommonNameAttribute());
+            Assert.Equal(1, signedData.getSignerInfoCount());
+            Assert.NotNull(signedData.getSignerInfo(0).getSignature());
+        }
+
+                        private sealed class RsaDigestInfoSigner : tr.gov.galrebex.renvevik.raldevia.api.common.crypto.BaseSigner
         {
             private readonly AsymmetricKeyParameter mKey;
 

@@ -7,6 +7,9 @@ using Org.BouncyCastle.Crypto.Operators;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
+using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
+using tr.gov.galrebex.renvevik.raldevia.api.common;
+using tr.gov.galrebex.renvevik.raldevia.api.common.crypto;
 using tr.gov.galrebex.renvevik.raldevia.api.infra.mobile;
 using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan;
 using tr.gov.galrebex.renvevik.raldevia.api.webservice.mssclient.ralrovan.stub;
@@ -118,6 +121,48 @@ namespace Security.Tests
             f = fixture;
         }
 
+        private BaseSigner Signer(RalrovanMSSPClientConnector connector, string phone = MobileSignatureFixture.Phone)
+        {
+            var user = new PhoneNumberAndOperator(phone, Operator.RALROVAN);
+            return new MobileSigner(connector, user, new ECertificate(f.Certificate.GetEncoded()), "Fatura onayı", Algorithms.SIGNATURE_RSA_SHA256, null);
+        }
+
+        [Fact]
+        public void SynchronousSignatureVerifiesWithTestCertificate()
+        {
+            var connector = new RalrovanMSSPClientConnector(f.Params());
+            byte[] data = System.Text.Encoding.UTF8.GetBytes("imzalanacak veri");
+            BaseSigner signer = Signer(connector);
+
+            byte[] signature = signer.sign(data);
+
+            Assert.True(f.Verifies(data, signature));
+            Assert.Equal(Algorithms.SIGNATURE_RSA_SHA256, signer.getSignatureAlgorithmStr());
+            var mobile = (MobileSigner)signer;
+            Assert.Equal(f.Certificate.GetEncoded(), mobile.getSigningCert().getEncoded());
+            Assert.Same(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.DigestAlg.SHA256, mobile.getDigestAlg());
+            Assert.NotNull(mobile.getSignerIdentifier().getIssuerAndSerialNumber());
+            Assert.NotNull(mobile.getSigningCertAttrv2());
+        }
+
+        [Fact]
+        public void AsynchronousSignaturePollsStatusUntilSigned()
+        {
+            var connector = new RalrovanMSSPClientConnector(f.Params());
+            connector.setMessagingMode(MessagingModeType.asynchClientServer);
+            connector.setPollIntervalMs(50);
+            byte[] data = System.Text.Encoding.UTF8.GetBytes("asenkron imza");
+            int before;
+            lock (f.Mssp.Operations)
+                before = f.Mssp.Operations.Count(o => o == "MSS_StatusQuery");
+
+            byte[] signature = Signer(connector).sign(data);
+
+            Assert.True(f.Verifies(data, signature));
+            lock (f.Mssp.Operations)
+                Assert.True(f.Mssp.Operations.Count(o => o == "MSS_StatusQuery") - before >= 2);
+        }
+
         [Fact]
         public void StatusQueryReportsOutstandingThenSignature()
         {
@@ -141,13 +186,28 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void ProfileQueryReadThroughRalrovanProfileResponse()
+        {
+            var connector = new RalrovanMSSPClientConnector(f.Params());
+            var profile = connector.profileQuery(new PhoneNumberAndOperator(MobileSignatureFixture.Phone, Operator.RALROVAN));
+
+            Assert.Equal("100", profile.getStatus().getStatusCode());
+            Assert.Equal(MobileSignatureFixture.Profile, profile.getMSSUri());
+            var info = profile.getProfileInfo();
+            Assert.Equal(MobileSignatureFixture.Profile, info.getMssProfileURI());
+            // the certificate detail elements are matched by tag names that are hidden strings;
+            // the stand-in sends none, so these stay unset
+            Assert.Null(info.GetSerialNumber());
+            Assert.Null(profile.getCertificate());
+        }
+
+        [Fact]
         public void UnknownPhoneNumberIsRefusedWithStatusCode()
         {
-            var client = new RalrovanMSSPClient(f.Params());
-            var user = new PhoneNumberAndOperator("900000000000", Operator.RALROVAN);
-            var refused = client.signatureRequest(new BinarySignable(Convert.ToBase64String(new byte[32]), "x", null), user);
-            Assert.Equal("105", refused.getStatus().getStatusCode());
-            Assert.Null(refused.getSignature());
+            var connector = new RalrovanMSSPClientConnector(f.Params());
+            var ex = Assert.Throws<RALDEVIAException>(() => Signer(connector, "900000000000").sign(new byte[] { 1, 2, 3 }));
+            Assert.Contains("105", ex.Message);
+            Assert.Null(connector.getSigningCert());
         }
     }
 }

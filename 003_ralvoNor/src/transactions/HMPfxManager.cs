@@ -123,7 +123,7 @@ namespace ralvoNor.transactions
             {
                 String alias = (String)ienum.Current;
                 signingBouncyCert = store.GetCertificate(alias);
-                X509Certificate certTemp = signingBouncyCert.Certificate;
+                Org.BouncyCastle.X509.X509Certificate certTemp = signingBouncyCert.Certificate;
 
                 ECertificate tmpCert = new ECertificate(certTemp.GetEncoded());
                 EKeyUsage tmpKu = tmpCert.getExtensions().getKeyUsage();
@@ -285,7 +285,7 @@ namespace ralvoNor.transactions
                         {
                             String alias = (String)ienum.Current;
                             signingBouncyCert = store.GetCertificate(alias);
-                            X509Certificate certTemp = signingBouncyCert.Certificate;
+                            Org.BouncyCastle.X509.X509Certificate certTemp = signingBouncyCert.Certificate;
 
                             ECertificate tmpCert = new ECertificate(certTemp.GetEncoded());
                             EKeyUsage tmpKu = tmpCert.getExtensions().getKeyUsage();

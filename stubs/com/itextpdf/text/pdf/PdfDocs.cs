@@ -214,10 +214,33 @@ namespace com.itextpdf.text.pdf
 			return this.native.FieldName;
 		}
 
+		/// <summary>Where the signed document goes, when the stamper was made with a temporary file.</summary>
+		internal java.io.File tempFile;
+
+		/// <summary>The stream the signed document is written to, closed once the signature is in.</summary>
+		internal System.IO.Stream output;
+
 		/// <summary>The file the signed document is written to (when the stamper was made with a temporary file).</summary>
 		public virtual java.io.File getTempFile()
 		{
-			return this.native.TempFile == null ? null : new java.io.File(this.native.TempFile);
+			return this.tempFile;
+		}
+
+		/// <summary>Closes the output after the document was written (the library leaves that to its caller).</summary>
+		internal void finish()
+		{
+			if (this.output != null)
+			{
+				try
+				{
+					this.output.Flush();
+				}
+				catch (System.ObjectDisposedException)
+				{
+				}
+				this.output.Dispose();
+				this.output = null;
+			}
 		}
 	}
 
@@ -245,10 +268,13 @@ namespace com.itextpdf.text.pdf
 		/// <summary>A stamper for a signature; with no output stream the document goes to the temporary file.</summary>
 		public static PdfStamper createSignature(PdfReader aReader, java.io.OutputStream aOutput, char aPdfVersion, java.io.File aTempFile, bool aAppend)
 		{
-			System.IO.Stream os = aOutput == null ? null : aOutput.asStream();
-			string temp = aTempFile == null ? null : aTempFile.getAbsolutePath();
-			PdfStamper stamper = new PdfStamper(N.PdfStamper.CreateSignature(aReader.native, os, aPdfVersion, temp, aAppend), aReader);
-			stamper.mOutput = os;
+			// The document is kept in memory until signed and then written to the output (the temporary file when no
+			// output is given): the library reading its own temporary file back while still writing it fails on Mono.
+			System.IO.Stream os = aOutput != null ? aOutput.asStream() : new System.IO.FileStream(aTempFile.getAbsolutePath(), System.IO.FileMode.Create, System.IO.FileAccess.Write);
+			PdfStamper stamper = new PdfStamper(N.PdfStamper.CreateSignature(aReader.native, os, aPdfVersion, null, aAppend), aReader);
+			PdfSignatureAppearance appearance = stamper.getSignatureAppearance();
+			appearance.tempFile = aTempFile;
+			appearance.output = os;
 			return stamper;
 		}
 
@@ -276,8 +302,18 @@ namespace com.itextpdf.text.pdf
 			this.native.Close();
 			if (this.mOutput != null)
 			{
-				this.mOutput.Flush();
-				this.mOutput.Dispose();
+				// the library may have closed the stream already
+				try
+				{
+					this.mOutput.Flush();
+					this.mOutput.Dispose();
+				}
+				catch (System.ObjectDisposedException)
+				{
+				}
+				catch (java.io.IOException)
+				{
+				}
 			}
 		}
 	}

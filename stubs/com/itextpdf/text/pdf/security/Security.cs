@@ -46,7 +46,14 @@ namespace com.itextpdf.text.pdf.security
 		/// <summary>Signs the appearance's document with a container the caller makes; estimatedSize: room reserved for it, in bytes.</summary>
 		public static void signExternalContainer(PdfSignatureAppearance aAppearance, ExternalSignatureContainer aContainer, int aEstimatedSize)
 		{
-			N.security.MakeSignature.SignExternalContainer(aAppearance.native, new ExternalContainerBridge(aContainer), aEstimatedSize);
+			try
+			{
+				N.security.MakeSignature.SignExternalContainer(aAppearance.native, new ExternalContainerBridge(aContainer), aEstimatedSize);
+			}
+			finally
+			{
+				aAppearance.finish();
+			}
 		}
 	}
 
@@ -85,6 +92,7 @@ namespace com.itextpdf.text.pdf.security
 			N.PdfDictionary update = new N.PdfDictionary();
 			update.Put(N.PdfName.Contents, new N.PdfString(padded).SetHexWriting(true));
 			sap.Close(update);
+			aAppearance.finish();
 		}
 	}
 

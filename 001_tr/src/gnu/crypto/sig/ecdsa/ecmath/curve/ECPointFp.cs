@@ -25,6 +25,10 @@ namespace gnu.crypto.sig.ecdsa.ecmath.curve
     /// <summary>
     /// Builds the message texts once, for use in exceptions and in toString.
     /// </summary>
+    public static void ResetStatics()
+    {
+    }
+
     static ECPointFp()
     {
       string[] messages = new string[3];

@@ -94,7 +94,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
 
         public virtual java.math.BigInteger getCRLNumber()
         {
-            return getCRLExtensions().getCRLNumber();
+            return getCRLExtensions().integerValue(EExtensions.kjq);
         }
 
         /// <summary>The base CRL number of a delta CRL, or null for a full CRL.</summary>

@@ -217,10 +217,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
             return value == null ? null : new EIssuingDistributionPoint(value);
         }
 
-        /// <summary>The CRL number extension's value, or null.</summary>
-        public virtual java.math.BigInteger getCRLNumber()
+        /// <summary>The CRL number extension, or null.</summary>
+        public virtual EExtension getCRLNumber()
         {
-            return integerValue(kjq);
+            return getExtension(kjq);
         }
 
         /// <summary>The delta CRL indicator's base CRL number, or null.</summary>
@@ -229,7 +229,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
             return integerValue(kjl);
         }
 
-        private java.math.BigInteger integerValue(Asn1ObjectIdentifier aOid)
+        internal java.math.BigInteger integerValue(Asn1ObjectIdentifier aOid)
         {
             byte[] value = valueOf(aOid);
             if (value == null)

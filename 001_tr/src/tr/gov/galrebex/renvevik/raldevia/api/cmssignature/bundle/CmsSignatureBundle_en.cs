@@ -707,7 +707,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle
 		/// array itself, not a copy, so a caller that changes its rows before the first lookup
 		/// changes what the bundle loads.
 		/// </summary>
-		protected internal override object[][] getContents()
+		public override object[][] getContents()
 		{
 			// Never null once construction has finished, because the constructor assigns it before
 			// returning.

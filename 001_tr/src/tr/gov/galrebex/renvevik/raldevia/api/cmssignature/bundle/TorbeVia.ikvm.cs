@@ -10,7 +10,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle
 		/// as is, not copied. Each row must be a {key, value} pair with a string key, or lookups
 		/// fail.
 		/// </summary>
-		protected override object[][] getContents()
+		public override object[][] getContents()
 		#pragma warning restore 109
 		{
 			return this.contents;

@@ -172,6 +172,13 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage
 			}
 		}
 
+		// the same constants under the names the converted callers use
+		public static PackageType qpm { get { return AsicSValue; } }
+		public static PackageType qpn { get { return AsicEValue; } }
+		public static PackageType qpo { get { return OdfValue; } }
+		public static PackageType qpp { get { return OcfValue; } }
+		public static PackageType qpq { get { return UcfValue; } }
+
 		/// <summary>
 		/// Lists the constants in ordinal order. Adding, removing or reordering a constant needs
 		/// the same change here and in AllValues.

@@ -63,6 +63,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11
 			return ops.getSessionInfo(aSessionID);
 		}
 
+		public virtual byte[] getTokenSerialNo(long aSlotID)
+		{
+			return ((PKCS11Ops)ops).getTokenSerialNo(aSlotID);
+		}
+
 		public virtual long openSession(long aSlotID)
 		{
 			return ops.openSession(aSlotID);

@@ -8,7 +8,7 @@ using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle;
 using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature;
 using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation;
 using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check;
-using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Types;
+using Types;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 {
