@@ -9,7 +9,9 @@ using Org.BouncyCastle.Crypto.Operators;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
+using tr.gov.galrebex.renvevik.raldevia.api.asn.cmp;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.cms;
+using tr.gov.galrebex.renvevik.raldevia.api.asn.crmf;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.ocsp;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
@@ -293,7 +295,61 @@ namespace Security.Tests
             Assert.NotNull(signedData.getSignerInfo(0).getSignature());
         }
 
-                        private sealed class RsaDigestInfoSigner : tr.gov.galrebex.renvevik.raldevia.api.common.crypto.BaseSigner
+        private static Org.BouncyCastle.Asn1.Crmf.CertReqMsg MakeCertReqMsg(TestPki pki, int id)
+        {
+            Org.BouncyCastle.Asn1.Crmf.CertTemplate template = new Org.BouncyCastle.Asn1.Crmf.CertTemplateBuilder()
+                .SetSubject(new X509Name("C=TR,CN=Requester"))
+                .SetPublicKey(SubjectPublicKeyInfoFactory.CreateSubjectPublicKeyInfo(pki.UserKeys.Public))
+                .Build();
+            Org.BouncyCastle.Asn1.Crmf.CertRequest request = new Org.BouncyCastle.Asn1.Crmf.CertRequest(id, template, null);
+            return new Org.BouncyCastle.Asn1.Crmf.CertReqMsg(request, null, null);
+        }
+
+        [Fact]
+        public void ParsesCmpInitializationRequestAndCrmfRequest()
+        {
+            TestPki pki = MakePki();
+            Org.BouncyCastle.Asn1.Crmf.CertReqMsg bcRequest = MakeCertReqMsg(pki, 7);
+            Org.BouncyCastle.Asn1.Cmp.PkiHeader header = new Org.BouncyCastle.Asn1.Cmp.PkiHeader(2,
+                new GeneralName(new X509Name("C=TR,CN=Client")), new GeneralName(new X509Name("C=TR,CN=Test CA")));
+            Org.BouncyCastle.Asn1.Cmp.PkiBody body = new Org.BouncyCastle.Asn1.Cmp.PkiBody(Org.BouncyCastle.Asn1.Cmp.PkiBody.TYPE_INIT_REQ,
+                new Org.BouncyCastle.Asn1.Crmf.CertReqMessages(bcRequest));
+            byte[] encoded = new Org.BouncyCastle.Asn1.Cmp.PkiMessage(header, body).GetEncoded();
+
+            EPKIMessage message = new EPKIMessage(encoded);
+            Assert.Equal(EPKIBody.IR, message.getChoiceID());
+            Assert.Equal(2, message.getHeader().getHeaderPVNo());
+            Assert.Equal("Client", message.getHeader().getSender().getDirectoryName().getCommonNameAttribute());
+            ECertReqMsg[] requests = message.getBody().getCertReqMsgs();
+            Assert.Single(requests);
+            Assert.Equal(7, requests[0].getCertRequest().getCertReqId());
+            Assert.Equal("Requester", requests[0].getCertRequest().getCertTemplate().getSubject().getCommonNameAttribute());
+
+            ECertReqMsg crmf = new ECertReqMsg(bcRequest.GetEncoded());
+            Assert.Equal(7, crmf.getCertRequest().getCertReqId());
+        }
+
+        [Fact]
+        public void BuildsCmpCertificationRequestThatBouncyCastleReads()
+        {
+            TestPki pki = MakePki();
+            Org.BouncyCastle.Asn1.Cmp.PkiHeader bcHeader = new Org.BouncyCastle.Asn1.Cmp.PkiHeader(2,
+                new GeneralName(new X509Name("C=TR,CN=Client")), new GeneralName(new X509Name("C=TR,CN=Test CA")));
+            EPKIHeader header = new EPKIHeader(bcHeader.GetEncoded());
+            EPKIBody body = new EPKIBody();
+            body.setCertReqMessages(EPKIBody.CR, new tr.gov.galrebex.renvevik.raldevia.asn.crmf.CertReqMsg[]
+            {
+                (tr.gov.galrebex.renvevik.raldevia.asn.crmf.CertReqMsg)new ECertReqMsg(MakeCertReqMsg(pki, 3).GetEncoded()).getObject()
+            });
+            byte[] encoded = new EPKIMessage(header, body).getEncoded();
+
+            Org.BouncyCastle.Asn1.Cmp.PkiMessage parsed = Org.BouncyCastle.Asn1.Cmp.PkiMessage.GetInstance(encoded);
+            Assert.Equal(Org.BouncyCastle.Asn1.Cmp.PkiBody.TYPE_CERT_REQ, parsed.Body.Type);
+            Org.BouncyCastle.Asn1.Crmf.CertReqMessages messages = Org.BouncyCastle.Asn1.Crmf.CertReqMessages.GetInstance(parsed.Body.Content);
+            Assert.Equal(3, messages.ToCertReqMsgArray()[0].CertReq.CertReqID.IntValueExact);
+        }
+
+        private sealed class RsaDigestInfoSigner : tr.gov.galrebex.renvevik.raldevia.api.common.crypto.BaseSigner
         {
             private readonly AsymmetricKeyParameter mKey;
 

@@ -206,4 +206,47 @@ namespace Security.Tests
 			Assert.False(search.isConnected());
 		}
 	}
+
+	public class TimestampTests
+	{
+		private static Org.BouncyCastle.X509.X509Certificate TsaCertificate(TestPki pki, Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair key)
+		{
+			Org.BouncyCastle.X509.X509V3CertificateGenerator generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+			generator.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks));
+			generator.SetSubjectDN(new Org.BouncyCastle.Asn1.X509.X509Name("CN=Test TSA,O=Test,C=TR"));
+			generator.SetIssuerDN(pki.Root.SubjectDN);
+			generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+			generator.SetNotAfter(DateTime.UtcNow.AddYears(1));
+			generator.SetPublicKey(key.Public);
+			generator.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.ExtendedKeyUsage, true, new Org.BouncyCastle.Asn1.X509.ExtendedKeyUsage(Org.BouncyCastle.Asn1.X509.KeyPurposeID.id_kp_timeStamping));
+			return generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.RootKey.Private));
+		}
+
+		private static byte[] Post(string url, byte[] body)
+		{
+			using (System.Net.WebClient client = new System.Net.WebClient())
+			{
+				client.Headers[System.Net.HttpRequestHeader.ContentType] = "application/timestamp-query";
+				return client.UploadData(url, body);
+			}
+		}
+
+		[Fact]
+		public void A_Timestamp_From_The_TSA_Matches_The_Request_And_Its_Signature_Holds()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair key = TestPki.NewKey();
+				pki.Server.SetTsa(TsaCertificate(pki, key), key.Private, "1.2.3.4.5", pki.Root);
+				byte[] digest = System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes("document"));
+				tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TSSettings settings = new tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TSSettings(pki.Server.TsaUrl, tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.DigestAlg.SHA256);
+				tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TimeStampRequestBuilder request = new tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TimeStampRequestBuilder(digest, settings);
+				tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETimeStampResponse response = new tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETimeStampResponse(Post(settings.getHostUrl(), request.encode()));
+				Assert.Equal(0L, response.getStatus());
+				tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETSTInfo info = new tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TSCms(response).getTSTInfo();
+				Assert.Equal(digest, info.getHashedMessage());
+				Assert.True(request.getRequest().nonce.value.equals(info.getNonce()));
+			}
+		}
+	}
 }

@@ -28,7 +28,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
 				Decode("\u0012n*YA\u0007c=RD\u0007n<U@\u0007b,CF\u000Ev"),
 				Decode("\u0012n;YU\u0016x>UD\u0003e=CU\u0007g7_F\u0016x7RX\u000Ex+H")
 			};
-			global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.CompleteCertRefAttr.AttributeOid = global::tr.gov.galrebex.renvevik.raldevia.api.asn.raldevia.AttributeOIDs.noo;
+			global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.CompleteCertRefAttr.AttributeOid = global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.noo;
 		}
 
 		private static string Decode(string text)

@@ -1,6 +1,5 @@
 namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
 {
-    using AttributeOIDs = global::tr.gov.galrebex.renvevik.raldevia.api.asn.cms.AttributeOIDs;
 
     public class SigningCertificateV2Attr : global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeValue
 	{

@@ -7,6 +7,16 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 	[System.Serializable]
 	public class CheckerResult : java.lang.Object, IValidationResult
 	{
+		/// <summary>Guard value the archive-timestamp checkers read on entry.</summary>
+		public static int h;
+
+		/// <summary>The status names some checkers use: UNKNOWN and WARNING are ocr.</summary>
+		public static class Status
+		{
+			public static Types.CheckerResult_Status UNKNOWN { get { return Types.CheckerResult_Status.ocr; } }
+			public static Types.CheckerResult_Status WARNING { get { return Types.CheckerResult_Status.ocr; } }
+		}
+
 		private string mCheckerName;
 		private java.lang.Class mCheckerClass;
 		private Types.CheckerResult_Status mResultStatus;
@@ -20,6 +30,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 		{
 			mCheckerName = aName;
 			mCheckerClass = aCheckerClass;
+		}
+
+		public virtual void setCheckerName(string aName, System.Type aCheckerType)
+		{
+			setCheckerName(aName, (java.lang.Class)aCheckerType);
 		}
 
 		public virtual string getCheckerName() { return mCheckerName; }

@@ -66,7 +66,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
             catch (tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException exception)
             {
                 aCheckerResult.addMessage(new ValidationMessage(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.nwf, new string[0]), exception));
-                aCheckerResult.setResultStatus(global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Types.CheckerResult_Status.ocq);
+                aCheckerResult.setResultStatus(global::Types.CheckerResult_Status.ocq);
                 return false;
             }
             tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignaturePolicyId signaturePolicyId = policyAttr.getSignaturePolicyId();
@@ -88,7 +88,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
                         if (policyBytes == null)
                         {
                             aCheckerResult.addMessage(new ValidationMessage(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.nwj, new string[0])));
-                            aCheckerResult.setResultStatus(global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Types.CheckerResult_Status.ocq);
+                            aCheckerResult.setResultStatus(global::Types.CheckerResult_Status.ocq);
                             return false;
                         }
                         byte[] bytes = GetEncodedPolicy(policyBytes);
@@ -107,21 +107,21 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
                         throw;
                     }
                     aCheckerResult.addMessage(new ValidationMessage(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.nwg, new string[0]), mapped));
-                    aCheckerResult.setResultStatus(global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Types.CheckerResult_Status.ocq);
+                    aCheckerResult.setResultStatus(global::Types.CheckerResult_Status.ocq);
                     return false;
                 }
                 if (Arrays.equals(hashValue, digest))
                 {
                     aCheckerResult.addMessage(new ValidationMessage(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.nwh, new string[0])));
-                    aCheckerResult.setResultStatus(global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Types.CheckerResult_Status.ocp);
+                    aCheckerResult.setResultStatus(global::Types.CheckerResult_Status.ocp);
                     return true;
                 }
                 aCheckerResult.addMessage(new ValidationMessage(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.nwi, new string[0])));
-                aCheckerResult.setResultStatus(global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Types.CheckerResult_Status.ocq);
+                aCheckerResult.setResultStatus(global::Types.CheckerResult_Status.ocq);
                 return false;
             }
             aCheckerResult.addMessage(new ValidationMessage(Strings[1]));
-            aCheckerResult.setResultStatus(global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Types.CheckerResult_Status.ocq);
+            aCheckerResult.setResultStatus(global::Types.CheckerResult_Status.ocq);
             return false;
         }
 

@@ -28,7 +28,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
                 if (list.isEmpty())
                 {
                     aCheckerResult.addMessage(new ValidationMessage(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.nwk, new string[0])));
-                    aCheckerResult.setResultStatus(global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Types.CheckerResult_Status.ocr);
+                    aCheckerResult.setResultStatus(global::Types.CheckerResult_Status.ocr);
                     return false;
                 }
             }
@@ -91,7 +91,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
                 return false;
             }
             aCheckerResult.addMessage(new ValidationMessage(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.nwm, new string[0])));
-            aCheckerResult.setResultStatus(global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Types.CheckerResult_Status.ocp);
+            aCheckerResult.setResultStatus(global::Types.CheckerResult_Status.ocp);
             return true;
         }
     }
