@@ -193,6 +193,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle
 		public static readonly E_KEYS s_281 = new E_KEYS("s_281", 183);
 		public static readonly E_KEYS s_282 = new E_KEYS("s_282", 184);
 		public static readonly E_KEYS s_283 = new E_KEYS("s_283", 185);
+		// keys of the checkers added here (no bundle text)
+		public static readonly E_KEYS CRYPTO_CHECKER = new E_KEYS("CRYPTO_CHECKER", 186);
+		public static readonly E_KEYS SIGNATURE_VALUE_INVALID = new E_KEYS("SIGNATURE_VALUE_INVALID", 187);
+		public static readonly E_KEYS SIGNING_TIME_CHECKER = new E_KEYS("SIGNING_TIME_CHECKER", 188);
+		public static readonly E_KEYS SIGNING_TIME_AFTER_TIMESTAMP = new E_KEYS("SIGNING_TIME_AFTER_TIMESTAMP", 189);
 
 		private E_KEYS(string name, int ordinal) : base(name, ordinal)
 		{

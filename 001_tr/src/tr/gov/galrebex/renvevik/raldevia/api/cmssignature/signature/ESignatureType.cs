@@ -46,5 +46,57 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 		private ESignatureType(string name, int ordinal) : base(name, ordinal) { }
 
 		public static ESignatureType[] values() { return (ESignatureType[])allValues.Clone(); }
+
+		private static readonly com.garlabex.asn1j.runtime.Asn1ObjectIdentifier ContentType =
+			new com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(new int[] { 1, 2, 840, 113549, 1, 9, 3 });
+
+		/// <summary>
+		/// Signed attributes a signer of this level must carry: messageDigest, and contentType for a
+		/// signer that is not a counter-signer (a counter-signature has none); the policy-based levels
+		/// (EPES) add signaturePolicyIdentifier. The signing-certificate attribute (v1 or v2) is
+		/// checked apart by SignatureParser.
+		/// </summary>
+		public com.garlabex.asn1j.runtime.Asn1ObjectIdentifier[] getMandatorySignedAttributes(bool aIsCounterSigner)
+		{
+			java.util.ArrayList list = new java.util.ArrayList();
+			list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.npl);
+			if (!aIsCounterSigner)
+				list.add(ContentType);
+			if (this == obe)
+				list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.npf);
+			return (com.garlabex.asn1j.runtime.Asn1ObjectIdentifier[])list.toArray(new com.garlabex.asn1j.runtime.Asn1ObjectIdentifier[list.size()]);
+		}
+
+		/// <summary>
+		/// Unsigned attributes a signer of this level must carry: EST the signature timestamp; ES-C
+		/// adds the complete certificate and revocation references; ES-X type 1 / type 2 add the
+		/// ES-C timestamp / the timestamped refs; ES-XL adds the certificate and revocation values
+		/// to ES-C, and its types 1 and 2 the two timestamps again. ES-A (obo) is matched by
+		/// SignatureParser on its archive timestamps; obn, whose level no caller shows, asks for the
+		/// ES-XL set plus an archive timestamp, so it never outranks obo.
+		/// </summary>
+		public com.garlabex.asn1j.runtime.Asn1ObjectIdentifier[] getMandatoryUnSignedAttributes()
+		{
+			java.util.ArrayList list = new java.util.ArrayList();
+			if (ordinal() >= obf.ordinal())
+				list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nov);
+			if (ordinal() >= obg.ordinal())
+			{
+				list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.noo);
+				list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nop);
+			}
+			if (this == obh || this == obl)
+				list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.now);
+			if (this == obi || this == obm)
+				list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nox);
+			if (this == obk || this == obl || this == obm || this == obn || this == obo)
+			{
+				list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nos);
+				list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nou);
+			}
+			if (this == obn)
+				list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.noy);
+			return (com.garlabex.asn1j.runtime.Asn1ObjectIdentifier[])list.toArray(new com.garlabex.asn1j.runtime.Asn1ObjectIdentifier[list.size()]);
+		}
 	}
 }
