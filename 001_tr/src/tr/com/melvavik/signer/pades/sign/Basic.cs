@@ -25,7 +25,7 @@ namespace tr.com.melvavik.signer.pades.sign
         public virtual void signBES()
         {
             // The format is given as PAdES rather than detected from the stream.
-            SignatureContainer signatureContainer = SignatureFactory.readContainer(SignatureFormat.PadesValue, new FileInputStream(getTestFile()), createContext());
+            SignatureContainer signatureContainer = SignatureFactory.readContainer(SignatureFormat.PAdES, new FileInputStream(getTestFile()), createContext());
             ECertificate signer = SmartCardManager.getInstance().getSignatureCertificate(SampleBase.isQualified());
             BaseSigner signer2 = SmartCardManager.getInstance().getSigner(SampleBase.getPin(), signer);
             Signature signature = signatureContainer.createSignature(signer);
@@ -35,7 +35,7 @@ namespace tr.com.melvavik.signer.pades.sign
             FileOutputStream o = new FileOutputStream(getTestDataFolder() + "sample-signed-bes.pdf");
             signatureContainer2.write(o);
             // Reloading from the file checks the saved form, not the in-memory container.
-            SignatureContainer signatureContainer3 = SignatureFactory.readContainer(SignatureFormat.PadesValue, new FileInputStream(getTestDataFolder() + "sample-signed-bes.pdf"), createContext());
+            SignatureContainer signatureContainer3 = SignatureFactory.readContainer(SignatureFormat.PAdES, new FileInputStream(getTestDataFolder() + "sample-signed-bes.pdf"), createContext());
             ContainerValidationResult containerValidationResult = signatureContainer3.verifyAll();
             if (!AssertionsDisabled)
                 if (containerValidationResult.getResultType() != ContainerValidationResultType.QUALIFIED_SIGNATURES_VALID)
@@ -48,7 +48,7 @@ namespace tr.com.melvavik.signer.pades.sign
         /// </summary>
         public virtual void validateSignedPdf()
         {
-            SignatureContainer signatureContainer = SignatureFactory.readContainer(SignatureFormat.PadesValue, new FileInputStream(getTestDataFolder() + "signed-bes.pdf"), createContext());
+            SignatureContainer signatureContainer = SignatureFactory.readContainer(SignatureFormat.PAdES, new FileInputStream(getTestDataFolder() + "signed-bes.pdf"), createContext());
             ContainerValidationResult containerValidationResult = signatureContainer.verifyAll();
             if (!AssertionsDisabled)
                 if (containerValidationResult.getResultType() != ContainerValidationResultType.QUALIFIED_SIGNATURES_VALID)
@@ -61,7 +61,7 @@ namespace tr.com.melvavik.signer.pades.sign
         /// </summary>
         public virtual void readWriteTest()
         {
-            SignatureContainer signatureContainer = SignatureFactory.readContainer(SignatureFormat.PadesValue, new FileInputStream(getTestDataFolder() + "signed-bes.pdf"), createContext());
+            SignatureContainer signatureContainer = SignatureFactory.readContainer(SignatureFormat.PAdES, new FileInputStream(getTestDataFolder() + "signed-bes.pdf"), createContext());
             SignatureContainer signatureContainer2 = signatureContainer;
             FileOutputStream o = new FileOutputStream(getTestDataFolder() + "signed-rewrite.pdf");
             signatureContainer2.write(o);
