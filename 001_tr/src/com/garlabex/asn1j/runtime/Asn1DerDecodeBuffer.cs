@@ -17,6 +17,10 @@ namespace com.garlabex.asn1j.runtime
 		{
 		}
 
+		public static void avh()
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]
 		{

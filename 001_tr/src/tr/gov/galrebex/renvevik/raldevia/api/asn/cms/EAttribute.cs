@@ -85,6 +85,12 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
             return values()[aIndex].value;
         }
 
+        /// <summary>Replaces the value at aIndex with a complete encoding.</summary>
+        public virtual void setValue(int aIndex, byte[] aEncodedValue)
+        {
+            values()[aIndex] = new Asn1OpenType(aEncodedValue);
+        }
+
         /// <summary>Adds a value given as its complete encoding.</summary>
         public virtual void addValue(byte[] aEncodedValue)
         {

@@ -112,14 +112,16 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
             return result;
         }
 
-        public virtual EAttribute[] getSignedAttributes()
+        /// <summary>The signed attributes (an empty set when the SignerInfo has none).</summary>
+        public virtual ESignedAttributes getSignedAttributes()
         {
-            return wrap(si().signedAttrs == null ? null : si().signedAttrs.elements);
+            return new ESignedAttributes(si().signedAttrs ?? new SignedAttributes(new Attribute[0]));
         }
 
-        public virtual EAttribute[] getUnsignedAttributes()
+        /// <summary>The unsigned attributes (an empty set when the SignerInfo has none).</summary>
+        public virtual EUnsignedAttributes getUnsignedAttributes()
         {
-            return wrap(si().unsignedAttrs == null ? null : si().unsignedAttrs.elements);
+            return new EUnsignedAttributes(si().unsignedAttrs ?? new UnsignedAttributes(new Attribute[0]));
         }
 
         /// <summary>The signed attributes of the given type (a list of EAttribute, empty when none).</summary>
@@ -156,6 +158,97 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
         public virtual byte[] getSignedAttributesBytes()
         {
             return si().signedAttrs == null ? null : derEncode(si().signedAttrs);
+        }
+
+        private EAttribute firstSigned(Asn1ObjectIdentifier aType)
+        {
+            java.util.List list = getSignedAttribute(aType);
+            return list.isEmpty() ? null : (EAttribute)list.get(0);
+        }
+
+        private EAttribute firstUnsigned(Asn1ObjectIdentifier aType)
+        {
+            java.util.List list = getUnsignedAttribute(aType);
+            return list.isEmpty() ? null : (EAttribute)list.get(0);
+        }
+
+        /// <summary>The signaturePolicyIdentifier attribute's value, or null when the signer has none.</summary>
+        [Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException" })]
+        public virtual ESignaturePolicy getPolicyAttr()
+        {
+            EAttribute attribute = firstSigned(new Asn1ObjectIdentifier(new int[] { 1, 2, 840, 113549, 1, 9, 16, 2, 15 }));
+            return attribute == null ? null : new ESignaturePolicy(attribute.getValue(0));
+        }
+
+        /// <summary>The Turkish signature profile the policy identifier names, or null.</summary>
+        public virtual tr.gov.galrebex.renvevik.raldevia.api.asn.profile.TurkishESigProfile getProfile()
+        {
+            try
+            {
+                ESignaturePolicy policy = getPolicyAttr();
+                if (policy == null || policy.getSignaturePolicyId() == null)
+                {
+                    return null;
+                }
+                return tr.gov.galrebex.renvevik.raldevia.api.asn.profile.TurkishESigProfile.getSignatureProfile(policy.getSignaturePolicyId().getPolicyObjectIdentifier().value);
+            }
+            catch (System.Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>The signingTime attribute as a calendar, or null when the signer has none.</summary>
+        [Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException" })]
+        public virtual java.util.Calendar getSigningTime()
+        {
+            EAttribute attribute = firstSigned(new Asn1ObjectIdentifier(new int[] { 1, 2, 840, 113549, 1, 9, 5 }));
+            if (attribute == null)
+            {
+                return null;
+            }
+            try
+            {
+                Time time = new Time();
+                time.decode(new Asn1DerDecodeBuffer(attribute.getValue(0)));
+                return tr.gov.galrebex.renvevik.raldevia.asn.util.UtilTime.timeToCalendar(time);
+            }
+            catch (System.Exception ex)
+            {
+                throw new tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException(ex);
+            }
+        }
+
+        /// <summary>The completeCertificateReferences attribute's value, or null.</summary>
+        public virtual ECompleteCertificateReferences getCompleteCertificateReferences()
+        {
+            EAttribute attribute = firstUnsigned(new Asn1ObjectIdentifier(new int[] { 1, 2, 840, 113549, 1, 9, 16, 2, 21 }));
+            return attribute == null ? null : new ECompleteCertificateReferences(attribute.getValue(0));
+        }
+
+        /// <summary>The completeRevocationReferences attribute's value, or null.</summary>
+        public virtual ECompleteRevocationReferences getCompleteRevocationReferences()
+        {
+            EAttribute attribute = firstUnsigned(new Asn1ObjectIdentifier(new int[] { 1, 2, 840, 113549, 1, 9, 16, 2, 22 }));
+            return attribute == null ? null : new ECompleteRevocationReferences(attribute.getValue(0));
+        }
+
+        /// <summary>Drops every unsigned attribute of the given type.</summary>
+        public virtual void removeUnsignedAttributes(Asn1ObjectIdentifier aType)
+        {
+            if (si().unsignedAttrs == null || si().unsignedAttrs.elements == null)
+            {
+                return;
+            }
+            java.util.ArrayList kept = new java.util.ArrayList();
+            foreach (Attribute attribute in si().unsignedAttrs.elements)
+            {
+                if (!EExtensions.sameOid(attribute.type, aType))
+                {
+                    kept.add(attribute);
+                }
+            }
+            si().unsignedAttrs.elements = (Attribute[])kept.toArray(new Attribute[kept.size()]);
         }
     }
 }

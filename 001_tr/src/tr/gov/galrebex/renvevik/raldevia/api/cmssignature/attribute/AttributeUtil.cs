@@ -49,5 +49,49 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
 			}
 			return new tr.gov.galrebex.renvevik.raldevia.asn.cms.CompleteCertificateRefs(ids);
 		}
+
+		/// <summary>The certificates (ECertificate) of a list of validation data.</summary>
+		public static java.util.List getCertificates(java.util.List aValues)
+		{
+			java.util.ArrayList result = new java.util.ArrayList();
+			java.util.Iterator it = aValues.iterator();
+			while (it.hasNext())
+			{
+				object value = it.next();
+				if (value is ECertificate)
+					result.add(value);
+			}
+			return result;
+		}
+
+		/// <summary>The CRLs (ECRL) of a list of validation data.</summary>
+		public static java.util.List getCRLs(java.util.List aValues)
+		{
+			java.util.ArrayList result = new java.util.ArrayList();
+			java.util.Iterator it = aValues.iterator();
+			while (it.hasNext())
+			{
+				object value = it.next();
+				if (value is ECRL)
+					result.add(value);
+			}
+			return result;
+		}
+
+		/// <summary>The OCSP responses of a list of validation data, basic responses wrapped as EOCSPResponse.</summary>
+		public static java.util.List getOCSPResponses(java.util.List aValues)
+		{
+			java.util.ArrayList result = new java.util.ArrayList();
+			java.util.Iterator it = aValues.iterator();
+			while (it.hasNext())
+			{
+				object value = it.next();
+				if (value is tr.gov.galrebex.renvevik.raldevia.api.asn.ocsp.EOCSPResponse)
+					result.add(value);
+				else if (value is tr.gov.galrebex.renvevik.raldevia.api.asn.ocsp.EBasicOCSPResponse)
+					result.add(CMSSignatureUtil.convertBasicOCSPRespToOCSPResp((tr.gov.galrebex.renvevik.raldevia.api.asn.ocsp.EBasicOCSPResponse)value));
+			}
+			return result;
+		}
 	}
 }

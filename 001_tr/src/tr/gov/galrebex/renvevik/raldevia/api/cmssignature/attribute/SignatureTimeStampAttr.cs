@@ -43,7 +43,7 @@ namespace tr.gov
 
 								internal static Asn1ObjectIdentifier TimeStampOid;
 
-								private static readonly string[] Messages;
+								internal static readonly string[] Messages;
 
 								static SignatureTimeStampAttr()
 								{

@@ -198,6 +198,16 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle
 		public static readonly E_KEYS SIGNATURE_VALUE_INVALID = new E_KEYS("SIGNATURE_VALUE_INVALID", 187);
 		public static readonly E_KEYS SIGNING_TIME_CHECKER = new E_KEYS("SIGNING_TIME_CHECKER", 188);
 		public static readonly E_KEYS SIGNING_TIME_AFTER_TIMESTAMP = new E_KEYS("SIGNING_TIME_AFTER_TIMESTAMP", 189);
+		// keys of the signed-data and signer classes added here (no bundle text)
+		public static readonly E_KEYS NOT_SIGNED_DATA = new E_KEYS("NOT_SIGNED_DATA", 190);
+		public static readonly E_KEYS CONTENT_ALREADY_ADDED = new E_KEYS("CONTENT_ALREADY_ADDED", 191);
+		public static readonly E_KEYS CONTENT_NOT_FOUND = new E_KEYS("CONTENT_NOT_FOUND", 192);
+		public static readonly E_KEYS SIGNER_CERTIFICATE_NOT_VALID = new E_KEYS("SIGNER_CERTIFICATE_NOT_VALID", 193);
+		public static readonly E_KEYS SIGNING_FAILED = new E_KEYS("SIGNING_FAILED", 194);
+		public static readonly E_KEYS CONTENT_TYPE_CHECKER = new E_KEYS("CONTENT_TYPE_CHECKER", 195);
+		public static readonly E_KEYS CONTENT_TYPE_INVALID = new E_KEYS("CONTENT_TYPE_INVALID", 196);
+		public static readonly E_KEYS CONTENT_TIMESTAMP_CHECKER = new E_KEYS("CONTENT_TIMESTAMP_CHECKER", 197);
+		public static readonly E_KEYS CONTENT_TIMESTAMP_INVALID = new E_KEYS("CONTENT_TIMESTAMP_INVALID", 198);
 
 		private E_KEYS(string name, int ordinal) : base(name, ordinal)
 		{

@@ -14,7 +14,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.provider
         /// These are parameter names, read only by index. Reordering this array changes which
         /// parameter each put call writes.
         /// </summary>
-        private static readonly string[] keys;
+        internal static readonly string[] keys;
 
         static CMSSigProviderUtil()
         {

@@ -98,5 +98,34 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 				list.add(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.noy);
 			return (com.garlabex.asn1j.runtime.Asn1ObjectIdentifier[])list.toArray(new com.garlabex.asn1j.runtime.Asn1ObjectIdentifier[list.size()]);
 		}
+
+		/// <summary>
+		/// The signer object of level aType over aSignerInfo (a new SignerInfo when null): BES, EPES,
+		/// SignatureWithTimestamp (EST), CompleteReferencesSignature (ES-C), CadesCSignature (ES-X
+		/// type 1), TimeStampedCertsSignature (ES-X type 2), ESXLong (ES-XL and its type 1),
+		/// ESXLong2 (ES-XL type 2), ExtendedSignature (ES-A).
+		/// </summary>
+		public static Signer createSigner(ESignatureType aType, BaseSignedData aSignedData, tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignerInfo aSignerInfo)
+		{
+			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignerInfo signerInfo = aSignerInfo ?? new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignerInfo();
+			string[] classes = { "BES", "EPES", "SignatureWithTimestamp", "CompleteReferencesSignature", "CadesCSignature", "TimeStampedCertsSignature", "ESXLong", "ESXLong", "ESXLong2", "ExtendedSignature", "ExtendedSignature" };
+			// The level classes are found by name, as SignatureFactory finds the containers.
+			System.Type type = typeof(ESignatureType).Assembly.GetType(typeof(ESignatureType).Namespace + "." + classes[aType.ordinal()], false);
+			if (type == null)
+			{
+				throw new CMSSignatureException(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.SIGNING_FAILED, new string[] { aType.name() }));
+			}
+			BaseSignature2 signer;
+			try
+			{
+				signer = (BaseSignature2)System.Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, new object[] { aSignedData, signerInfo }, null);
+			}
+			catch (System.Reflection.TargetInvocationException ex)
+			{
+				throw ex.InnerException;
+			}
+			signer.mSignatureType = aType;
+			return signer;
+		}
 	}
 }

@@ -2,7 +2,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 {
 	public class SignatureWithTimestamp : tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature.BaseSignature2
 	{
-		private static string[] Texts;
+		internal static string[] Texts;
 
 		public static void EmptyHook()
 		{

@@ -5,11 +5,11 @@ using IKVM.Attributes;
 using java.io;
 using java.lang;
 
-namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation
+namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 {
 	[Implements(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.IValidationResult", "java.io.Serializable" })]
 	[Serializable]
-	public class ValidationMessage : java.lang.Object, IValidationResult, Serializable.__Interface, ISerializable
+	public class ValidationMessage : java.lang.Object, tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.IValidationResult, Serializable.__Interface, ISerializable
 	{
 		private string message;
 

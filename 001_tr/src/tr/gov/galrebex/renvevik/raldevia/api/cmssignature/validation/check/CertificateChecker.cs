@@ -95,7 +95,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
             object policiesParameter = getParameters().@get(texts[9]);
             if (policyParameter == null && policiesParameter == null)
             {
-                aCheckerResult.addMessage(new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.ValidationMessage(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.nts, new string[] { texts[29] }), new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.NullParameterException()));
+                aCheckerResult.addMessage(new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.ValidationMessage(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.nts, new string[] { texts[29] }), new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.NullParameterException()));
                 return false;
             }
 

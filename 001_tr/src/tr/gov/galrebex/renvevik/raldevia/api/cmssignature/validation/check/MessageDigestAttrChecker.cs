@@ -18,7 +18,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 {
 	public class MessageDigestAttrChecker : BaseChecker
 	{
-		private static string[] strings;
+		internal static string[] strings;
 
         static MessageDigestAttrChecker()
 		{
