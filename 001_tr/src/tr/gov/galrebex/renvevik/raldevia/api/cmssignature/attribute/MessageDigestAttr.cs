@@ -4,24 +4,15 @@ using tr.gov.galrebex.renvevik.raldevia.api.crypto.alg;
 namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
 {
 	/// <summary>
-	/// The signed messageDigest attribute: the digest of the content (the ISignable among the
-	/// parameters) with the digest algorithm (the DigestAlg among the parameters).
+	/// The signed messageDigest attribute: the digest of the content (the parameter the
+	/// messageDigest checker reads the external content from) with the signer's digest algorithm.
 	/// </summary>
 	public class MessageDigestAttr : AttributeValue
 	{
 		public override void setValue()
 		{
-			ISignable content = null;
-			DigestAlg digestAlg = null;
-			java.util.Iterator it = mAttParams.values().iterator();
-			while (it.hasNext())
-			{
-				object v = it.next();
-				if (content == null && v is ISignable)
-					content = (ISignable)v;
-				else if (digestAlg == null && v is DigestAlg)
-					digestAlg = (DigestAlg)v;
-			}
+			ISignable content = mAttParams.get(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.MessageDigestAttrChecker.strings[1]) as ISignable;
+			DigestAlg digestAlg = mAttParams.get(GENERIC_DIGEST_ALG) as DigestAlg;
 			if (content == null || digestAlg == null)
 				throw new NullParameterException("content and digest algorithm parameters can not be empty!");
 			byte[] digest;
