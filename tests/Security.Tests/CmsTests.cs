@@ -138,5 +138,218 @@ namespace Security.Tests
 			Assert.False(SignatureFactory.createContainer(SignatureFormat.CAdES, new Context()).isSignatureContainer(new java.io.ByteArrayInputStream(Data)));
 			Assert.Throws<tr.gov.galrebex.renvevik.raldevia.api.cmssignature.NotSignedDataException>(() => new BaseSignedData(Data));
 		}
+
+		private static BcCertificate TsaCertificate(TestPki pki, AsymmetricCipherKeyPair key)
+		{
+			Org.BouncyCastle.X509.X509V3CertificateGenerator generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+			generator.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks));
+			generator.SetSubjectDN(new X509Name("CN=Test TSA,O=Test,C=TR"));
+			generator.SetIssuerDN(pki.Sub.SubjectDN);
+			generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+			generator.SetNotAfter(DateTime.UtcNow.AddYears(1));
+			generator.SetPublicKey(key.Public);
+			generator.AddExtension(X509Extensions.ExtendedKeyUsage, true, new ExtendedKeyUsage(KeyPurposeID.id_kp_timeStamping));
+			foreach (string oid in pki.Ee.GetNonCriticalExtensionOids())
+				generator.CopyAndAddExtension(oid, false, pki.Ee);
+			return generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.SubKey.Private));
+		}
+
+		/// <summary>A context whose timestamps come from the stand-in TSA and that validates nothing while signing.</summary>
+		private static Context TsaContext(TestPki pki)
+		{
+			AsymmetricCipherKeyPair tsaKey = TestPki.NewKey();
+			pki.Server.SetTsa(TsaCertificate(pki, tsaKey), tsaKey.Private, "1.2.3.4.5", pki.Sub, pki.Root);
+			Context context = new Context();
+			context.getConfig().setTimestampConfig(new tr.gov.galrebex.renvevik.raldevia.api.signature.config.TimestampConfig(pki.Server.TsaUrl, null, null, DigestAlg.SHA256));
+			context.getConfig().getCertificateValidationConfig().setValidateCertificateBeforeSigning(false);
+			return context;
+		}
+
+		/// <summary>
+		/// Stamps the signature value of the first signer with the stand-in TSA and adds the token as its
+		/// signature timestamp. (SignatureWithTimestamp asks TSClient, whose request header names are
+		/// encoded empty in the first commit, so the test asks the TSA itself.)
+		/// </summary>
+		private static byte[] AddSignatureTimestamp(TestPki pki, byte[] encoded)
+		{
+			BaseSignedData signedData = new BaseSignedData(encoded);
+			Signer signer = signedData.getSigner(0);
+			byte[] digest = System.Security.Cryptography.SHA256.Create().ComputeHash(signer.getSignerInfo().getSignature());
+			tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TSSettings settings = new tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TSSettings(pki.Server.TsaUrl, DigestAlg.SHA256);
+			tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TimeStampRequestBuilder request = new tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TimeStampRequestBuilder(digest, settings);
+			byte[] reply;
+			using (System.Net.WebClient client = new System.Net.WebClient())
+			{
+				reply = client.UploadData(settings.getHostUrl(), request.encode());
+			}
+			tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETimeStampResponse response = new tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETimeStampResponse(reply);
+			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute attribute = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nov);
+			attribute.addValue(response.getContentInfo().getEncoded());
+			signer.getSignerInfo().addUnsignedAttribute(attribute);
+			return signedData.getEncoded();
+		}
+
+		[Fact]
+		public void A_Signature_With_A_Timestamp_From_The_Stand_In_TSA_Is_Read_As_EST()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = TsaContext(pki);
+				byte[] encoded = AddSignatureTimestamp(pki, Sign(pki, true, context));
+				Signer signer = new BaseSignedData(encoded).getSigner(0);
+				Assert.Equal(ESignatureType.TYPE_EST, signer.getType());
+				Assert.Equal(SignatureType.ES_T, new CMSContainerReader(encoded).Signature.getSignatureType());
+				java.util.List timestamps = new CMSContainerReader(encoded).Signature.getAllTimestampInfos();
+				Assert.Equal(1, timestamps.size());
+				Assert.True(Math.Abs(((BaseSignature2)signer).getTime().getTimeInMillis() - java.lang.System.currentTimeMillis()) < 600000);
+			}
+		}
+
+		private sealed class CMSContainerReader
+		{
+			public readonly Signature Signature;
+
+			public CMSContainerReader(byte[] aEncoded)
+			{
+				SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.CAdES, new java.io.ByteArrayInputStream(aEncoded), new Context());
+				Signature = (Signature)read.getSignatures().get(0);
+			}
+		}
+
+		/// <summary>A context whose certificate validation uses the test PKI (root from a file, CRLs from the stand-in server).</summary>
+		private static Context ValidationContext(TestPki pki)
+		{
+			Context context = new Context();
+			tr.gov.galrebex.renvevik.raldevia.api.signature.certval.CertValidationPolicies policies = new tr.gov.galrebex.renvevik.raldevia.api.signature.certval.CertValidationPolicies();
+			policies.register(null, ValidationTests.Policy(pki, false));
+			context.getConfig().setCertificateValidationPolicies(policies);
+			context.getConfig().getCertificateValidationConfig().setValidateCertificateBeforeSigning(false);
+			return context;
+		}
+
+		/// <summary>
+		/// Runs the checkers SignatureValidator.verify runs on a BES signer, with the parameters it builds
+		/// (behind its licence check, which stays in force); the names of the checkers that failed.
+		/// </summary>
+		private static System.Collections.Generic.List<string> FailedCheckers(byte[] encoded, Context context)
+		{
+			Type validator = typeof(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignatureValidator);
+			BaseSignedData signedData = new BaseSignedData(encoded);
+			Signer signer = signedData.getSigner(0);
+			java.util.Map parameters = CMSSigProviderUtil.toSignatureParameters(context);
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 0), signer.getSignerCertificate());
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 8), signedData.getSignedData());
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 5), signedData.getSignedData().getCertificates());
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 10), new java.util.ArrayList());
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 7), new java.util.ArrayList());
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 9), encoded);
+			// The defaults SignatureValidator.SetDefaultParameters gives the parameters a caller left out.
+			object[] defaults = { 19, java.lang.Boolean.TRUE, 18, java.lang.Long.valueOf(86400L), 17, java.lang.Boolean.FALSE };
+			for (int i = 0; i < defaults.Length; i += 2)
+			{
+				if (!parameters.containsKey(ValidationTests.HiddenKey(validator, "Texts", (int)defaults[i])))
+					parameters.put(ValidationTests.HiddenKey(validator, "Texts", (int)defaults[i]), defaults[i + 1]);
+			}
+			tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Checker[] checkers =
+			{
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.CryptoChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.MessageDigestAttrChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.SigningCertificateAttrChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.ContentTypeAttrChecker()
+			};
+			System.Collections.Generic.List<string> failed = new System.Collections.Generic.List<string>();
+			foreach (var checker in checkers)
+			{
+				checker.setParameters(parameters);
+				var result = new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.CheckerResult();
+				if (!checker.check(signer, result))
+				{
+					failed.Add(checker.GetType().Name);
+				}
+			}
+			return failed;
+		}
+
+		[Fact]
+		public void The_Checkers_Pass_A_Good_BES_Signature()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] encoded = Sign(pki, true, context);
+				Assert.Empty(FailedCheckers(encoded, context));
+			}
+		}
+
+		/// <summary>Replaces the first occurrence of a byte sequence in the encoding.</summary>
+		private static byte[] Patch(byte[] encoded, byte[] from, byte[] to)
+		{
+			byte[] copy = (byte[])encoded.Clone();
+			for (int i = 0; i + from.Length <= copy.Length; i++)
+			{
+				bool match = true;
+				for (int j = 0; j < from.Length && match; j++) match = copy[i + j] == from[j];
+				if (match)
+				{
+					Array.Copy(to, 0, copy, i, to.Length);
+					return copy;
+				}
+			}
+			throw new InvalidOperationException("not found");
+		}
+
+		[Fact]
+		public void Changed_Content_Fails_The_Message_Digest_Check()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] tampered = Patch(Sign(pki, true, context), Data, Encoding.UTF8.GetBytes("CAdES tEst content"));
+				Assert.Equal(new[] { "MessageDigestAttrChecker" }, FailedCheckers(tampered, context));
+			}
+		}
+
+		[Fact]
+		public void A_Changed_Signature_Value_Fails_The_Crypto_Check()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] encoded = Sign(pki, true, context);
+				byte[] value = new BaseSignedData(encoded).getSigner(0).getSignerInfo().getSignature();
+				byte[] changed = (byte[])value.Clone();
+				changed[10] ^= 1;
+				Assert.Equal(new[] { "CryptoChecker" }, FailedCheckers(Patch(encoded, value, changed), context));
+			}
+		}
+
+		[Fact]
+		public void A_Changed_Signing_Certificate_Fails_The_Signing_Certificate_And_Crypto_Checks()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] encoded = Sign(pki, true, context);
+				// Another certificate of the same issuer with the signer's serial number and a key of its own.
+				AsymmetricCipherKeyPair other = TestPki.NewKey();
+				Org.BouncyCastle.X509.X509V3CertificateGenerator generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+				generator.SetSerialNumber(pki.Ee.SerialNumber);
+				generator.SetSubjectDN(pki.Ee.SubjectDN);
+				generator.SetIssuerDN(pki.Ee.IssuerDN);
+				generator.SetNotBefore(pki.Ee.NotBefore);
+				generator.SetNotAfter(pki.Ee.NotAfter);
+				generator.SetPublicKey(other.Public);
+				foreach (string oid in pki.Ee.GetCriticalExtensionOids())
+					generator.CopyAndAddExtension(oid, true, pki.Ee);
+				foreach (string oid in pki.Ee.GetNonCriticalExtensionOids())
+					generator.CopyAndAddExtension(oid, false, pki.Ee);
+				BcCertificate forged = generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.SubKey.Private));
+				Assert.Equal(pki.Ee.GetEncoded().Length, forged.GetEncoded().Length);
+				byte[] tampered = Patch(encoded, pki.Ee.GetEncoded(), forged.GetEncoded());
+				System.Collections.Generic.List<string> failed = FailedCheckers(tampered, context);
+				Assert.Contains("CryptoChecker", failed);
+				Assert.Contains("SigningCertificateAttrChecker", failed);
+			}
+		}
 	}
 }

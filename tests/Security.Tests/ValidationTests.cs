@@ -100,7 +100,7 @@ namespace Security.Tests
 	public class ValidationTests
 	{
 		/// <summary>A parameter name a class reads through its own hidden string table (never shown here).</summary>
-		private static string HiddenKey(Type type, string field, int index)
+		internal static string HiddenKey(Type type, string field, int index)
 		{
 			return ((string[])type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))[index];
 		}
@@ -118,7 +118,7 @@ namespace Security.Tests
 		}
 
 		/// <summary>The policy of the tests: root from a file, issuers over HTTP (AIA), the usual self/issuer/CRL checks, and CRL or OCSP revocation.</summary>
-		private static ValidationPolicy Policy(TestPki pki, bool ocsp)
+		internal static ValidationPolicy Policy(TestPki pki, bool ocsp)
 		{
 			ParameterList trusted = new ParameterList();
 			trusted.addParameter(HiddenKey(typeof(TrustedCertificateFinderFromFileSystem), "messages", 4), pki.RootFile);
