@@ -205,6 +205,49 @@ namespace Security.Tests
 			}
 		}
 
+		/// <summary>An EST signature of the test PKI's user, its timestamp from the stand-in TSA.</summary>
+		private static byte[] EstSignature(TestPki pki, Context context)
+		{
+			AsymmetricCipherKeyPair tsaKey = TestPki.NewKey();
+			pki.Server.SetTsa(TsaCertificate(pki, tsaKey), tsaKey.Private, "1.2.3.4.5", pki.Sub, pki.Root);
+			return AddSignatureTimestamp(pki, Sign(pki, true, context));
+		}
+
+		[Fact]
+		public void An_EST_Signature_Upgraded_To_ES_C_Carries_References_To_The_CRLs_Of_Its_Path()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				BaseSignedData signedData = new BaseSignedData(EstSignature(pki, context));
+				((BaseSignature2)signedData.getSigner(0)).convert(ESignatureType.TYPE_ESC, CMSSigProviderUtil.toSignatureParameters(context));
+				Signer signer = new BaseSignedData(signedData.getEncoded()).getSigner(0);
+				Assert.Equal(ESignatureType.TYPE_ESC, signer.getType());
+				tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ECompleteRevocationReferences references = signer.getSignerInfo().getCompleteRevocationReferences();
+				// The user's and the sub-CA's CRLs, each named by its hash.
+				Assert.Equal(2, references.getCrlOcspRefs()[0].getCRLIds().Length);
+				Assert.True(signer.getSignerInfo().getCompleteCertificateReferences().getCertIDs().Length >= 2);
+			}
+		}
+
+		[Fact]
+		public void An_EST_Signature_Upgraded_To_ES_XL_Carries_The_Certificates_And_CRLs_Of_Its_Path()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				BaseSignedData signedData = new BaseSignedData(EstSignature(pki, context));
+				((BaseSignature2)signedData.getSigner(0)).convert(ESignatureType.TYPE_ESXLong, CMSSigProviderUtil.toSignatureParameters(context));
+				Signer signer = new BaseSignedData(signedData.getEncoded()).getSigner(0);
+				Assert.Equal(ESignatureType.TYPE_ESXLong, signer.getType());
+				Assert.Equal(SignatureType.ES_XL, new CMSContainerReader(signedData.getEncoded()).Signature.getSignatureType());
+				tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ERevocationValues values = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ERevocationValues(((tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute)signer.getUnsignedAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nou).get(0)).getValue(0));
+				Assert.Equal(2, values.getCRLCount());
+				tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ECertificateValues certificates = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ECertificateValues(((tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute)signer.getUnsignedAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nos).get(0)).getValue(0));
+				Assert.True(certificates.getCertificateCount() >= 2);
+			}
+		}
+
 		private sealed class CMSContainerReader
 		{
 			public readonly Signature Signature;

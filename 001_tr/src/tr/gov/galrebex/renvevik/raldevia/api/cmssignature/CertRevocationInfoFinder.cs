@@ -1,17 +1,15 @@
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
 using tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate;
-using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature
 {
 	/// <summary>
-	/// Validates a certificate with the signature's validation parameters (CertificateChecker) and
-	/// collects what the validation used: the certificates of the path (the certificate first), the
+	/// Validates a certificate with the signature's validation parameters and collects what the validation used: the certificates of the path (the certificate first), the
 	/// CRLs and the OCSP responses, as the ES-C references and ES-XL values of a signature carry them.
 	/// </summary>
 	public class CertRevocationInfoFinder : java.lang.Object
 	{
-		private readonly bool mIgnoreGrace;
+		private readonly bool mCheckFinalRevocation;
 
 		private readonly java.util.ArrayList mCerts = new java.util.ArrayList();
 
@@ -19,10 +17,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature
 
 		private readonly java.util.ArrayList mOCSPs = new java.util.ArrayList();
 
-		/// <param name="aIgnoreGrace">passed to CertificateChecker.checkCertificateAtTime</param>
-		public CertRevocationInfoFinder(bool aIgnoreGrace)
+		/// <param name="aCheckFinalRevocation">false leaves the certificate's own revocation unasked (its issuers' still is)</param>
+		public CertRevocationInfoFinder(bool aCheckFinalRevocation)
 		{
-			mIgnoreGrace = aIgnoreGrace;
+			mCheckFinalRevocation = aCheckFinalRevocation;
 		}
 
 		/// <summary>Collects the validation data of an earlier validation.</summary>
@@ -31,19 +29,41 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature
 			collect(aStatusInfo);
 		}
 
-		/// <summary>Validates aCertificate at aTime; the status info of the validation (never null).</summary>
+		/// <summary>
+		/// Validates aCertificate at aTime with the validation policy the parameters name for it
+		/// (CMSSigProviderUtil's certificate validation policies), the signed-data's certificates and
+		/// the validation data the parameters carry as initial sets; the status info (never null).
+		/// </summary>
 		public virtual CertificateStatusInfo validateCertificate(ECertificate aCertificate, java.util.Map aParameters, java.util.Calendar aTime)
 		{
-			CertificateChecker checker = new CertificateChecker();
-			checker.setParameters(aParameters ?? new java.util.HashMap());
-			CheckerResult result = new CheckerResult();
-			checker.checkCertificateAtTime(aCertificate, result, aTime, true, mIgnoreGrace, false);
-			CertificateCheckerResultObject resultObject = result.getResultObject() as CertificateCheckerResultObject;
-			if (resultObject == null || resultObject.getCertStatusInfo() == null)
+			java.util.Map parameters = aParameters ?? new java.util.HashMap();
+			tr.gov.galrebex.renvevik.raldevia.api.signature.certval.CertValidationPolicies policies = parameters.get(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.provider.CMSSigProviderUtil.keys[2]) as tr.gov.galrebex.renvevik.raldevia.api.signature.certval.CertValidationPolicies;
+			if (policies == null)
 			{
-				throw new CMSSignatureException(result.toString());
+				throw new NullParameterException(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.SIGNER_CERTIFICATE_NOT_VALID, new string[0]));
 			}
-			return resultObject.getCertStatusInfo();
+			try
+			{
+				tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.ValidationSystem system = tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.CertificateValidation.createValidationSystem(policies.getPolicyFor(aCertificate));
+				system.setBaseValidationTime(aTime ?? java.util.Calendar.getInstance());
+				tr.gov.galrebex.renvevik.raldevia.api.signature.certval.ValidationInfoResolver resolver = parameters.get(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.provider.CMSSigProviderUtil.keys[8]) as tr.gov.galrebex.renvevik.raldevia.api.signature.certval.ValidationInfoResolver;
+				if (resolver != null)
+				{
+					system.setUserInitialCertificateSet(new java.util.ArrayList(resolver.getInitialCertificates()));
+					system.setUserInitialCRLSet(new java.util.ArrayList(resolver.getInitialCRLs()));
+					system.setUserInitialOCSPResponseSet(new java.util.ArrayList(resolver.getInitialOCSPResponses()));
+				}
+				CertificateStatusInfo info = tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.CertificateValidation.validateCertificate(system, aCertificate, mCheckFinalRevocation);
+				if (info == null)
+				{
+					throw new CMSSignatureException(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.CMSSignatureI18n.getMsg(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.bundle.E_KEYS.SIGNER_CERTIFICATE_NOT_VALID, new string[0]));
+				}
+				return info;
+			}
+			catch (tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException ex)
+			{
+				throw new CMSSignatureException(ex);
+			}
 		}
 
 		/// <summary>The certificates, CRLs and OCSP responses of a validation, in one list.</summary>

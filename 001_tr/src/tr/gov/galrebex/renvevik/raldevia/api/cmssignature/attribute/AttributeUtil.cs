@@ -22,18 +22,20 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
 			return new tr.gov.galrebex.renvevik.raldevia.asn.cms.IssuerSerial(names, new Asn1BigInteger(aCertificate.getSerialNumber()));
 		}
 
-		/// <summary>CertificateValues holding the given certificates (a list of ECertificate).</summary>
+		/// <summary>CertificateValues holding the certificates (ECertificate) of a list of validation data.</summary>
 		public static tr.gov.galrebex.renvevik.raldevia.asn.cms.CertificateValues createCertificateValues(java.util.List aCertificates)
 		{
+			aCertificates = getCertificates(aCertificates);
 			tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate[] certs = new tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate[aCertificates.size()];
 			for (int i = 0; i < certs.Length; i++)
 				certs[i] = (tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate)((ECertificate)aCertificates.get(i)).getObject();
 			return new tr.gov.galrebex.renvevik.raldevia.asn.cms.CertificateValues(certs);
 		}
 
-		/// <summary>CompleteCertificateRefs: one OtherCertID (hash with aAlg, issuer and serial) per certificate.</summary>
+		/// <summary>CompleteCertificateRefs: one OtherCertID (hash with aAlg, issuer and serial) per certificate (ECertificate) of a list of validation data.</summary>
 		public static tr.gov.galrebex.renvevik.raldevia.asn.cms.CompleteCertificateRefs createCertificateReferences(java.util.List aCertificates, DigestAlg aAlg)
 		{
+			aCertificates = getCertificates(aCertificates);
 			tr.gov.galrebex.renvevik.raldevia.asn.cms.OtherCertID[] ids = new tr.gov.galrebex.renvevik.raldevia.asn.cms.OtherCertID[aCertificates.size()];
 			for (int i = 0; i < ids.Length; i++)
 			{

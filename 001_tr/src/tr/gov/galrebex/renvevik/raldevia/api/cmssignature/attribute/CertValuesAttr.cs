@@ -24,7 +24,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
 		public static Asn1ObjectIdentifier OID => CertValuesOid;
 		internal static Asn1ObjectIdentifier CertValuesOid;
 
-		private static readonly string[] Texts;
+		internal static readonly string[] Texts;
 
 		static CertValuesAttr()
 		{

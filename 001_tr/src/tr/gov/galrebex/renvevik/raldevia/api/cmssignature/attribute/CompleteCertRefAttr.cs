@@ -12,7 +12,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
 		private global::tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.DigestAlg digestAlg;
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
-		private static string[] strings;
+		internal static string[] strings;
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void Reserved()

@@ -335,7 +335,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 			Signer tsSigner = token.getSigner(0);
 			ECertificate tsCertificate = tsSigner.getSignerCertificate();
 			java.util.Calendar time = SignatureTimeStampAttr.toTime(aTimeStamp);
-			CertRevocationInfoFinder finder = new CertRevocationInfoFinder(false);
+			CertRevocationInfoFinder finder = new CertRevocationInfoFinder(true);
 			java.util.HashMap parameters = new java.util.HashMap(aParameters ?? new java.util.HashMap());
 			parameters.remove(SignatureWithTimestamp.Texts[2]);
 			tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.CertificateStatusInfo info = finder.validateCertificate(tsCertificate, parameters, time);

@@ -81,7 +81,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 			AddReferenceAttributes(aParameters);
 		}
 
-		private static string[] Strings;
+		internal static string[] Strings;
 
 		private static string Decode(string text)
 		{
