@@ -167,8 +167,8 @@ namespace Security.Tests
 
 		/// <summary>
 		/// Stamps the signature value of the first signer with the stand-in TSA and adds the token as its
-		/// signature timestamp. (SignatureWithTimestamp asks TSClient, whose request header names are
-		/// encoded empty in the first commit, so the test asks the TSA itself.)
+		/// signature timestamp. (SignatureWithTimestamp asks TSClient, whose expected reply content type
+		/// is encoded empty in the first commit, so it refuses every reply; the test asks the TSA itself.)
 		/// </summary>
 		private static byte[] AddSignatureTimestamp(TestPki pki, byte[] encoded)
 		{
