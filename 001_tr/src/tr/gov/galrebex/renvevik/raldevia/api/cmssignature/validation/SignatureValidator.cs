@@ -29,7 +29,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation
 		private static readonly java.lang.Boolean FalseValue;
 		internal BaseSignedData SignedData;
 		private byte[] contentInfo;
-		private static readonly string[] Texts;
+		internal static readonly string[] Texts;
 
 		public static void Touch()
 		{
