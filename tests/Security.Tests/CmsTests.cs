@@ -248,6 +248,29 @@ namespace Security.Tests
 			}
 		}
 
+		[Fact]
+		public void The_Signature_Timestamp_Checkers_Pass_A_Good_EST_And_Fail_When_The_Signature_Value_Changed()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] encoded = EstSignature(pki, context);
+				System.Func<byte[], System.Collections.Generic.List<string>> check = bytes =>
+				{
+					Signer signer = new BaseSignedData(bytes).getSigner(0);
+					tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData token = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData(new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EContentInfo(((tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute)signer.getUnsignedAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nov).get(0)).getValue(0)).getContent());
+					return FailedCheckers(bytes, context,
+						new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.TimeStampSignatureChecker(token),
+						new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.TimeStampMessageDigestChecker(Types.TS_Type.odo, token));
+				};
+				Assert.Empty(check(encoded));
+				byte[] value = new BaseSignedData(encoded).getSigner(0).getSignerInfo().getSignature();
+				byte[] changed = (byte[])value.Clone();
+				changed[20] ^= 1;
+				Assert.Equal(new[] { "TimeStampMessageDigestChecker" }, check(Patch(encoded, value, changed)));
+			}
+		}
+
 		private sealed class CMSContainerReader
 		{
 			public readonly Signature Signature;
@@ -276,6 +299,15 @@ namespace Security.Tests
 		/// </summary>
 		private static System.Collections.Generic.List<string> FailedCheckers(byte[] encoded, Context context)
 		{
+			return FailedCheckers(encoded, context,
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.CryptoChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.MessageDigestAttrChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.SigningCertificateAttrChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.ContentTypeAttrChecker());
+		}
+
+		private static System.Collections.Generic.List<string> FailedCheckers(byte[] encoded, Context context, params tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Checker[] checkers)
+		{
 			Type validator = typeof(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignatureValidator);
 			BaseSignedData signedData = new BaseSignedData(encoded);
 			Signer signer = signedData.getSigner(0);
@@ -293,13 +325,6 @@ namespace Security.Tests
 				if (!parameters.containsKey(ValidationTests.HiddenKey(validator, "Texts", (int)defaults[i])))
 					parameters.put(ValidationTests.HiddenKey(validator, "Texts", (int)defaults[i]), defaults[i + 1]);
 			}
-			tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Checker[] checkers =
-			{
-				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.CryptoChecker(),
-				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.MessageDigestAttrChecker(),
-				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.SigningCertificateAttrChecker(),
-				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.ContentTypeAttrChecker()
-			};
 			System.Collections.Generic.List<string> failed = new System.Collections.Generic.List<string>();
 			foreach (var checker in checkers)
 			{
