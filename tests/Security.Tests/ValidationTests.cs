@@ -241,6 +241,31 @@ namespace Security.Tests
 			}
 		}
 
+		/// <summary>The map checker (a signature's referenced revocation data) decides from the CRLs recorded per certificate only.</summary>
+		[Fact]
+		public void RevocationCheckerFromMap_Decides_From_The_CRLs_Recorded_For_Each_Certificate()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				pki.Server.Revoke(pki.Ee, DateTime.UtcNow.AddHours(-1), 1);
+				tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.revocation.RevocationInfoMap map = new tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.revocation.RevocationInfoMap();
+				using (System.Net.WebClient client = new System.Net.WebClient())
+				{
+					map.appendCRL(TestPki.E(pki.Sub), new ECRL(client.DownloadData(pki.Server.CrlUrl("root"))));
+					map.appendCRL(TestPki.E(pki.Ee), new ECRL(client.DownloadData(pki.Server.CrlUrl("sub"))));
+				}
+				ValidationSystem system = CertificateValidation.createValidationSystem(Policy(pki, false));
+				tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.revocation.RevocationCheckerFromMap checker = new tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.revocation.RevocationCheckerFromMap(map);
+				checker.setParentSystem(system);
+				system.getCheckSystem().setRevocationCheckers(List(checker));
+				int hits = pki.Server.Hits("crl/sub.crl");
+				CertificateStatusInfo info = CertificateValidation.validateCertificate(system, TestPki.E(pki.Ee));
+				Assert.Equal(CertificateStatus.REVOKED, info.getCertificateStatus());
+				Assert.Equal(CertificateStatus.VALID, info.getSigningCertficateInfo().getCertificateStatus());
+				Assert.Equal(hits, pki.Server.Hits("crl/sub.crl"));
+			}
+		}
+
 		[Fact]
 		public void CertificateFinderFromFile_Gives_The_Certificate_Of_Its_File()
 		{
