@@ -5,6 +5,9 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using tr.gov.galrebex.renvevik.raldevia.api.infra.directory;
+using tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration;
+using tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.element;
+using tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.reader;
 using Xunit;
 
 namespace Security.Tests
@@ -247,6 +250,41 @@ namespace Security.Tests
 				Assert.Equal(digest, info.getHashedMessage());
 				Assert.True(request.getRequest().nonce.value.equals(info.getNonce()));
 			}
+		}
+	}
+
+	public class OcspConfigurationTests
+	{
+		/// <summary>
+		/// The configuration elements write the name and address into a document under the configuration tag;
+		/// a signer entry is added under its tags (names read from OcspConfigTags at run time); the local reader
+		/// reads all three back. (The creator itself cannot start: its root tag's name is lost.)
+		/// </summary>
+		[Fact]
+		public void The_Local_Reader_Reads_Back_What_The_Elements_Wrote()
+		{
+			org.w3c.dom.Document document = javax.xml.parsers.DocumentBuilderFactory.newInstance().newDocumentBuilder().newDocument();
+			org.w3c.dom.Element root = document.createElement("root");
+			document.appendChild(root);
+			root.appendChild(document.createElement(OcspConfigTags.OCSPCONFIG.getTagName()));
+			new ConfigNameElement("responder-1").constructElement(document);
+			new URLConfigElement("http://127.0.0.1:1/ocsp").constructElement(document);
+			org.w3c.dom.Element signer = document.createElement(OcspConfigTags.SIGNER.getTagName());
+			tr.gov.galrebex.renvevik.raldevia.api.common.util.XmlUtil.addElement(signer, OcspConfigTags.KEYLABEL.getTagName(), "ocsp-key");
+			tr.gov.galrebex.renvevik.raldevia.api.common.util.XmlUtil.addElement(signer, OcspConfigTags.SLOTNO.getTagName(), "3");
+			root.getFirstChild().appendChild(signer);
+			java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
+			javax.xml.transform.TransformerFactory.newInstance().newTransformer().transform(new javax.xml.transform.dom.DOMSource(document), new javax.xml.transform.stream.StreamResult(output));
+
+			OcspConfigurationReaderLocal reader = new OcspConfigurationReaderLocal();
+			reader.read(new java.io.ByteArrayInputStream(output.toByteArray()));
+			Assert.Equal("responder-1", reader.getConfigName());
+			Assert.Equal("http://127.0.0.1:1/ocsp", reader.getUrl());
+			Assert.Equal(1, reader.getSigners().size());
+			SignerConfigElement read = (SignerConfigElement)reader.getSigners().get(0);
+			Assert.Equal("ocsp-key", read.getKeyLabel());
+			Assert.Equal(3L, read.getSlotNo());
+			Assert.Null(reader.getDecryptor());
 		}
 	}
 }

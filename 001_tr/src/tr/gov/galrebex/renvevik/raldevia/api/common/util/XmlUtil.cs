@@ -19,5 +19,18 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.util
 		{
 			return tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.XmlUtil.getText(aNode);
 		}
+
+		/// <summary>Appends to the parent a child element of the name holding the value as text (no text for null).</summary>
+		public static org.w3c.dom.Element addElement(org.w3c.dom.Element aParent, string aTagName, string aValue)
+		{
+			org.w3c.dom.Document document = aParent.getOwnerDocument();
+			org.w3c.dom.Element element = document.createElement(aTagName);
+			if (aValue != null)
+			{
+				element.appendChild(document.createTextNode(aValue));
+			}
+			aParent.appendChild(element);
+			return element;
+		}
 	}
 }

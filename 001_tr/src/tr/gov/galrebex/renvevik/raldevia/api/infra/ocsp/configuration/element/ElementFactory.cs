@@ -1,6 +1,10 @@
 namespace tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.element
 {
-	/// <summary>Makes an empty configuration element of the kind whose root tag is given, for the reader to fill; null for a tag no element has.</summary>
+	/// <summary>
+	/// Makes an empty configuration element for a tag the reader meets, for it to fill: the single-value element
+	/// whose only value is that tag (the preferred algorithm, a signing certificate, the address...), else the
+	/// element whose root tag it is (a signer, a responsible CA, a provider...); null for a tag no element has.
+	/// </summary>
 	public class ElementFactory : java.lang.Object
 	{
 		private static readonly System.Type[] ElementTypes =
@@ -12,6 +16,15 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.element
 
 		public static IOcspConfigElement createConfigElement(OcspConfigTags aTag)
 		{
+			foreach (System.Type type in ElementTypes)
+			{
+				AbstractConfigElement element = (AbstractConfigElement)System.Activator.CreateInstance(type);
+				OcspConfigTags[] names = element.getElementNames();
+				if (names != null && names.Length == 1 && names[0] == aTag)
+				{
+					return element;
+				}
+			}
 			foreach (System.Type type in ElementTypes)
 			{
 				AbstractConfigElement element = (AbstractConfigElement)System.Activator.CreateInstance(type);
