@@ -287,4 +287,50 @@ namespace Security.Tests
 			Assert.Null(reader.getDecryptor());
 		}
 	}
+
+	public class CrlReaderTests
+	{
+		/// <summary>The sub-CA's CRL, listing the user certificate, saved to a file.</summary>
+		private static string SavedCrl(TestPki pki, DateTime revocationTime)
+		{
+			pki.Server.Revoke(pki.Ee, revocationTime, 1);
+			string path = Path.Combine(pki.Folder, "sub.crl");
+			using (WebClient client = new WebClient())
+			{
+				File.WriteAllBytes(path, client.DownloadData(pki.Server.CrlUrl("sub")));
+			}
+			return path;
+		}
+
+		[Fact]
+		public void SilOkuyucu_Finds_A_Listed_Serial_And_Checks_The_CRL_Signature()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				DateTime revoked = new DateTime(DateTime.UtcNow.Year, 1, 2, 3, 4, 5, DateTimeKind.Utc);
+				tr.gov.galrebex.renvevik.raldevia.api.infra.crl.SilOkuyucu reader = new tr.gov.galrebex.renvevik.raldevia.api.infra.crl.SilOkuyucu(SavedCrl(pki, revoked));
+				Assert.True(reader.sildeVarMi(TestPki.E(pki.Ee)));
+				Assert.Equal(new DateTimeOffset(revoked).ToUnixTimeMilliseconds(), reader.silinmeTarihiAl().getTime());
+				Assert.False(reader.sildeVarMi(TestPki.E(pki.Sub)));
+				Assert.Null(reader.silinmeTarihiAl());
+				Assert.True(reader.silImzasiGecerliMi(TestPki.E(pki.Sub).getPublicKey()));
+				Assert.False(reader.silImzasiGecerliMi(TestPki.E(pki.Root).getPublicKey()));
+			}
+		}
+
+		[Fact]
+		public void CrlInCache_Answers_For_The_Certificates_Of_Its_Signer()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				string path = SavedCrl(pki, DateTime.UtcNow.AddHours(-1));
+				tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate signer = (tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate)TestPki.E(pki.Sub).getObject();
+				tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache.CrlInCache cache = new tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache.CrlInCache(new java.io.FileInputStream(path), signer);
+				Assert.Equal(1, cache.getCacheSize());
+				Assert.NotNull(cache.checkCertificate((tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate)TestPki.E(pki.Ee).getObject()));
+				Assert.Null(cache.checkCertificate(pki.Sub.SerialNumber.ToByteArray()));
+				Assert.ThrowsAny<Exception>(() => cache.checkCertificate(signer));
+			}
+		}
+	}
 }

@@ -589,8 +589,10 @@ namespace com.garlabex.asn1j.runtime
 			this.value = objectInputStream.readLong();
 		}
 
-		public static void awp()
+		// The INTEGER tag under the short name a caller uses (SilOkuyucu compares a peeked tag with it).
+		public static com.garlabex.asn1j.runtime.Asn1Tag awp
 		{
+			get { return com.garlabex.asn1j.runtime.Asn1Integer.IntegerTag; }
 		}
 
 		static Asn1Integer()
