@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
 using tr.gov.galrebex.renvevik.raldevia.api.common;
 using tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.xml;
-using tr.gov.galrebex.renvevik.raldevia.api.infra.httpclient;
 
 namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.certificate
 {
