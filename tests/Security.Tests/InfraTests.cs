@@ -333,4 +333,38 @@ namespace Security.Tests
 			}
 		}
 	}
+
+	public class XmlDepotTests
+	{
+		/// <summary>
+		/// An XML depot laid out along XMLStore's own certificate path (taken from its string table at run time,
+		/// never written here; a plain location path of element names), each entry holding its certificate
+		/// under the value element that XmlStoreUtil fills XmlDepoSertifika's value from.
+		/// </summary>
+		[Fact]
+		public void XMLStore_Reads_The_Certificates_Of_A_Depot()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				string path = ((string[])typeof(tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.xml.XMLStore).GetField("texts", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))[7];
+				string[] steps = path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+				System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+				System.Xml.XmlNode parent = document;
+				for (int i = 0; i < steps.Length - 1; i++)
+				{
+					parent = parent.AppendChild(document.CreateElement(steps[i]));
+				}
+				foreach (Org.BouncyCastle.X509.X509Certificate certificate in new[] { pki.Root, pki.Sub })
+				{
+					System.Xml.XmlElement entry = document.CreateElement(steps[steps.Length - 1]);
+					entry.AppendChild(document.CreateElement("value")).InnerText = Convert.ToBase64String(certificate.GetEncoded());
+					parent.AppendChild(entry);
+				}
+				tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.xml.XMLStore store = new tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.xml.XMLStore(new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(document.OuterXml)));
+				java.util.List certificates = store.getCertificates();
+				Assert.Equal(2, certificates.size());
+				Assert.Equal(pki.Sub.GetEncoded(), ((tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate)certificates.get(1)).getEncoded());
+			}
+		}
+	}
 }
