@@ -21,6 +21,19 @@ namespace java.sql
 
 		[Throws(new string[] { "java.sql.SQLException" })]
 		bool isClosed();
+
+		[Throws(new string[] { "java.sql.SQLException" })]
+		Statement createStatement();
+	}
+
+	/// <summary>java.sql.Statement: runs statements as given.</summary>
+	public interface Statement
+	{
+		[Throws(new string[] { "java.sql.SQLException" })]
+		bool execute(string sql);
+
+		[Throws(new string[] { "java.sql.SQLException" })]
+		void close();
 	}
 
 	/// <summary>java.sql.PreparedStatement (only named in signatures here).</summary>
@@ -28,9 +41,17 @@ namespace java.sql
 	{
 	}
 
-	/// <summary>java.sql.ResultSet (only named in signatures here).</summary>
+	/// <summary>java.sql.ResultSet: rows read one by one.</summary>
 	public interface ResultSet
 	{
+		[Throws(new string[] { "java.sql.SQLException" })]
+		bool next();
+
+		[Throws(new string[] { "java.sql.SQLException" })]
+		void close();
+
+		[Throws(new string[] { "java.sql.SQLException" })]
+		Statement getStatement();
 	}
 
 	[global::System.Serializable]
@@ -221,6 +242,48 @@ namespace java.sql
 		public bool isClosed()
 		{
 			return closed;
+		}
+
+		public Statement createStatement()
+		{
+			Check();
+			return new SqliteJdbcStatement(this);
+		}
+	}
+
+	/// <summary>A statement on a connection: each execute runs in the connection's open transaction, if any.</summary>
+	internal sealed class SqliteJdbcStatement : java.lang.Object, Statement
+	{
+		private readonly SqliteJdbcConnection owner;
+		private bool closed;
+
+		internal SqliteJdbcStatement(SqliteJdbcConnection owner)
+		{
+			this.owner = owner;
+		}
+
+		public bool execute(string sql)
+		{
+			if (closed || owner.isClosed()) throw new SQLException("statement closed");
+			try
+			{
+				using (SqliteCommand command = owner.connection.CreateCommand())
+				{
+					command.CommandText = sql;
+					command.Transaction = owner.transaction;
+					command.ExecuteNonQuery();
+				}
+				return false;
+			}
+			catch (global::System.Exception e)
+			{
+				throw SqliteJdbc.Wrap(e);
+			}
+		}
+
+		public void close()
+		{
+			closed = true;
 		}
 	}
 }

@@ -241,6 +241,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.x509
 			return string.Intern(new string(chars));
 		}
 
+		/// <summary>Runs the static initialisation of the class.</summary>
+		public static void lzp()
+		{
+		}
+
 		static AlgorithmIdentifier()
 		{
 			string[] array = new string[3];

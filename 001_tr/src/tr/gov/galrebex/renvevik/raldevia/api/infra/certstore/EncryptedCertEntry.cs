@@ -89,7 +89,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.certstore
 			global::com.garlabex.asn1j.runtime.Asn1OctetString ivOctets = new global::com.garlabex.asn1j.runtime.Asn1OctetString(this.iv);
 			global::com.garlabex.asn1j.runtime.Asn1DerEncodeBuffer buffer = new global::com.garlabex.asn1j.runtime.Asn1DerEncodeBuffer();
 			ivOctets.encode(buffer);
-			global::com.garlabex.asn1j.runtime.Asn1OpenType.axr();
+			global::com.garlabex.asn1j.runtime.Asn1OpenType.EmptyInitializer();
 			global::com.garlabex.asn1j.runtime.Asn1OpenType parameters = new global::com.garlabex.asn1j.runtime.Asn1OpenType(buffer.getMsgCopy());
 			global::tr.gov.galrebex.renvevik.raldevia.asn.x509.AlgorithmIdentifier.lzp();
 			// This AlgorithmIdentifier, built from the DER-encoded IV, is discarded; only the key

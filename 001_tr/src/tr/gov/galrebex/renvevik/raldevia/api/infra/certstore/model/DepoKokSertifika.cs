@@ -5,6 +5,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.model
 	{
 		private java.lang.Long kokSertifikaNo;
 		private byte[] value;
+		private tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.db.cekirdek.yardimci.GuvenlikSeviyesi kokGuvenSeviyesi;
 
 		public virtual java.lang.Long getKokSertifikaNo() { return kokSertifikaNo; }
 
@@ -14,5 +15,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.model
 		public virtual byte[] getValue() { return value; }
 
 		public virtual void setValue(byte[] aValue) { value = aValue; }
+
+		/// <summary>The trust level of the root.</summary>
+		public virtual tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.db.cekirdek.yardimci.GuvenlikSeviyesi getKokGuvenSeviyesi() { return kokGuvenSeviyesi; }
+
+		public virtual void setKokGuvenSeviyesi(tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.db.cekirdek.yardimci.GuvenlikSeviyesi aKokGuvenSeviyesi) { kokGuvenSeviyesi = aKokGuvenSeviyesi; }
 	}
 }

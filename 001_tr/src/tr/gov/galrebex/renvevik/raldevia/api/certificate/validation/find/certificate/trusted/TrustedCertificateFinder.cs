@@ -15,5 +15,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.cert
 		{
 			return _findTrustedCertificate();
 		}
+
+		/// <summary>
+		/// The trust levels (GuvenlikSeviyesi) of the roots this finder accepts from a store: every level (the
+		/// policy parameter that narrows them is not known).
+		/// </summary>
+		public virtual java.util.List getGuvenlikSeviyesi()
+		{
+			return java.util.Arrays.asList((object[])tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.db.cekirdek.yardimci.GuvenlikSeviyesi.values());
+		}
 	}
 }
