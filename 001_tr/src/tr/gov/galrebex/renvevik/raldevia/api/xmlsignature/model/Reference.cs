@@ -69,6 +69,20 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 		public virtual string getURI() { return this.mURI; }
 		public virtual string getType() { return this.mType; }
 		public virtual Transforms getTransforms() { return this.mTransforms; }
+
+		/// <summary>Sets (or replaces) ds:Transforms, which comes before ds:DigestMethod.</summary>
+		public virtual void setTransforms(Transforms aTransforms)
+		{
+			if (this.mTransforms != null)
+			{
+				this.mElement.removeChild(this.mTransforms.getElement());
+			}
+			this.mTransforms = aTransforms;
+			if (aTransforms != null)
+			{
+				((org.w3c.dom.Node)this.mElement).insertBefore(aTransforms.getElement(), this.mDigestMethodElement);
+			}
+		}
 		public virtual DigestMethod getDigestMethod() { return this.mDigestMethod; }
 		public virtual byte[] getDigestValue() { return this.mDigestValue; }
 

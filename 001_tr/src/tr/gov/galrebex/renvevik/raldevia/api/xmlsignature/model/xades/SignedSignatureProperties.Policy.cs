@@ -24,8 +24,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 				this.mElement.removeChild(this.mSignaturePolicyIdentifier.getElement());
 			}
 			this.mSignaturePolicyIdentifier = aIdentifier;
-			((org.w3c.dom.Node)this.mElement).appendChild(aIdentifier.getElement());
-			this.addLineBreak();
+			this.insertBeforeSignerRole(aIdentifier.getElement());
 		}
 	}
 }

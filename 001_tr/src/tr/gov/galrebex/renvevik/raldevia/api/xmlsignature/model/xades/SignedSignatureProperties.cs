@@ -9,6 +9,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 		private org.w3c.dom.Element mSigningTimeElement;
 		private javax.xml.datatype.XMLGregorianCalendar mSigningTime;
 		private SigningCertificate mSigningCertificate;
+		private SignerRole mSignerRole;
 
 		/// <summary>New properties with the signing time set to now.</summary>
 		public SignedSignatureProperties(Context aContext) : base(aContext)
@@ -29,6 +30,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 			if (signingCertificate != null)
 			{
 				this.mSigningCertificate = new SigningCertificate(signingCertificate, aContext);
+			}
+			org.w3c.dom.Element signerRole = this.selectChildElement(this.getNamespace(), "SignerRole");
+			if (signerRole != null)
+			{
+				this.mSignerRole = new SignerRole(signerRole, aContext);
 			}
 			this.parseOtherProperties(aElement, aContext);
 		}
@@ -58,7 +64,33 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 				this.mElement.removeChild(this.mSigningCertificate.getElement());
 			}
 			this.mSigningCertificate = aSigningCertificate;
-			((org.w3c.dom.Node)this.mElement).appendChild(aSigningCertificate.getElement());
+			this.insertBeforeSignerRole(aSigningCertificate.getElement());
+		}
+
+		/// <summary>Appends a property, keeping xades:SignerRole (which comes after the other properties) last.</summary>
+		private void insertBeforeSignerRole(org.w3c.dom.Element aProperty)
+		{
+			if (this.mSignerRole == null)
+			{
+				((org.w3c.dom.Node)this.mElement).appendChild(aProperty);
+				this.addLineBreak();
+				return;
+			}
+			((org.w3c.dom.Node)this.mElement).insertBefore(aProperty, this.mSignerRole.getElement());
+			((org.w3c.dom.Node)this.mElement).insertBefore(this.mContext.getDocument().createTextNode("\n"), this.mSignerRole.getElement());
+		}
+
+		public virtual SignerRole getSignerRole() { return this.mSignerRole; }
+
+		/// <summary>Sets (or replaces) xades:SignerRole.</summary>
+		public virtual void setSignerRole(SignerRole aSignerRole)
+		{
+			if (this.mSignerRole != null)
+			{
+				this.mElement.removeChild(this.mSignerRole.getElement());
+			}
+			this.mSignerRole = aSignerRole;
+			((org.w3c.dom.Node)this.mElement).appendChild(aSignerRole.getElement());
 			this.addLineBreak();
 		}
 
