@@ -145,6 +145,22 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void KeyInfo_WithKeyValueAndCertificate_IsUsedToVerify()
+		{
+			PfxKey key = LoadPfx();
+			Context context = this.NewContext("<invoice><id>7</id></invoice>");
+			XMLSignature signature = new XMLSignature(context);
+			Transforms transforms = new Transforms(context);
+			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
+			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			signature.addKeyInfo(key.PublicKey);
+			signature.addKeyInfo(new tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate(key.Certificate));
+			signature.sign(SignerOf(key));
+			XMLSignature parsed = XMLSignature.parse(Parse(Write(signature)), new Context(this.dir));
+			Assert.Equal(ValidationResultType.VALID, parsed.verify().getType());
+		}
+
+		[Fact]
 		public void EnvelopedSignature_DetectsAChangedDocument()
 		{
 			PfxKey key = LoadPfx();

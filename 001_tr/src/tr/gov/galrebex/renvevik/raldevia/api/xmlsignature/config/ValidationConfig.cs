@@ -1,3 +1,4 @@
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition;
 using System;
 using IKVM.Runtime;
 using org.w3c.dom;

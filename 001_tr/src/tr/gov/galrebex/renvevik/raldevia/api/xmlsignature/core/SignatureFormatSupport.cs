@@ -1,3 +1,4 @@
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition;
 using System.Runtime.CompilerServices;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model;

@@ -1,3 +1,4 @@
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator;
 using System;
 using ikvm.@internal;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.ocsp;

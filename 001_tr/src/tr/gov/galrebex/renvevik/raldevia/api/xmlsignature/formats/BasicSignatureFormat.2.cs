@@ -1,3 +1,4 @@
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition;
 using java.security;
 using java.util;
 using ikvm.extensions;

@@ -1,3 +1,4 @@
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator;
 using IKVM.Runtime;
 using java.io;
 using java.lang;

@@ -1,3 +1,4 @@
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition;
 using ikvm.@internal;
 using java.util;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.config;

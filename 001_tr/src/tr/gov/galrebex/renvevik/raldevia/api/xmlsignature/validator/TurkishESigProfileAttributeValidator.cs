@@ -1,3 +1,4 @@
+using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition;
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator {
     /// <summary>
     /// Stateless apart from the static message-key table, so one instance can validate any number
