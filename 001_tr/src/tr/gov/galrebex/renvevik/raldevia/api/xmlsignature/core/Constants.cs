@@ -37,7 +37,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.core
 		public const string NE_COMMITMENT_TYPE_ID = "CommitmentTypeId";
 
 		/// <summary>XAdES EncapsulatedPKIData encoding used when none is given: DER.</summary>
-		public const string DEFAULT_PKI_ENCODING = "http://uri.etsi.org/01903/v1.2.2#DER";
+		public static readonly tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.PKIEncodingType DEFAULT_PKI_ENCODING = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.PKIEncodingType.DER;
 
 		public const string REFERENCE_TYPE_SIGNED_PROPS = "http://uri.etsi.org/01903#SignedProperties";
 		public const string REFERENCE_TYPE_COUNTERSIGNED = "http://uri.etsi.org/01903/#CountersignedSignature";

@@ -79,8 +79,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DigestAlgAndValue(Element aElement, Context aContext) : base(aElement, aContext)
 		{
-			this.mDigestMethodElement = XMLUtils.getNextElement(this.mElement.getFirstChild());
-			this.mDigestValueElement = XMLUtils.getNextElement(this.mDigestMethodElement.getNextSibling());
+			this.mDigestMethodElement = XmlUtil.getNextElement(this.mElement.getFirstChild());
+			this.mDigestValueElement = XmlUtil.getNextElement(this.mDigestMethodElement.getNextSibling());
 			string attributeNS = this.mDigestMethodElement.getAttributeNS(null, Literals[0]);
 			this.mDigestMethod = DigestMethod.resolve(attributeNS);
 			this.mDigestValue = XmlUtil.getBase64DecodedText(this.mDigestValueElement);

@@ -6,7 +6,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 	[Modifiers(Modifiers.Public | Modifiers.Final | Modifiers.Super | Modifiers.Enum)]
 	public sealed class PKIEncodingType : java.lang.Enum
 	{
-		public static readonly PKIEncodingType DER = new PKIEncodingType("DER", 0, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.core.Constants.DEFAULT_PKI_ENCODING);
+		public static readonly PKIEncodingType DER = new PKIEncodingType("DER", 0, "http://uri.etsi.org/01903/v1.2.2#DER");
 		public static readonly PKIEncodingType BER = new PKIEncodingType("BER", 1, "http://uri.etsi.org/01903/v1.2.2#BER");
 		public static readonly PKIEncodingType CER = new PKIEncodingType("CER", 2, "http://uri.etsi.org/01903/v1.2.2#CER");
 		public static readonly PKIEncodingType PER = new PKIEncodingType("PER", 3, "http://uri.etsi.org/01903/v1.2.2#PER");
