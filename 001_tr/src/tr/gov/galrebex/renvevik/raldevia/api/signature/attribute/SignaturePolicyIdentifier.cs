@@ -23,5 +23,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.signature.attribute
 		public virtual DigestAlg getDigestAlg() { return this.mDigestAlg; }
 		public virtual byte[] getDigestValue() { return this.mDigestValue; }
 		public virtual string getURI() { return this.mURI; }
+		/// <summary>The policy document's URI (the XML provider's name for getURI).</summary>
+		public virtual string getPolicyURI() { return this.mURI; }
+		/// <summary>A user notice shown with the policy; this identifier carries none.</summary>
+		public virtual string getUserNotice() { return null; }
 	}
 }
