@@ -1,4 +1,4 @@
-using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition;
+using SignatureType = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition.SignatureType;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
 using tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions;
 using tr.gov.galrebex.renvevik.raldevia.api.crypto.util;

@@ -28,6 +28,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 				org.w3c.dom.Element child = (org.w3c.dom.Element)children.get(i);
 				UnsignedSignaturePropertyElement property = null;
 				this.parseProperty(child, aContext, ref property);
+				this.parseReference(child, aContext, ref property);
 				if (property == null)
 				{
 					property = new UnknownUnsignedSignatureProperty(child, aContext);
@@ -38,6 +39,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 
 		/// <summary>Each part of this class turns the elements it knows into their model classes.</summary>
 		partial void parseProperty(org.w3c.dom.Element aElement, Context aContext, ref UnsignedSignaturePropertyElement aProperty);
+
+		partial void parseReference(org.w3c.dom.Element aElement, Context aContext, ref UnsignedSignaturePropertyElement aProperty);
 
 		/// <summary>All properties in document order.</summary>
 		[Signature("()Ljava/util/List<Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/model/xades/UnsignedSignaturePropertyElement;>;")]

@@ -46,6 +46,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs
 
 		public virtual CRLIdentifier getCRLIdentifier() { return this.mCRLIdentifier; }
 
+		public virtual DigestMethod getDigestMethod() { return this.mDigestAlgAndValue.getDigestMethod(); }
+
+		public virtual byte[] getDigestValue() { return this.mDigestAlgAndValue.getDigestValue(); }
+
 		/// <summary>What a CRL must match to be the referenced one: its digest and, when given, its issuer, issue time and number.</summary>
 		public virtual CRLSearchCriteria toSearchCriteria()
 		{
