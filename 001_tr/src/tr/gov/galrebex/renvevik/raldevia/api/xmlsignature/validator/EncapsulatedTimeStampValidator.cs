@@ -1,7 +1,7 @@
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 {
 	using ikvm.extensions;
-	using CertValidationData = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.context.data.CertValidationData;
+	using CertValidationData = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.CertValidationData;
 	using TimeStampValidationData = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs.TimeStampValidationData;
 	using EParameters = tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.EParameters;
 	using AllEParameters = tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AllEParameters;

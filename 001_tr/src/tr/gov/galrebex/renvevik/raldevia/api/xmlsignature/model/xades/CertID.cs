@@ -54,6 +54,18 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 			this.mElement.setAttributeNS(null, Constants.ATTR_URI, aURI);
 		}
 
+		/// <summary>What a certificate must match to be the referenced one: issuer and serial number, and the digest of its encoding.</summary>
+		public virtual tr.gov.galrebex.renvevik.raldevia.api.signature.certval.CertificateSearchCriteria toSearchCriteria()
+		{
+			tr.gov.galrebex.renvevik.raldevia.api.signature.certval.CertificateSearchCriteria criteria = new tr.gov.galrebex.renvevik.raldevia.api.signature.certval.CertificateSearchCriteria(this.mX509IssuerName, this.mX509SerialNumber);
+			if (this.mDigestMethod != null)
+			{
+				criteria.setDigestAlg(this.mDigestMethod.getAlgorithm());
+				criteria.setDigestValue(this.mDigestValue);
+			}
+			return criteria;
+		}
+
 		public override string getLocalName() { return "CertID"; }
 
 		public override string toString()
