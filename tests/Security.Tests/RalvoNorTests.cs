@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Generators;
@@ -12,7 +13,9 @@ using Org.BouncyCastle.X509;
 using hm.common;
 using hm.common.Enums;
 using ralvoNor;
+using ralvoNor.transactions;
 using ralvoNor.utils;
+using Org.BouncyCastle.Pkcs;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
 using Xunit;
 
@@ -25,6 +28,7 @@ namespace Security.Tests
     /// BouncyCastle the way the PFX manager registers them (one CertificateSource per certificate,
     /// keyed by its Id).
     /// </summary>
+    [Collection("ralvoNor configuration")] // ConfigrationManagerBridge's settings are static
     public class RalvoNorTests
     {
         private static readonly SecureRandom random = new SecureRandom();
@@ -70,6 +74,11 @@ namespace Security.Tests
 
         internal static X509Certificate Certificate(string cn, string ownerId, long serial, DateTime notBefore, DateTime notAfter, int keyUsage)
         {
+            return Certificate(cn, ownerId, serial, notBefore, notAfter, keyUsage, out _);
+        }
+
+        internal static X509Certificate Certificate(string cn, string ownerId, long serial, DateTime notBefore, DateTime notAfter, int keyUsage, out AsymmetricKeyParameter privateKey)
+        {
             var generator = new RsaKeyPairGenerator();
             generator.Init(new KeyGenerationParameters(random, 1024));
             AsymmetricCipherKeyPair keys = generator.GenerateKeyPair();
@@ -82,6 +91,7 @@ namespace Security.Tests
             certGen.SetNotAfter(notAfter);
             certGen.SetPublicKey(keys.Public);
             certGen.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(keyUsage));
+            privateKey = keys.Private;
             return certGen.Generate(new Asn1SignatureFactory("SHA256WithRSA", keys.Private));
         }
 
@@ -177,6 +187,180 @@ namespace Security.Tests
                 new ExeConfigurationFileMap { ExeConfigFilename = file }, ConfigurationUserLevel.None);
 
             Assert.Throws<ConfigurationErrorsException>(() => new HMECertificatePresenter(config));
+        }
+    }
+
+    /// <summary>
+    /// The PFX manager as the application joins it: the presenter loads the *.pfx files of the
+    /// configured folder (password = first six characters of the file name) and signs a UBL
+    /// invoice with an enveloped signature under ext:ExtensionContent, then verifies it.
+    /// </summary>
+    [Collection("ralvoNor configuration")]
+    public class RalvoNorPfxTests : IDisposable
+    {
+        private const string Path_ = "ext:UBLExtensions/ext:UBLExtension/ext:ExtensionContent";
+        private static readonly SecureRandom random = new SecureRandom();
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "ralvonor-pfx-" + Guid.NewGuid().ToString("N"));
+
+        private static readonly byte[] Invoice = System.Text.Encoding.UTF8.GetBytes(
+            "<Invoice xmlns=\"urn:oasis:names:specification:ubl:schema:xsd:Invoice-2\"" +
+            " xmlns:cbc=\"urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2\"" +
+            " xmlns:ext=\"urn:oasis:names:specification:ubl:schema:xsd:CommonExtensionComponents-2\">" +
+            "<ext:UBLExtensions><ext:UBLExtension><ext:ExtensionContent/></ext:UBLExtension></ext:UBLExtensions>" +
+            "<cbc:ID>ABC2026000000001</cbc:ID><cbc:IssueDate>2026-12-13</cbc:IssueDate></Invoice>");
+
+        public RalvoNorPfxTests()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "pfx"));
+            File.WriteAllText(Path.Combine(dir, "xmlsignature-config.xml"), "<config/>");
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        private X509Certificate Pfx(string fileName, string password, string cn, long serial, DateTime notAfter)
+        {
+            X509Certificate cert = RalvoNorTests.Certificate(cn, "1234567890", serial, DateTime.UtcNow.AddDays(-2), notAfter,
+                KeyUsage.DigitalSignature | KeyUsage.NonRepudiation, out AsymmetricKeyParameter key);
+            Pkcs12Store store = new Pkcs12StoreBuilder().Build();
+            store.SetKeyEntry("signer", new AsymmetricKeyEntry(key), new[] { new X509CertificateEntry(cert) });
+            using (FileStream fs = File.Create(Path.Combine(dir, "pfx", fileName)))
+                store.Save(fs, password.ToCharArray(), random);
+            return cert;
+        }
+
+        private HMECertificatePresenter Loaded(out string hashKey)
+        {
+            HMECertificatePresenter presenter = RalvoNorTests.Presenter(dir);
+            result rt = presenter.addNewCertificateResourceManager(new HMPfxManager());
+            Assert.True(rt.success, string.Join("; ", rt.errors));
+            hashKey = presenter.CertiticateInfos.Count == 1 ? presenter.CertiticateInfos[0].HashStructreKeyValue : null;
+            return presenter;
+        }
+
+        /// <summary>The invoice signed (enveloped XML-DSig, certificate in KeyInfo) by the manager as the library's BaseSigner.</summary>
+        private static byte[] SignedByManager(HMPfxManager manager, string contextPath)
+        {
+            var doc = new org.w3c.dom.DomDocument();
+            doc.LoadBytearray(Invoice);
+            var ctx = new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.Context(contextPath);
+            ctx.setDocument(doc);
+            var signature = new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature(ctx, false);
+            signature.setId("Signature_ABC2026000000001");
+            doc.GetElementsByTagName("ext:ExtensionContent")[0].AppendChild((System.Xml.XmlNode)signature.getElement());
+            var transforms = new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.Transforms(ctx);
+            transforms.addTransform(new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.Transform(ctx,
+                tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.TransformType.ENVELOPED.getUrl()));
+            signature.addDocument("", "text/xml", transforms, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.DigestMethod.SHA_256, false);
+            signature.addKeyInfo(manager.getSigningCertificate());
+            signature.sign(manager);
+            return System.Text.Encoding.UTF8.GetBytes(doc.OuterXml);
+        }
+
+        [Fact]
+        public void PfxFolderCertificateIsPresentedWithItsFilePassword()
+        {
+            X509Certificate cert = Pfx("123456-firma.pfx", "123456", "Pfx Firma", 2001, DateTime.UtcNow.AddDays(30));
+            // ".PFX" is not matched (case-sensitive), so this unreadable file is never opened.
+            File.WriteAllText(Path.Combine(dir, "pfx", "999999-other.PFX"), "not a pfx");
+
+            HMECertificatePresenter presenter = Loaded(out string key);
+
+            HMECertificateInfo info = presenter.CertiticateInfos[0];
+            Assert.Equal(hm.common.Security.sha256("ESIGN_TYPE_PFX#$1234567890 - Pfx Firma (2001)"), key);
+            Assert.Equal(new[] { "Pfx Firma", "2001", "1234567890" }, new[] { info.OwnerName, info.SerialNo, info.VknTckn });
+            Assert.Equal(cert.NotAfter.ToUniversalTime(), info.validTo.ToUniversalTime());
+            Assert.True(presenter.havePinInfo(key));
+        }
+
+        [Fact]
+        public void PfxKeySignsAsTheLibrarysSignerAndThePresenterVerifies()
+        {
+            Pfx("123456-firma.pfx", "123456", "Pfx Firma", 2001, DateTime.UtcNow.AddDays(30));
+            var manager = new HMPfxManager();
+            HMECertificatePresenter presenter = RalvoNorTests.Presenter(dir);
+            presenter.addNewCertificateResourceManager(manager);
+
+            byte[] signed = SignedByManager(manager, dir);
+
+            result verified = presenter.verifySignedXML(signed);
+            Assert.True(verified.success, string.Join("; ", verified.errors));
+            Assert.False(presenter.verifySignedXML(System.Text.Encoding.UTF8.GetBytes(
+                System.Text.Encoding.UTF8.GetString(signed).Replace("2026-12-13", "2026-12-14"))).success);
+        }
+
+        /// <summary>
+        /// signXML and signXmlWithTimestamp pass the reference, validation and PIN checks and stop
+        /// in the library at the XAdES QualifyingProperties element, whose hidden element name is
+        /// encoded empty (lost). So no XAdES signature can be made to counter-sign: signXmlSerial on
+        /// an XML-DSig signature stops at the format's refusal, and its temporary file stays.
+        /// </summary>
+        [Fact]
+        public void InvoiceSigningStopsAtTheLostQualifyingPropertiesName()
+        {
+            Pfx("123456-firma.pfx", "123456", "Pfx Firma", 2001, DateTime.UtcNow.AddDays(30));
+            var manager = new HMPfxManager();
+            HMECertificatePresenter presenter = RalvoNorTests.Presenter(dir);
+            presenter.addNewCertificateResourceManager(manager);
+            string key = presenter.CertiticateInfos[0].HashStructreKeyValue;
+
+            result rt = presenter.signXML(Invoice, key, Path_);
+            result withTimestamp = presenter.signXmlWithTimestamp(Invoice, key, Path_, out DateTime? timestamp);
+            string[] before = Directory.GetFiles(Directory.GetCurrentDirectory(), "*.xml");
+            result serial = presenter.signXmlSerial(SignedByManager(manager, dir), key);
+            string left = Assert.Single(Directory.GetFiles(Directory.GetCurrentDirectory(), "*.xml").Except(before));
+            File.Delete(left);
+
+            Assert.StartsWith("Fatura imzalama sırasında bir hata oluştu: ", Assert.Single(rt.errors));
+            Assert.StartsWith("Fatura imzalama sırasında bir hata oluştu: ", Assert.Single(withTimestamp.errors));
+            Assert.Null(timestamp);
+            Assert.StartsWith("Seri imzalama sırasında bir hata oluştu: ", Assert.Single(serial.errors));
+        }
+
+        [Fact]
+        public void EmptyFolderGivesNoCertificates()
+        {
+            HMECertificatePresenter presenter = Loaded(out string key);
+
+            Assert.Empty(presenter.CertiticateInfos);
+            Assert.False(presenter.IsCertificateExist(hm.common.Security.sha256("ESIGN_TYPE_PFX#$1234567890 - Pfx Firma (2001)")));
+        }
+
+        [Fact]
+        public void PfxWhosePasswordIsNotItsNamePrefixFailsTheRefresh()
+        {
+            Pfx("123456-firma.pfx", "654321", "Pfx Firma", 2001, DateTime.UtcNow.AddDays(30));
+
+            result rt = RalvoNorTests.Presenter(dir).addNewCertificateResourceManager(new HMPfxManager());
+
+            Assert.False(rt.success);
+            Assert.Contains(AppStrings.ErrorStrings.RefreshCertificateError, rt.errors[0]);
+        }
+
+        [Fact]
+        public void ExpiredCertificateAndUnknownHashKeyAreNotSigned()
+        {
+            Pfx("123456-firma.pfx", "123456", "Pfx Firma", 2001, DateTime.UtcNow.AddDays(-1));
+            var manager = new HMPfxManager();
+            RalvoNorTests.Presenter(dir).addNewCertificateResourceManager(manager);
+            string key = new List<string>(manager.signCertificateHash.Keys)[0];
+
+            Assert.Equal("Sertifika validasyon testlerinden geçemedi...", manager.signXML(Invoice, key, Path_).errors[0]);
+            Assert.Equal("Talep edilen e-imza referansı bulunamadı", manager.signXML(Invoice, "unknown", Path_).errors[0]);
+        }
+
+        [Fact]
+        public void SigningRefusesACertificateOtherThanThePfxOne()
+        {
+            Pfx("123456-firma.pfx", "123456", "Pfx Firma", 2001, DateTime.UtcNow.AddDays(30));
+            var manager = new HMPfxManager();
+            RalvoNorTests.Presenter(dir).addNewCertificateResourceManager(manager);
+            manager.setSignRequestCertificate(new ECertificate(RalvoNorTests.Certificate("Baska", "1", 2002,
+                DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(30), KeyUsage.DigitalSignature).GetEncoded()));
+
+            Assert.Throws<Exception>(() => manager.sign(new byte[] { 1, 2, 3 }));
         }
     }
 }
