@@ -198,11 +198,11 @@ namespace Security.Tests
     [Collection("ralvoNor configuration")]
     public class RalvoNorPfxTests : IDisposable
     {
-        private const string Path_ = "ext:UBLExtensions/ext:UBLExtension/ext:ExtensionContent";
+        internal const string Path_ = "ext:UBLExtensions/ext:UBLExtension/ext:ExtensionContent";
         private static readonly SecureRandom random = new SecureRandom();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "ralvonor-pfx-" + Guid.NewGuid().ToString("N"));
 
-        private static readonly byte[] Invoice = System.Text.Encoding.UTF8.GetBytes(
+        internal static readonly byte[] Invoice = System.Text.Encoding.UTF8.GetBytes(
             "<Invoice xmlns=\"urn:oasis:names:specification:ubl:schema:xsd:Invoice-2\"" +
             " xmlns:cbc=\"urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2\"" +
             " xmlns:ext=\"urn:oasis:names:specification:ubl:schema:xsd:CommonExtensionComponents-2\">" +
@@ -361,6 +361,55 @@ namespace Security.Tests
                 DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(30), KeyUsage.DigitalSignature).GetEncoded()));
 
             Assert.Throws<Exception>(() => manager.sign(new byte[] { 1, 2, 3 }));
+        }
+    }
+
+    /// <summary>
+    /// The smart-card manager. No SoftHSM2 token is made here: the scan stops before any card
+    /// type's library is loaded (a token fixture would also change SOFTHSM2_CONF under the
+    /// PKCS#11 tests running in parallel).
+    /// </summary>
+    [Collection("ralvoNor configuration")]
+    public class RalvoNorSmartCardTests
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "ralvonor-sc-" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>
+        /// Every card type is tried and skipped: SmartCard's PKCS#11 operations read their message
+        /// table (digest and factory names) in the constructor, and that table is lost. So the scan
+        /// ends without error and without certificates.
+        /// </summary>
+        [Fact]
+        public void ScanTriesEveryCardTypeAndStopsAtTheLostPkcs11OpsTable()
+        {
+            HMECertificatePresenter presenter = RalvoNorTests.Presenter(dir);
+
+            result rt = presenter.addNewCertificateResourceManager(new HMSmartCardManager());
+
+            Assert.True(rt.success, string.Join("; ", rt.errors));
+            Assert.Empty(presenter.CertiticateInfos);
+            Assert.Throws<NullReferenceException>(() => new tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.SmartCard(
+                tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.CardType.SAFENET));
+        }
+
+        [Fact]
+        public void SigningNeedsThePinThenTheDevice()
+        {
+            RalvoNorTests.Presenter(dir);
+            File.WriteAllText(Path.Combine(dir, "xmlsignature-config.xml"), "<config/>");
+            var manager = new HMSmartCardManager();
+            var source = new CertificateSource
+            {
+                eSignResourceType = ESignResourceType.SmartCard,
+                cardType = tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.CardType.SAFENET,
+                certificate = new ECertificate(RalvoNorTests.Certificate("Kart Sahibi", "1234567890", 3001, DateTime.UtcNow.AddDays(-1),
+                    DateTime.UtcNow.AddDays(30), KeyUsage.DigitalSignature | KeyUsage.NonRepudiation).GetEncoded())
+            };
+            manager.signCertificateHash.Add(source.Id, source);
+
+            Assert.Equal("PIN bilgisi verilmemiş", Assert.Single(manager.signXML(RalvoNorPfxTests.Invoice, source.Id, RalvoNorPfxTests.Path_).errors));
+            manager.setPinInfo(source.Id, "1234");
+            Assert.Equal("İmza cihazına erişilemedi", Assert.Single(manager.signXML(RalvoNorPfxTests.Invoice, source.Id, RalvoNorPfxTests.Path_).errors));
         }
     }
 }
