@@ -106,28 +106,6 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void CertificatesArePresentedWithHashKeyOwnerSerialAndValidity()
-        {
-            X509Certificate a = Signer("Birinci Firma", "1234567890", 1001);
-            HMECertificatePresenter presenter = Presenter(TempDir());
-
-            result rt = presenter.addNewCertificateResourceManager(new CertificateListManager(ESignResourceType.ESIGN_TYPE_PFX, a, Signer("Ikinci Firma", "9876543210", 1002)));
-
-            Assert.True(rt.success, string.Join("; ", rt.errors));
-            Assert.Equal(2, presenter.CertiticateInfos.Count);
-            HMECertificateInfo first = presenter.CertiticateInfos.Find(i => i.OwnerName == "Birinci Firma");
-            // CertificateSource.Id: "{type}#{token serial}${owner id} - {owner} ({certificate no})", hashed
-            Assert.Equal(hm.common.Security.sha256("ESIGN_TYPE_PFX#$1234567890 - Birinci Firma (1001)"), first.HashStructreKeyValue);
-            Assert.Equal("1234567890", first.VknTckn);
-            Assert.Equal("1001", first.SerialNo);
-            Assert.Equal(ESignResourceType.ESIGN_TYPE_PFX, first.ResourceType);
-            Assert.Equal(a.NotBefore.ToUniversalTime(), first.validFrom.ToUniversalTime());
-            Assert.Equal(a.NotAfter.ToUniversalTime(), first.validTo.ToUniversalTime());
-            Assert.Equal("1001", presenter.getSignCertSerial(first.HashStructreKeyValue));
-            Assert.Equal("1234567890", presenter.getCertOwnerVknTcknInfo(first.HashStructreKeyValue));
-        }
-
-        [Fact]
         public void SecondManagerOfTheSameResourceTypeIsNotAdded()
         {
             HMECertificatePresenter presenter = Presenter(TempDir());
@@ -263,6 +241,8 @@ namespace Security.Tests
         public void PfxFolderCertificateIsPresentedWithItsFilePassword()
         {
             X509Certificate cert = Pfx("123456-firma.pfx", "123456", "Pfx Firma", 2001, DateTime.UtcNow.AddDays(30));
+            // Id = sha256("{type}#{token serial}${owner id} - {owner} ({certificate no})"); the
+            // file name's first six characters are the password.
             // ".PFX" is not matched (case-sensitive), so this unreadable file is never opened.
             File.WriteAllText(Path.Combine(dir, "pfx", "999999-other.PFX"), "not a pfx");
 
@@ -271,7 +251,10 @@ namespace Security.Tests
             HMECertificateInfo info = presenter.CertiticateInfos[0];
             Assert.Equal(hm.common.Security.sha256("ESIGN_TYPE_PFX#$1234567890 - Pfx Firma (2001)"), key);
             Assert.Equal(new[] { "Pfx Firma", "2001", "1234567890" }, new[] { info.OwnerName, info.SerialNo, info.VknTckn });
+            Assert.Equal(ESignResourceType.ESIGN_TYPE_PFX, info.ResourceType);
+            Assert.Equal(cert.NotBefore.ToUniversalTime(), info.validFrom.ToUniversalTime());
             Assert.Equal(cert.NotAfter.ToUniversalTime(), info.validTo.ToUniversalTime());
+            Assert.Equal(new[] { "2001", "1234567890" }, new[] { presenter.getSignCertSerial(key), presenter.getCertOwnerVknTcknInfo(key) });
             Assert.True(presenter.havePinInfo(key));
         }
 
