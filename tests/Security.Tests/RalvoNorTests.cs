@@ -291,9 +291,9 @@ namespace Security.Tests
 
             result rt = presenter.signXML(Invoice, key, Path_);
             result withTimestamp = presenter.signXmlWithTimestamp(Invoice, key, Path_, out DateTime? timestamp);
-            string[] before = Directory.GetFiles(Directory.GetCurrentDirectory(), "*.xml");
+            string[] before = Directory.GetFiles(Directory.GetCurrentDirectory(), "*-*-*-*-*.xml");
             result serial = presenter.signXmlSerial(SignedByManager(manager, dir), key);
-            string left = Assert.Single(Directory.GetFiles(Directory.GetCurrentDirectory(), "*.xml").Except(before));
+            string left = Assert.Single(Directory.GetFiles(Directory.GetCurrentDirectory(), "*-*-*-*-*.xml").Except(before));
             File.Delete(left);
 
             Assert.StartsWith("Fatura imzalama sırasında bir hata oluştu: ", Assert.Single(rt.errors));
