@@ -296,8 +296,10 @@ namespace Security.Tests
             string left = Assert.Single(Directory.GetFiles(Directory.GetCurrentDirectory(), "*-*-*-*-*.xml").Except(before));
             File.Delete(left);
 
-            Assert.StartsWith("Fatura imzalama sırasında bir hata oluştu: ", Assert.Single(rt.errors));
-            Assert.StartsWith("Fatura imzalama sırasında bir hata oluştu: ", Assert.Single(withTimestamp.errors));
+            // The element is made as "<prefix>:" + the empty name, which the DOM refuses.
+            string emptyName = Assert.Throws<System.Xml.XmlException>(() => new System.Xml.XmlDocument().CreateElement("xades:", "urn:x")).Message;
+            Assert.Equal("Fatura imzalama sırasında bir hata oluştu: " + emptyName, Assert.Single(rt.errors));
+            Assert.Equal("Fatura imzalama sırasında bir hata oluştu: " + emptyName, Assert.Single(withTimestamp.errors));
             Assert.Null(timestamp);
             Assert.StartsWith("Seri imzalama sırasında bir hata oluştu: ", Assert.Single(serial.errors));
         }
