@@ -175,20 +175,20 @@ namespace gnu.crypto.key.ecdsa
 					Asn1BigInteger prime = new Asn1BigInteger();
 					UtilOpenType.fromOpenType(parameters.fieldID.parameters, prime);
 					FieldFp primeField = FieldFp.getInstance(prime.value);
-					curve = new CurveFp(primeField, new BigInteger(1, parameters.curve.a.value), new BigInteger(1, parameters.curve.b.value));
+					curve = new CurveFp(primeField, new BigInteger(1, parameters.curve.CoefficientA.value), new BigInteger(1, parameters.curve.CoefficientB.value));
 					generator = new ECPointFp(curve, parameters.@base.value);
 				}
 				else if (UtilEsitlikler.esitMi(parameters.fieldID.fieldType.value, _algorithmsValues.kpu))
 				{
 					Characteristic_two characteristic = new Characteristic_two();
 					UtilOpenType.fromOpenType(parameters.fieldID.parameters, characteristic);
-					long degree = characteristic.m.value;
+					long degree = characteristic.FieldDegree.value;
 					if (degree <= 0 || (degree + 7) / 8 >= parameters.@base.value.Length)
 					{
 						throw new java.lang.IllegalArgumentException("Field degree does not match the encoded base point");
 					}
 					BigInteger reduction = new BigInteger("1");
-					reduction = reduction.setBit((int)characteristic.m.value);
+					reduction = reduction.setBit((int)characteristic.FieldDegree.value);
 					if (UtilEsitlikler.esitMi(characteristic.basis.value, _algorithmsValues.kpx))
 					{
 						Asn1Integer trinomial = new Asn1Integer();
@@ -200,19 +200,19 @@ namespace gnu.crypto.key.ecdsa
 					{
 						Pentanomial pentanomial = new Pentanomial();
 						UtilOpenType.fromOpenType(characteristic.parameters, pentanomial);
-						CheckReductionBit(pentanomial.k1.value, degree);
-						CheckReductionBit(pentanomial.k2.value, degree);
-						CheckReductionBit(pentanomial.k3.value, degree);
-						reduction = reduction.setBit((int)pentanomial.k1.value);
-						reduction = reduction.setBit((int)pentanomial.k2.value);
-						reduction = reduction.setBit((int)pentanomial.k3.value);
+						CheckReductionBit(pentanomial.Exponent1.value, degree);
+						CheckReductionBit(pentanomial.Exponent2.value, degree);
+						CheckReductionBit(pentanomial.Exponent3.value, degree);
+						reduction = reduction.setBit((int)pentanomial.Exponent1.value);
+						reduction = reduction.setBit((int)pentanomial.Exponent2.value);
+						reduction = reduction.setBit((int)pentanomial.Exponent3.value);
 					}
 					else
 					{
 						throw new java.lang.IllegalArgumentException(Messages[7]);
 					}
-					FieldF2mPolynomial polynomialField = FieldF2mPolynomial.getInstance((int)characteristic.m.value, reduction);
-					curve = new CurveF2m(polynomialField, new BigInteger(1, parameters.curve.a.value), new BigInteger(1, parameters.curve.b.value));
+					FieldF2mPolynomial polynomialField = FieldF2mPolynomial.getInstance((int)characteristic.FieldDegree.value, reduction);
+					curve = new CurveF2m(polynomialField, new BigInteger(1, parameters.curve.CoefficientA.value), new BigInteger(1, parameters.curve.CoefficientB.value));
 					generator = new ECPointF2mPolynomial(curve, parameters.@base.value);
 				}
 				else

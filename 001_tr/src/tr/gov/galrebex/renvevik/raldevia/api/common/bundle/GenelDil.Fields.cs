@@ -332,5 +332,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.bundle {
 			}
 			return CallerId;
 		}
+
+		// The key that CipherUtil.wrap reports a missing wrap algorithm with: the static
+		// constructor sets no value for it (lost), so it stays null.
+		internal static string OZELANAHTARNULLERISIZ;
 	}
 }

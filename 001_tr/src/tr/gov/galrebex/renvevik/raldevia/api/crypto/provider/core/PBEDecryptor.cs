@@ -19,6 +19,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core {
         
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
         private static string[] messages;
+
+        public static void pla() {
+        }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public PBEDecryptor(global::tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.PBEAlg aPBEAlg) {

@@ -15,6 +15,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core
 			Decode("0mA\u0014G\u0010g\u0017%i<#F(@@C$W\u0011g#\u000bG\u001bz\u001d,.")
 		};
 
+		public static void InitializeStatics()
+		{
+		}
+
 		private PBEAlg pbeAlg;
 		
 		private Cipher cipher;
