@@ -272,4 +272,53 @@ namespace Security.Tests
 			return r;
 		}
 	}
+
+	/// <summary>
+	/// The GNU Crypto provider, used directly (not through Crypto.setProvider, so that tests of
+	/// other areas running alongside keep the JCA provider).
+	/// </summary>
+	public class GnuCryptoTests
+	{
+		private static readonly byte[] Data = Encoding.ASCII.GetBytes("The quick brown fox jumps over the lazy dog, twice over.");
+		private readonly tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNUCryptoProvider gnu = new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu.GNUCryptoProvider();
+
+		[Fact]
+		public void RsaPkcs1_GnuKeysEncryptInTheStandardFormat()
+		{
+			java.security.KeyPair kp = gnu.getKeyPairGenerator(AsymmetricAlg.RSA).generateKeyPair(new ParamsWithLength(1024));
+			BufferedCipher enc = new BufferedCipher(gnu.getEncryptor(CipherAlg.RSA_PKCS1));
+			enc.init(kp.getPublic(), null);
+			byte[] cipherText = enc.doFinal(Data);
+
+			// BouncyCastle reads the GNU key's PKCS#8 form and takes off the PKCS#1 v1.5 padding.
+			var bc = Org.BouncyCastle.Security.CipherUtilities.GetCipher("RSA/NONE/PKCS1Padding");
+			bc.Init(false, Org.BouncyCastle.Security.PrivateKeyFactory.CreateKey(kp.getPrivate().getEncoded()));
+			Assert.Equal(Data, bc.DoFinal(cipherText));
+
+			BufferedCipher dec = new BufferedCipher(gnu.getDecryptor(CipherAlg.RSA_PKCS1));
+			dec.init(kp.getPrivate(), null);
+			Assert.Equal(Data, dec.doFinal(cipherText));
+		}
+
+		[Fact]
+		public void AesCbc_GnuDecryptsWhatBouncyCastleEncrypted_AndAWrongKeyFailsOnThePadding()
+		{
+			var key = new byte[32];
+			var iv = new byte[16];
+			new Random(3).NextBytes(key);
+			new Random(4).NextBytes(iv);
+			var bc = Org.BouncyCastle.Security.CipherUtilities.GetCipher("AES/CBC/PKCS7Padding");
+			bc.Init(true, new Org.BouncyCastle.Crypto.Parameters.ParametersWithIV(new Org.BouncyCastle.Crypto.Parameters.KeyParameter(key), iv));
+			byte[] cipherText = bc.DoFinal(Data);
+
+			BufferedCipher dec = new BufferedCipher(gnu.getDecryptor(CipherAlg.AES256_CBC));
+			dec.init(key, new ParamsWithIV(iv));
+			Assert.Equal(Data, dec.doFinal(cipherText));
+
+			key[0] ^= 1;
+			BufferedCipher wrong = new BufferedCipher(gnu.getDecryptor(CipherAlg.AES256_CBC));
+			wrong.init(key, new ParamsWithIV(iv));
+			Assert.ThrowsAny<CryptoException>(() => wrong.doFinal(cipherText));
+		}
+	}
 }

@@ -22,9 +22,12 @@ namespace gnu.crypto.cipher
 
 	public static class IBlockCipher__Fields
 	{
-		/// <summary>The attribute names of this build (the mode classes pass these).</summary>
-		public const string KEY_MATERIAL = "cipher.key";
-		public const string CIPHER_BLOCK_SIZE = "cipher.block.size";
+		/// <summary>GNU Crypto's attribute names.</summary>
+		public const string KEY_MATERIAL = "gnu.crypto.cipher.key.material";
+		public const string CIPHER_BLOCK_SIZE = "gnu.crypto.cipher.block.size";
+		/// <summary>The names GNUDecryptor passes instead.</summary>
+		internal const string KEY_MATERIAL_PLAIN = "cipher.key";
+		internal const string CIPHER_BLOCK_SIZE_PLAIN = "cipher.block.size";
 	}
 
 	/// <summary>
@@ -63,10 +66,10 @@ namespace gnu.crypto.cipher
 		public virtual void init(java.util.Map attributes)
 		{
 			if (enc != null) throw new java.lang.IllegalStateException("Cipher already initialised");
-			object bs = attributes.get(IBlockCipher__Fields.CIPHER_BLOCK_SIZE);
+			object bs = attributes.get(IBlockCipher__Fields.CIPHER_BLOCK_SIZE) ?? attributes.get(IBlockCipher__Fields.CIPHER_BLOCK_SIZE_PLAIN);
 			currentBlock = bs is java.lang.Integer i ? i.intValue() : defaultBlock;
 			if (currentBlock != defaultBlock) throw new java.lang.IllegalArgumentException("Unsupported block size " + currentBlock);
-			key = attributes.get(IBlockCipher__Fields.KEY_MATERIAL) as byte[];
+			key = (attributes.get(IBlockCipher__Fields.KEY_MATERIAL) ?? attributes.get(IBlockCipher__Fields.KEY_MATERIAL_PLAIN)) as byte[];
 			if (key == null) throw new java.security.InvalidKeyException("No key material");
 			enc = engine();
 			dec = engine();

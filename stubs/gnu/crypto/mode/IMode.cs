@@ -9,9 +9,12 @@ namespace gnu.crypto.mode
 
 	public static class IMode__Fields
 	{
-		/// <summary>The attribute names of this build, as the decryptor passes them: the direction (1 encrypt, 2 decrypt) and the IV.</summary>
-		public const string STATE = "cipher.operation";
-		public const string IV = "cipher.state";
+		/// <summary>GNU Crypto's attribute names: the direction (1 encrypt, 2 decrypt) and the IV.</summary>
+		public const string STATE = "gnu.crypto.mode.state";
+		public const string IV = "gnu.crypto.mode.iv";
+		/// <summary>The names GNUDecryptor passes instead.</summary>
+		internal const string STATE_PLAIN = "cipher.operation";
+		internal const string IV_PLAIN = "cipher.state";
 		public const int ENCRYPTION = 1;
 		public const int DECRYPTION = 2;
 	}

@@ -62,10 +62,10 @@ namespace gnu.crypto.mode
 		public void init(java.util.Map attributes)
 		{
 			if (ready) throw new java.lang.IllegalStateException("Mode already initialised");
-			object s = attributes.get(IMode__Fields.STATE);
+			object s = attributes.get(IMode__Fields.STATE) ?? attributes.get(IMode__Fields.STATE_PLAIN);
 			state = s is java.lang.Integer i ? i.intValue() : IMode__Fields.ENCRYPTION;
 			if (state != IMode__Fields.ENCRYPTION && state != IMode__Fields.DECRYPTION) throw new java.lang.IllegalArgumentException("Unknown state " + state);
-			iv = attributes.get(IMode__Fields.IV) as byte[] ?? new byte[blockSize];
+			iv = (attributes.get(IMode__Fields.IV) ?? attributes.get(IMode__Fields.IV_PLAIN)) as byte[] ?? new byte[blockSize];
 			if (iv.Length != blockSize) throw new java.lang.IllegalArgumentException("IV length " + iv.Length + " is not the block size " + blockSize);
 			cipher.init(attributes);
 			register = (byte[])iv.Clone();

@@ -5,8 +5,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu
 
 	/// <summary>
 	/// The switch maps of CryptoNameResolver: enum ordinal to case number (0 = no case). The
-	/// cases are numbered in the enums' declaration order (digests MD5..RIPEMD160 as 1..7; modes
-	/// CBC, CFB, ECB, OFB as 1..4, NONE without a case).
+	/// class that held them is missing and the names the cases return are hidden, so the order
+	/// of the cases is unknown; they are numbered here in the enums' declaration order (digests
+	/// MD5..RIPEMD160 as 1..7; modes CBC, CFB, ECB, OFB as 1..4, NONE without a case). For the
+	/// digests that order is not the code's: GNUDigester then computes another digest than the
+	/// one asked for.
 	/// </summary>
 	internal class EnumOrdinalMap : java.lang.Object
 	{
