@@ -119,6 +119,48 @@ namespace Security.Tests
         }
     }
 
+    /// <summary>The AKIS 1.0 PIN changer over the PC/SC stand-in: the APDUs it sends and how it reads the answers.</summary>
+    public class AkisPinChangerTests
+    {
+        private static string HexOf(byte[] data)
+        {
+            return BitConverter.ToString(data).Replace("-", "");
+        }
+
+        private static tr.gov.galrebex.renvevik.raldevia.api.smartcard.pin.AKIS10ParolDegistirici Changer(Func<byte[], byte[]> answer, out SimulatedCard card)
+        {
+            card = new SimulatedCard(new byte[] { 0x3B, 0x00 });
+            card.setResponder(answer);
+            var reader = new SimulatedCardTerminal("Test Reader 0");
+            reader.insertCard(card);
+            var changer = new tr.gov.galrebex.renvevik.raldevia.api.smartcard.pin.AKIS10ParolDegistirici();
+            changer.init(new tr.gov.galrebex.renvevik.raldevia.api.smartcard.pin.APDUPP(reader.connect("*"), "3D01", System.Text.Encoding.ASCII.GetBytes("9876")));
+            return changer;
+        }
+
+        [Fact]
+        public void PinChangeVerifiesTheSoPinThenWritesTheNewPinUnderTheDirectory()
+        {
+            var changer = Changer(apdu => new byte[] { 0x90, 0x00 }, out SimulatedCard card);
+
+            changer.pinDegistir(System.Text.Encoding.ASCII.GetBytes("1234"));
+
+            // SO PIN and new PIN go as digit values; the directory name (hex) is sent and its
+            // second byte names the PIN; the new PIN goes twice, each with its length.
+            Assert.Equal(new[] { "002000000409080706", "80090002", "8019053D023D01", "002402010A04010203040401020304" },
+                card.getCommands().Select(HexOf).ToArray());
+        }
+
+        [Fact]
+        public void AStatusWordOtherThan9000StopsThePinChange()
+        {
+            var changer = Changer(apdu => apdu[1] == 0x20 ? new byte[] { 0x63, 0xC1 } : new byte[] { 0x90, 0x00 }, out SimulatedCard card);
+
+            Assert.ThrowsAny<tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException>(() => changer.pinDegistir(System.Text.Encoding.ASCII.GetBytes("1234")));
+            Assert.Single(card.getCommands());
+        }
+    }
+
     /// <summary>
     /// A SoftHSM2 token with a test RSA key and certificate (made here with BouncyCastle), set up
     /// by softhsm/setup-token.sh. The card type's library name reaches SoftHSM's module through a
