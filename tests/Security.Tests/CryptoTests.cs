@@ -290,10 +290,14 @@ namespace Security.Tests
 			enc.init(kp.getPublic(), null);
 			byte[] cipherText = enc.doFinal(Data);
 
-			// BouncyCastle reads the GNU key's PKCS#8 form and takes off the PKCS#1 v1.5 padding.
+			// The GNU encryptor returns the RSA result as the integer's own bytes (BigInteger
+			// toByteArray: 127 to 129 of them); set to the modulus length, BouncyCastle reads the
+			// GNU key's PKCS#8 form and takes off the PKCS#1 v1.5 padding.
+			byte[] fixedLength = new Org.BouncyCastle.Math.BigInteger(1, cipherText).ToByteArrayUnsigned();
+			fixedLength = Concat(new byte[128 - fixedLength.Length], fixedLength);
 			var bc = Org.BouncyCastle.Security.CipherUtilities.GetCipher("RSA/NONE/PKCS1Padding");
 			bc.Init(false, Org.BouncyCastle.Security.PrivateKeyFactory.CreateKey(kp.getPrivate().getEncoded()));
-			Assert.Equal(Data, bc.DoFinal(cipherText));
+			Assert.Equal(Data, bc.DoFinal(fixedLength));
 
 			BufferedCipher dec = new BufferedCipher(gnu.getDecryptor(CipherAlg.RSA_PKCS1));
 			dec.init(kp.getPrivate(), null);
@@ -319,6 +323,69 @@ namespace Security.Tests
 			BufferedCipher wrong = new BufferedCipher(gnu.getDecryptor(CipherAlg.AES256_CBC));
 			wrong.init(key, new ParamsWithIV(iv));
 			Assert.ThrowsAny<CryptoException>(() => wrong.doFinal(cipherText));
+		}
+
+		private static byte[] Concat(byte[] a, byte[] b)
+		{
+			var r = new byte[a.Length + b.Length];
+			Array.Copy(a, r, a.Length);
+			Array.Copy(b, 0, r, a.Length, b.Length);
+			return r;
+		}
+
+		private static byte[] Sha256(params byte[][] parts)
+		{
+			var d = new Org.BouncyCastle.Crypto.Digests.Sha256Digest();
+			foreach (byte[] part in parts)
+				d.BlockUpdate(part, 0, part.Length);
+			var r = new byte[32];
+			d.DoFinal(r, 0);
+			return r;
+		}
+
+		private static byte[] Aes256Block(byte[] key, byte[] block)
+		{
+			var e = new Org.BouncyCastle.Crypto.Engines.AesEngine();
+			e.Init(true, new Org.BouncyCastle.Crypto.Parameters.KeyParameter(key));
+			var o = new byte[16];
+			e.ProcessBlock(block, 0, o, 0);
+			return o;
+		}
+
+		/// <summary>
+		/// TRSUYardimci (the counter generator behind GNU's PRNG): each whole 32-byte block reseeds
+		/// the key (SHA-256 twice over the old key and the block) and yields AES-256-ECB output of
+		/// the counter under it through the GNU encryptor; the tail comes back as the remainder.
+		/// </summary>
+		[Fact]
+		public void TrsuGenerator_EncryptsTheCounterUnderAKeyReseededFromEachBlock()
+		{
+			Type type = typeof(Crypto).Assembly.GetType("gnu.crypto.util.TRSUYardimci");
+			object generator = Activator.CreateInstance(type, true);
+			System.Reflection.MethodInfo encrypt = type.GetMethod("Encrypt");
+			byte[] message = new byte[70];
+			for (int i = 0; i < message.Length; i++)
+				message[i] = (byte)i;
+
+			object result = encrypt.Invoke(generator, new object[] { message });
+			byte[] output = (byte[])result.GetType().GetMethod("getmSonuc").Invoke(result, null);
+			byte[] remainder = (byte[])result.GetType().GetMethod("getmKalan").Invoke(result, null);
+
+			Assert.Equal(64, output.Length);
+			Assert.Equal(new byte[] { 64, 65, 66, 67, 68, 69 }, remainder);
+			var key0 = new byte[32];
+			var block0 = new byte[32];
+			Array.Copy(message, block0, 32);
+			byte[] key1 = Sha256(Sha256(key0, block0), key0, block0);
+			var counter1 = new byte[16];
+			counter1[15] = 1;
+			var firstBlock = new byte[16];
+			Array.Copy(output, firstBlock, 16);
+			Assert.Equal(Aes256Block(key1, counter1), firstBlock);
+
+			// A message shorter than one block is refused.
+			var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => encrypt.Invoke(generator, new object[] { new byte[31] }));
+			Assert.IsType<CryptoException>(error.InnerException);
 		}
 	}
 }
