@@ -325,6 +325,31 @@ namespace Security.Tests
 			Assert.ThrowsAny<CryptoException>(() => wrong.doFinal(cipherText));
 		}
 
+		[Fact]
+		public void AesKeyWrap_GnuWrapsAsRfc3394_AndAWrongKekFailsTheIntegrityCheck()
+		{
+			var kek = new byte[32];
+			var cek = new byte[16];
+			new Random(5).NextBytes(kek);
+			new Random(6).NextBytes(cek);
+			Wrapper wrapper = gnu.getWrapper(WrapAlg.AES256_KEYWRAP);
+			wrapper.init(new javax.crypto.spec.SecretKeySpec(kek, "AES"));
+			byte[] wrapped = wrapper.wrap(new javax.crypto.spec.SecretKeySpec(cek, "AES"));
+
+			var bc = new Org.BouncyCastle.Crypto.Engines.AesWrapEngine();
+			bc.Init(true, new Org.BouncyCastle.Crypto.Parameters.KeyParameter(kek));
+			Assert.Equal(bc.Wrap(cek, 0, cek.Length), wrapped);
+
+			Wrapper unwrapper = gnu.getUnwrapper(WrapAlg.AES256_KEYWRAP);
+			unwrapper.init(new javax.crypto.spec.SecretKeySpec(kek, "AES"));
+			Assert.Equal(cek, unwrapper.unwrap(wrapped).getEncoded());
+
+			kek[0] ^= 1;
+			Wrapper wrong = gnu.getUnwrapper(WrapAlg.AES256_KEYWRAP);
+			wrong.init(new javax.crypto.spec.SecretKeySpec(kek, "AES"));
+			Assert.ThrowsAny<CryptoException>(() => wrong.unwrap(wrapped));
+		}
+
 		private static byte[] Concat(byte[] a, byte[] b)
 		{
 			var r = new byte[a.Length + b.Length];
