@@ -422,6 +422,7 @@ namespace java.net
 					case "host": req.Host = v; break;
 					case "referer": req.Referer = v; break;
 					case "expect": break;
+					case "": break; // a header without a name cannot go on the wire here
 					default: req.Headers[k] = v; break;
 				}
 			}
