@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using com.itextpdf.text.pdf;
 using com.itextpdf.text.pdf.security;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
@@ -18,6 +19,7 @@ namespace Security.Tests
     /// (PAdESUtil.getSignable), the document security store written by an upgrade and read back (DocSecurityStore),
     /// the signature configuration file, and the resolving of referenced validation data.
     /// </summary>
+    [Collection("CryptoProvider")]
     public class PadesTests
     {
         /// <summary>Records the byte ranges it is handed and signs them with a stand-in container (their SHA-256).</summary>
@@ -110,6 +112,84 @@ namespace Security.Tests
 
             PdfDictionary dictionary = upgraded.getAcroFields().getSignatureDictionary(name);
             Assert.Equal(container.Signed, StreamUtil.readAll(PAdESUtil.getSignable(upgraded, dictionary).getContent()));
+        }
+
+        internal static tr.gov.galrebex.renvevik.raldevia.api.signature.util.PfxSigner Pfx(Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair key, Org.BouncyCastle.X509.X509Certificate cert)
+        {
+            Org.BouncyCastle.Pkcs.Pkcs12Store store = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
+            store.SetKeyEntry("signer", new Org.BouncyCastle.Pkcs.AsymmetricKeyEntry(key.Private), new[] { new Org.BouncyCastle.Pkcs.X509CertificateEntry(cert) });
+            MemoryStream ms = new MemoryStream();
+            store.Save(ms, "pin".ToCharArray(), new Org.BouncyCastle.Security.SecureRandom());
+            return new tr.gov.galrebex.renvevik.raldevia.api.signature.util.PfxSigner(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.SignatureAlg.RSA_SHA256, new java.io.ByteArrayInputStream(ms.ToArray()), "pin".ToCharArray());
+        }
+
+        /// <summary>Signs the PDF through the facade (PAdES container, a signature of the end entity, PFX key); the signed PDF.</summary>
+        internal static byte[] SignPades(TestPki pki, byte[] pdf, Context context)
+        {
+            SignatureContainer container = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.ByteArrayInputStream(pdf), context);
+            Signature signature = container.createSignature(TestPki.E(pki.Ee));
+            signature.setSigningTime(java.util.Calendar.getInstance());
+            signature.sign(Pfx(pki.EeKey, pki.Ee));
+            java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
+            container.write(output);
+            return output.toByteArray();
+        }
+
+        private static tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext SigningContext()
+        {
+            tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext context = new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext();
+            context.getConfig().getCertificateValidationConfig().setValidateCertificateBeforeSigning(false);
+            return context;
+        }
+
+        /// <summary>The CMS signature of a field verifies over the field's byte ranges with the signer's key.</summary>
+        private static void AssertCmsCoversTheRanges(tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature signature, Org.BouncyCastle.X509.X509Certificate signer)
+        {
+            PdfReader reader = signature.getPdfReader();
+            PdfDictionary dictionary = reader.getAcroFields().getSignatureDictionary(signature.getPdfFieldName());
+            byte[] ranges = StreamUtil.readAll(PAdESUtil.getSignable(reader, dictionary).getContent());
+            Org.BouncyCastle.Cms.CmsSignedData cms = new Org.BouncyCastle.Cms.CmsSignedData(new Org.BouncyCastle.Cms.CmsProcessableByteArray(ranges), new MemoryStream(dictionary.getAsString(PdfName.CONTENTS).getOriginalBytes()));
+            foreach (Org.BouncyCastle.Cms.SignerInformation info in cms.GetSignerInfos().GetSigners())
+            {
+                Assert.True(info.Verify(signer));
+            }
+        }
+
+        [Fact]
+        public void PdfSignedAsPadesBesIsReadBackWithItsSignerAndCoversTheDocument()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                byte[] signed = SignPades(pki, MakePdf(), SigningContext());
+
+                SignatureContainer read = SignatureFactory.readContainer(new java.io.ByteArrayInputStream(signed), new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext());
+                Assert.Equal(SignatureFormat.PAdES, read.getSignatureFormat());
+                Assert.Equal(1, read.getSignatures().size());
+                tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature signature = (tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)read.getSignatures().get(0);
+                Assert.False(signature.isTimestamp());
+                Assert.Equal(SignatureType.ES_BES, signature.getSignatureType());
+                Assert.Equal(pki.Ee.SerialNumber.ToString(), signature.getSignerCertificate().getSerialNumber().ToString());
+                Assert.NotNull(signature.getSigningTime());
+                AssertCmsCoversTheRanges(signature, pki.Ee);
+            }
+        }
+
+        [Fact]
+        public void SecondSignatureGoesIntoANewRevisionAndLeavesTheFirstIntact()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                byte[] once = SignPades(pki, MakePdf(), SigningContext());
+                byte[] twice = SignPades(pki, once, SigningContext());
+
+                Assert.Equal(once, twice.Take(once.Length).ToArray());
+                SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.ByteArrayInputStream(twice), new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext());
+                Assert.Equal(2, read.getSignatures().size());
+                foreach (object o in read.getSignatures().toArray())
+                {
+                    AssertCmsCoversTheRanges((tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)o, pki.Ee);
+                }
+            }
         }
 
         private static string RepositoryRoot()
