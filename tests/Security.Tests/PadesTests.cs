@@ -124,11 +124,13 @@ namespace Security.Tests
         }
 
         /// <summary>Signs the PDF through the facade (PAdES container, a signature of the end entity, PFX key); the signed PDF.</summary>
-        internal static byte[] SignPades(TestPki pki, byte[] pdf, Context context)
+        internal static byte[] SignPades(TestPki pki, byte[] pdf, Context context, int minutesAgo = 0)
         {
             SignatureContainer container = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.ByteArrayInputStream(pdf), context);
             Signature signature = container.createSignature(TestPki.E(pki.Ee));
-            signature.setSigningTime(java.util.Calendar.getInstance());
+            java.util.Calendar time = java.util.Calendar.getInstance();
+            time.add(java.util.Calendar.MINUTE, -minutesAgo);
+            signature.setSigningTime(time);
             signature.sign(Pfx(pki.EeKey, pki.Ee));
             java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
             container.write(output);
@@ -171,6 +173,10 @@ namespace Security.Tests
                 Assert.Equal(pki.Ee.SerialNumber.ToString(), signature.getSignerCertificate().getSerialNumber().ToString());
                 Assert.NotNull(signature.getSigningTime());
                 AssertCmsCoversTheRanges(signature, pki.Ee);
+
+                java.io.ByteArrayOutputStream written = new java.io.ByteArrayOutputStream();
+                read.write(written);
+                Assert.Equal(signed, written.toByteArray());
             }
         }
 
@@ -189,6 +195,26 @@ namespace Security.Tests
                 {
                     AssertCmsCoversTheRanges((tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)o, pki.Ee);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Validation runs the PAdES checkers after the CAdES validation (whose licence check refuses here): a later
+        /// signature dated more than two minutes before the one it follows is invalid, one within the tolerance valid.
+        /// </summary>
+        [Theory]
+        [InlineData(1, "VALID")]
+        [InlineData(10, "INVALID")]
+        public void LaterSignatureDatedBeforeThePreviousOneFailsTheSigningTimeCheck(int minutesEarlier, string expected)
+        {
+            using (TestPki pki = new TestPki())
+            {
+                byte[] twice = SignPades(pki, SignPades(pki, MakePdf(), SigningContext()), SigningContext(), minutesEarlier);
+                SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.ByteArrayInputStream(twice), new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext());
+                tr.gov.galrebex.renvevik.raldevia.api.pades.validation.check.SignatureTimeChecker checker = new tr.gov.galrebex.renvevik.raldevia.api.pades.validation.check.SignatureTimeChecker();
+
+                Assert.Null(checker.check((tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)read.getSignatures().get(0)));
+                Assert.Equal(expected, checker.check((tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)read.getSignatures().get(1)).getResultType().name());
             }
         }
 

@@ -118,7 +118,7 @@ namespace Security.Tests
 		}
 
 		/// <summary>The policy of the tests: root from a file, issuers over HTTP (AIA), the usual self/issuer/CRL checks, and CRL or OCSP revocation.</summary>
-		private static ValidationPolicy Policy(TestPki pki, bool ocsp)
+		internal static ValidationPolicy Policy(TestPki pki, bool ocsp)
 		{
 			ParameterList trusted = new ParameterList();
 			trusted.addParameter(HiddenKey(typeof(TrustedCertificateFinderFromFileSystem), "messages", 4), pki.RootFile);
