@@ -218,6 +218,74 @@ namespace Security.Tests
             }
         }
 
+        /// <summary>Makes a package of the type with CAdES signatures over the data entries, writes it to a file of the extension and reads it back.</summary>
+        private static tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage AsicRoundTrip(TestPki pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType type, string extension, params string[] names)
+        {
+            tr.gov.galrebex.renvevik.raldevia.api.asic.ASiCSignaturePackageProvider provider = new tr.gov.galrebex.renvevik.raldevia.api.asic.ASiCSignaturePackageProvider();
+            tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage package = (tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage)provider.createPackage(SigningContext(), type, SignatureFormat.CAdES);
+            foreach (string name in names)
+            {
+                package.addData(new tr.gov.galrebex.renvevik.raldevia.api.signature.impl.SignableBytes(System.Text.Encoding.UTF8.GetBytes("content of " + name), name, "text/plain"));
+            }
+            SignatureContainer container = package.createContainer();
+            Signature signature = container.createSignature(TestPki.E(pki.Ee));
+            signature.addContent(container.getContext().getData(), false);
+            signature.sign(Pfx(pki.EeKey, pki.Ee));
+            string path = Path.Combine(Path.GetTempPath(), "asic-" + Guid.NewGuid().ToString("N") + extension);
+            java.io.FileOutputStream output = new java.io.FileOutputStream(path);
+            package.write(output);
+            output.close();
+            return (tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage)provider.readPackage(new Context(), new java.io.File(path));
+        }
+
+        /// <summary>The CAdES signature of a package read back verifies over the data it is bound to (the data entry, or the ASiC manifest).</summary>
+        private static byte[] AssertPackageSignatureCoversItsData(tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage package, TestPki pki)
+        {
+            Assert.Equal(1, package.getContainers().size());
+            SignatureContainer container = (SignatureContainer)package.getContainers().get(0);
+            Assert.Equal(1, container.getSignatures().size());
+            Assert.Equal(pki.Ee.SerialNumber.ToString(), ((Signature)container.getSignatures().get(0)).getSignerCertificate().getSerialNumber().ToString());
+            byte[] signedData = StreamUtil.readAll(container.getContext().getData().getContent());
+            java.io.ByteArrayOutputStream encoded = new java.io.ByteArrayOutputStream();
+            container.write(encoded);
+            Org.BouncyCastle.Cms.CmsSignedData cms = new Org.BouncyCastle.Cms.CmsSignedData(new Org.BouncyCastle.Cms.CmsProcessableByteArray(signedData), encoded.toByteArray());
+            foreach (Org.BouncyCastle.Cms.SignerInformation info in cms.GetSignerInfos().GetSigners())
+            {
+                Assert.True(info.Verify(pki.Ee));
+            }
+            return signedData;
+        }
+
+        [Fact]
+        public void AsicSPackageWithACadesSignatureIsWrittenAndReadBack()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                var package = AsicRoundTrip(pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_S, ".asics", "document.txt");
+
+                Assert.Equal(tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_S, package.getPackageType());
+                Assert.Equal(SignatureFormat.CAdES, package.getSignatureFormat());
+                Assert.Equal("content of document.txt", System.Text.Encoding.UTF8.GetString(AssertPackageSignatureCoversItsData(package, pki)));
+            }
+        }
+
+        [Fact]
+        public void AsicEPackageSignsItsDataThroughTheAsicManifest()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                var package = AsicRoundTrip(pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_E, ".asice", "a.txt", "b.txt");
+
+                Assert.Equal(tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_E, package.getPackageType());
+                tr.gov.galrebex.renvevik.raldevia.api.asic.model.asicmanifest.ASiCManifest manifest = ((tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.ASiCECAdESPackage)package).getManifest((tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.SignatureContainerEntry)package.getContents().getContainers().get(0));
+                Assert.Equal(2, manifest.getDataObjectReferences().size());
+                var reference = (tr.gov.galrebex.renvevik.raldevia.api.asic.model.asicmanifest.DataObjectReference)manifest.getDataObjectReferences().get(1);
+                Assert.Equal("b.txt", reference.getUri());
+                Assert.Equal(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes("content of b.txt")), reference.getDigestValue());
+                Assert.Equal(manifest.getBytes(), AssertPackageSignatureCoversItsData(package, pki));
+            }
+        }
+
         private static string RepositoryRoot()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
