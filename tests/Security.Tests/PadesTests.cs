@@ -286,14 +286,10 @@ namespace Security.Tests
             }
         }
 
-        private static string RepositoryRoot()
+        /// <summary>The checkout this test file was built from (tests/Security.Tests/ is two levels down).</summary>
+        internal static string RepositoryRoot([System.Runtime.CompilerServices.CallerFilePath] string sourceFile = "")
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (dir != null && !File.Exists(Path.Combine(dir, "Security.sln")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            return dir ?? "/work/main";
+            return Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(sourceFile)));
         }
 
         [Fact]

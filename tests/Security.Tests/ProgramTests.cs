@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -44,6 +45,39 @@ namespace Security.Tests
 				Assert.Equal("/depo/SertifikaDeposu.xml", asked);
 			}
 			Assert.Equal(depot, File.ReadAllBytes(Path.Combine(dir, "sertifika deposu", ".sertifikadeposu", "SertifikaDeposu.xml")));
+		}
+
+		private static void Set(object target, string field, object value)
+		{
+			typeof(PdfSignerCoreLibrary.Signer.PAdES.Upgrade).GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(target, value);
+		}
+
+		/// <summary>
+		/// 005's Upgrade signs the shipped sample PDF through the PAdES container. The test begins behind the
+		/// constructor (its licence load and its card manager): it hands Upgrade the settings, context, certificate and
+		/// signer that the constructor would have set, with a PFX key of the test PKI in place of the card.
+		/// </summary>
+		[Fact]
+		public void UpgradeSignsTheInputPdfWithTheCertificateItWasGiven()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				byte[] input = File.ReadAllBytes(Path.Combine(PadesTests.RepositoryRoot(), "005_PdfSignerCoreLibrary", "testdata", "sample.pdf"));
+				var upgrade = (PdfSignerCoreLibrary.Signer.PAdES.Upgrade)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(PdfSignerCoreLibrary.Signer.PAdES.Upgrade));
+				var context = new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext();
+				context.getConfig().getCertificateValidationConfig().setValidateCertificateBeforeSigning(false);
+				Set(upgrade, "_app", new PdfSignerCoreLibrary.DataTransferObjects.App { INPUT_FILE = input }.TransferToJava());
+				Set(null, "_pAdESContext", context);
+				Set(null, "_eCertificate", TestPki.E(pki.Ee));
+				Set(null, "_signer", PadesTests.Pfx(pki.EeKey, pki.Ee));
+
+				byte[] signed = upgrade.SignAndReturnByteArray();
+
+				Assert.Equal(input, signed.Take(input.Length).ToArray());
+				var read = tr.gov.galrebex.renvevik.raldevia.api.signature.SignatureFactory.readContainer(tr.gov.galrebex.renvevik.raldevia.api.signature.SignatureFormat.PAdES, new java.io.ByteArrayInputStream(signed), context);
+				Assert.Equal(1, read.getSignatures().size());
+				Assert.Equal(pki.Ee.SerialNumber.ToString(), ((tr.gov.galrebex.renvevik.raldevia.api.signature.Signature)read.getSignatures().get(0)).getSignerCertificate().getSerialNumber().ToString());
+			}
 		}
 	}
 }
