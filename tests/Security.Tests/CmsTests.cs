@@ -172,6 +172,12 @@ namespace Security.Tests
 		/// </summary>
 		private static byte[] AddSignatureTimestamp(TestPki pki, byte[] encoded)
 		{
+			return AddTimestamp(pki, encoded, tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nov);
+		}
+
+		/// <summary>Adds a timestamp token of the stand-in TSA (over the signature value) as an unsigned attribute of type aType.</summary>
+		private static byte[] AddTimestamp(TestPki pki, byte[] encoded, com.garlabex.asn1j.runtime.Asn1ObjectIdentifier aType)
+		{
 			BaseSignedData signedData = new BaseSignedData(encoded);
 			Signer signer = signedData.getSigner(0);
 			byte[] digest = System.Security.Cryptography.SHA256.Create().ComputeHash(signer.getSignerInfo().getSignature());
@@ -183,7 +189,7 @@ namespace Security.Tests
 				reply = client.UploadData(settings.getHostUrl(), request.encode());
 			}
 			tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETimeStampResponse response = new tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETimeStampResponse(reply);
-			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute attribute = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nov);
+			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute attribute = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute(aType);
 			attribute.addValue(response.getContentInfo().getEncoded());
 			signer.getSignerInfo().addUnsignedAttribute(attribute);
 			return signedData.getEncoded();
@@ -245,6 +251,10 @@ namespace Security.Tests
 				Assert.Equal(2, values.getCRLCount());
 				tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ECertificateValues certificates = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ECertificateValues(((tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute)signer.getUnsignedAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nos).get(0)).getValue(0));
 				Assert.True(certificates.getCertificateCount() >= 2);
+				// An archive timestamp over it makes an ES-A signature.
+				byte[] archived = AddTimestamp(pki, signedData.getEncoded(), tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.noz);
+				Assert.Equal(ESignatureType.TYPE_ESA, new BaseSignedData(archived).getSigner(0).getType());
+				Assert.True(new BaseSignedData(archived).getSigner(0)._checkIfSignerIsESAV2());
 			}
 		}
 

@@ -28,10 +28,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 		private static readonly string SignerCertificateKey = Decode("v$1x\u0017h2,v\u000Fe>0e\u0019`2!p\u0004c");
 		private static readonly string MissingTimeStampMessage = "";
 		private static readonly string ConversionFlagKey = Decode("v$4p\u001Co?#e\u0015y8'c\u0004o=+r\u0011r>=s\u0015`40t\u000Fu2%\u007F\u0019h<");
-		private static readonly string SignerInfoKey = Decode("v$1x\u0017h>0n\u0019h=-");
+		internal static readonly string SignerInfoKey = Decode("v$1x\u0017h>0n\u0019h=-");
 		private static readonly string CalculatedDigestKey = Decode("v$2c\u0015y8#}\u0013s7#e\u0015b$6x\u001Dc(6p\u001Dv$*p\u0003n");
 		private static readonly string ValidateArchiveKey = Decode("v$4p\u001Co?#e\u0015y/+|\u0015u/#|\0y,*x\u001Cc$1x\u0017h2,v");
-		private static readonly string SignedDataKey = Decode("v$1x\u0017h>&n\u0014g/#");
+		internal static readonly string SignedDataKey = Decode("v$1x\u0017h>&n\u0014g/#");
 		private static readonly string ValidationInfoResolverKey = Decode("v$4p\u001Co?#e\u0019i5=x\u001E`4=c\u0015u4.g\u0015t");
 
 		private static string Decode(string text)
@@ -218,7 +218,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 				|| aType == ESignatureType.TYPE_ESXLong_Type2 || aType == ESignatureType.TYPE_ESA)
 			{
 				Asn1ObjectIdentifier timeStampOid = null;
-				switch (SignatureTypeIndexMap.OrdinalMap[aType.ordinal()])
+				switch (SignatureTypeOrdinalMap.OrdinalMap[aType.ordinal()])
 				{
 					case 1:
 						timeStampOid = AttributeOIDs.id_aa_ets_escTimeStamp;
