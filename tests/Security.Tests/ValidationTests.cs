@@ -241,7 +241,7 @@ namespace Security.Tests
 			}
 		}
 
-		/// <summary>The map checker (a signature's referenced revocation data) decides from the CRLs recorded per certificate only.</summary>
+		/// <summary>The map checker (a signature's referenced revocation data, with the signature's certificates handed in) decides from the CRLs recorded per certificate only.</summary>
 		[Fact]
 		public void RevocationCheckerFromMap_Decides_From_The_CRLs_Recorded_For_Each_Certificate()
 		{
@@ -255,6 +255,7 @@ namespace Security.Tests
 					map.appendCRL(TestPki.E(pki.Ee), new ECRL(client.DownloadData(pki.Server.CrlUrl("sub"))));
 				}
 				ValidationSystem system = CertificateValidation.createValidationSystem(Policy(pki, false));
+				system.setUserInitialCertificateSet(List(TestPki.E(pki.Sub)));
 				tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.revocation.RevocationCheckerFromMap checker = new tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.revocation.RevocationCheckerFromMap(map);
 				checker.setParentSystem(system);
 				system.getCheckSystem().setRevocationCheckers(List(checker));

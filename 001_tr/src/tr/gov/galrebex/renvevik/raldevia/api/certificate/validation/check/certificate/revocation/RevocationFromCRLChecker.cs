@@ -75,7 +75,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 			CRLFinderIteration iteration = new CRLFinderIteration(certificate, mParentSystem);
 			while (iteration.nextIteration(mParentSystem))
 			{
-				RevokeCheckStatus status = Decide(this, (ECRL)iteration.getCurrentItem(), aCertStatusInfo);
+				RevokeCheckStatus status = Decide((ECRL)iteration.getCurrentItem(), aCertStatusInfo);
 				if (status != RevokeCheckStatus.CANT_CHECK)
 				{
 					return status;
@@ -102,7 +102,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 					{
 						continue;
 					}
-					RevokeCheckStatus status = Decide(this, crl, aCertStatusInfo);
+					RevokeCheckStatus status = Decide(crl, aCertStatusInfo);
 					if (status != RevokeCheckStatus.CANT_CHECK)
 					{
 						return status;
@@ -113,29 +113,28 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 			return RevokeCheckStatus.CANT_CHECK;
 		}
 
-		/// <summary>What a CRL says about the certificate; CANT_CHECK when the CRL is not valid. The details
-		/// are written in the name of aChecker.</summary>
-		internal static RevokeCheckStatus Decide(RevocationChecker aChecker, ECRL aCRL, CertificateStatusInfo aCertStatusInfo)
+		/// <summary>What a CRL says about the certificate; CANT_CHECK when the CRL is not valid.</summary>
+		private RevokeCheckStatus Decide(ECRL aCRL, CertificateStatusInfo aCertStatusInfo)
 		{
-			if (!aChecker.mParentSystem.getFindSystem().checkCRL(aChecker.mParentSystem, aCertStatusInfo, aCRL))
+			if (!mParentSystem.getFindSystem().checkCRL(mParentSystem, aCertStatusInfo, aCRL))
 			{
 				return RevokeCheckStatus.CANT_CHECK;
 			}
 			Org.BouncyCastle.X509.X509CrlEntry entry = BouncyCastleBridge.toBc(aCRL).GetRevokedCertificate(BouncyCastleBridge.toBc(aCertStatusInfo.getCertificate()).SerialNumber);
 			RevocationStatusInfo revocation = new RevocationStatusInfo();
-			System.DateTime validationTime = BouncyCastleBridge.toDateTime(aChecker.mParentSystem.getBaseValidationTime());
+			System.DateTime validationTime = BouncyCastleBridge.toDateTime(mParentSystem.getBaseValidationTime());
 			if (entry != null && entry.RevocationDate <= validationTime)
 			{
 				revocation.setRevocationStatus(RevocationStatus.REVOKED);
 				revocation.setRevocationDate(new java.util.Date(new System.DateTimeOffset(System.DateTime.SpecifyKind(entry.RevocationDate, System.DateTimeKind.Utc)).ToUnixTimeMilliseconds()));
 				revocation.setRevocationCause(ReasonOf(entry));
 				aCertStatusInfo.setRevocationInfo(revocation);
-				aCertStatusInfo.addRevocationCheckDetail(aChecker, RevocationFromCRLCheckStatus.CERTIFICATE_REVOKED, RevokeCheckStatus.REVOKED);
+				aCertStatusInfo.addRevocationCheckDetail(this, RevocationFromCRLCheckStatus.CERTIFICATE_REVOKED, RevokeCheckStatus.REVOKED);
 				return RevokeCheckStatus.REVOKED;
 			}
 			revocation.setRevocationStatus(RevocationStatus.ACTIVE);
 			aCertStatusInfo.setRevocationInfo(revocation);
-			aCertStatusInfo.addRevocationCheckDetail(aChecker, RevocationFromCRLCheckStatus.CERTIFICATE_NOT_REVOKED, RevokeCheckStatus.NOT_REVOKED);
+			aCertStatusInfo.addRevocationCheckDetail(this, RevocationFromCRLCheckStatus.CERTIFICATE_NOT_REVOKED, RevokeCheckStatus.NOT_REVOKED);
 			return RevokeCheckStatus.NOT_REVOKED;
 		}
 

@@ -61,14 +61,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 				aCertStatusInfo.addRevocationCheckDetail(this, RevocationFromOCSPCheckStatus.NO_RESPONSE, RevokeCheckStatus.CANT_CHECK);
 				return RevokeCheckStatus.CANT_CHECK;
 			}
-			return Decide(this, response, aCertStatusInfo);
-		}
-
-		/// <summary>What an OCSP answer says about the certificate, once the answer is validated; the details are
-		/// written in the name of aChecker.</summary>
-		internal static RevokeCheckStatus Decide(RevocationChecker aChecker, EOCSPResponse response, CertificateStatusInfo aCertStatusInfo)
-		{
-			OCSPResponseStatusInfo responseStatusInfo = new OCSPResponseController().check(aChecker.mParentSystem, response);
+			OCSPResponseStatusInfo responseStatusInfo = new OCSPResponseController().check(mParentSystem, response);
 			aCertStatusInfo.addOCSPResponseInfo(responseStatusInfo);
 			if (responseStatusInfo.getOCSPResponseStatus() == OCSPResponseStatusInfo.OCSPResponseStatus.VALID)
 			{
@@ -78,27 +71,27 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 					RevocationStatusInfo active = new RevocationStatusInfo();
 					active.setRevocationStatus(RevocationStatus.ACTIVE);
 					aCertStatusInfo.setRevocationInfo(active);
-					aCertStatusInfo.addRevocationCheckDetail(aChecker, RevocationFromOCSPCheckStatus.CERTIFICATE_GOOD, RevokeCheckStatus.NOT_REVOKED);
+					aCertStatusInfo.addRevocationCheckDetail(this, RevocationFromOCSPCheckStatus.CERTIFICATE_GOOD, RevokeCheckStatus.NOT_REVOKED);
 					return RevokeCheckStatus.NOT_REVOKED;
 				}
 				if (single.getCertificateStatus() == 2)
 				{
 					java.util.Calendar revocationTime = single.getRevocationTime();
-					if (!aChecker.mParentSystem.getBaseValidationTime().before(revocationTime))
+					if (!mParentSystem.getBaseValidationTime().before(revocationTime))
 					{
 						RevocationStatusInfo revoked = new RevocationStatusInfo();
 						revoked.setRevocationStatus(RevocationStatus.REVOKED);
 						revoked.setRevocationDate(revocationTime.getTime());
 						revoked.setRevocationCause(single.getRevokationReason());
 						aCertStatusInfo.setRevocationInfo(revoked);
-						aCertStatusInfo.addRevocationCheckDetail(aChecker, RevocationFromOCSPCheckStatus.CERTIFICATE_REVOKED, RevokeCheckStatus.REVOKED);
+						aCertStatusInfo.addRevocationCheckDetail(this, RevocationFromOCSPCheckStatus.CERTIFICATE_REVOKED, RevokeCheckStatus.REVOKED);
 						return RevokeCheckStatus.REVOKED;
 					}
-					aCertStatusInfo.addRevocationCheckDetail(aChecker, RevocationFromOCSPCheckStatus.CERTIFICATE_GOOD, RevokeCheckStatus.NOT_REVOKED);
+					aCertStatusInfo.addRevocationCheckDetail(this, RevocationFromOCSPCheckStatus.CERTIFICATE_GOOD, RevokeCheckStatus.NOT_REVOKED);
 					return RevokeCheckStatus.NOT_REVOKED;
 				}
 			}
-			aCertStatusInfo.addRevocationCheckDetail(aChecker, RevocationFromOCSPCheckStatus.INVALID_RESPONSE, RevokeCheckStatus.CANT_CHECK);
+			aCertStatusInfo.addRevocationCheckDetail(this, RevocationFromOCSPCheckStatus.INVALID_RESPONSE, RevokeCheckStatus.CANT_CHECK);
 			return RevokeCheckStatus.CANT_CHECK;
 		}
 
