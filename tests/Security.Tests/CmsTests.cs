@@ -1,0 +1,355 @@
+using System;
+using System.Text;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
+using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.provider;
+using tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature;
+using tr.gov.galrebex.renvevik.raldevia.api.crypto.alg;
+using tr.gov.galrebex.renvevik.raldevia.api.signature;
+using tr.gov.galrebex.renvevik.raldevia.api.signature.impl;
+using tr.gov.galrebex.renvevik.raldevia.api.signature.util;
+using Xunit;
+using BcCertificate = Org.BouncyCastle.X509.X509Certificate;
+
+namespace Security.Tests
+{
+	/// <summary>
+	/// CAdES signatures through the CMS container (SignatureFactory) and BaseSignedData: signing with a
+	/// PFX key of the test PKI, parsing back, more signers, counter-signatures, upgrades with the stand-in
+	/// TSA/OCSP/CRL server, level detection and the checkers the validator runs.
+	/// </summary>
+	[Collection("CryptoProvider")]
+	public class CmsTests
+	{
+		private static readonly byte[] Data = Encoding.UTF8.GetBytes("CAdES test content");
+
+		private static PfxSigner Pfx(AsymmetricCipherKeyPair key, BcCertificate cert)
+		{
+			Pkcs12Store store = new Pkcs12StoreBuilder().Build();
+			store.SetKeyEntry("signer", new AsymmetricKeyEntry(key.Private), new[] { new X509CertificateEntry(cert) });
+			System.IO.MemoryStream ms = new System.IO.MemoryStream();
+			store.Save(ms, "pin".ToCharArray(), new SecureRandom());
+			return new PfxSigner(SignatureAlg.RSA_SHA256, new java.io.ByteArrayInputStream(ms.ToArray()), "pin".ToCharArray());
+		}
+
+		private static byte[] Sign(TestPki pki, bool attached, Context context = null)
+		{
+			SignatureContainer container = SignatureFactory.createContainer(SignatureFormat.CAdES, context ?? new Context());
+			Signature signature = container.createSignature(TestPki.E(pki.Ee));
+			signature.addContent(new SignableBytes(Data, null, null), attached);
+			signature.sign(Pfx(pki.EeKey, pki.Ee));
+			java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
+			container.write(output);
+			return output.toByteArray();
+		}
+
+		[Fact]
+		public void An_Attached_BES_Signature_Is_Read_Back_With_Its_Content_Signer_And_Level()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				byte[] encoded = Sign(pki, true);
+				SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.CAdES, new java.io.ByteArrayInputStream(encoded), new Context());
+				Assert.Equal(1, read.getSignatures().size());
+				Signature signature = (Signature)read.getSignatures().get(0);
+				Assert.Equal(SignatureType.ES_BES, signature.getSignatureType());
+				Assert.Equal(TestPki.E(pki.Ee), signature.getSignerCertificate());
+				BaseSignedData signedData = (BaseSignedData)signature.getUnderlyingObject();
+				Assert.Equal(Data, signedData.getContent().getContentData());
+				Assert.Equal(ESignatureType.TYPE_BES, SignatureParser.parse(signedData.getSigner(0).getSignerInfo(), false));
+
+				// BouncyCastle verifies the signature value over the signed attributes.
+				Org.BouncyCastle.Cms.CmsSignedData bc = new Org.BouncyCastle.Cms.CmsSignedData(encoded);
+				foreach (Org.BouncyCastle.Cms.SignerInformation info in bc.GetSignerInfos().GetSigners())
+				{
+					Assert.True(info.Verify(pki.Ee));
+				}
+			}
+		}
+
+		[Fact]
+		public void A_Detached_BES_Signature_Carries_No_Content_And_Verifies_Over_The_Content()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				byte[] encoded = Sign(pki, false);
+				BaseSignedData signedData = new BaseSignedData(encoded);
+				Assert.True(signedData.isExternalContent());
+				Assert.Null(signedData.getContent());
+				Org.BouncyCastle.Cms.CmsSignedData bc = new Org.BouncyCastle.Cms.CmsSignedData(new Org.BouncyCastle.Cms.CmsProcessableByteArray(Data), encoded);
+				foreach (Org.BouncyCastle.Cms.SignerInformation info in bc.GetSignerInfos().GetSigners())
+				{
+					Assert.True(info.Verify(pki.Ee));
+				}
+			}
+		}
+
+		[Fact]
+		public void A_Second_Signer_And_A_Counter_Signature_Are_Added_And_Read_Back()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				AsymmetricCipherKeyPair key2 = TestPki.NewKey();
+				BcCertificate cert2 = pki.Issue("CN=Second User,O=Test,C=TR", key2.Public, pki.Sub, pki.SubKey.Private, false, "sub", DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddYears(1));
+				SignatureContainer container = SignatureFactory.createContainer(SignatureFormat.CAdES, new Context());
+				Signature first = container.createSignature(TestPki.E(pki.Ee));
+				first.addContent(new SignableBytes(Data, null, null), true);
+				first.sign(Pfx(pki.EeKey, pki.Ee));
+				Signature second = container.createSignature(TestPki.E(cert2));
+				second.sign(Pfx(key2, cert2));
+				Signature counter = first.createCounterSignature(TestPki.E(cert2));
+				counter.sign(Pfx(key2, cert2));
+				java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
+				container.write(output);
+
+				SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.CAdES, new java.io.ByteArrayInputStream(output.toByteArray()), new Context());
+				Assert.Equal(2, read.getSignatures().size());
+				Signature readFirst = (Signature)read.getSignatures().get(0);
+				Assert.Equal(TestPki.E(cert2), ((Signature)read.getSignatures().get(1)).getSignerCertificate());
+				Assert.Equal(1, readFirst.getCounterSignatures().size());
+				Signer counterSigner = ((CMSSignatureImpl)readFirst.getCounterSignatures().get(0)).getSigner();
+				Assert.Equal(TestPki.E(cert2), counterSigner.getSignerCertificate());
+				// A counter-signer has no contentType attribute, and its messageDigest covers the parent's signature value.
+				Assert.Equal(ESignatureType.TYPE_BES, SignatureParser.parse(counterSigner.getSignerInfo(), true));
+				Assert.Null(SignatureParserOrNull(counterSigner, false));
+				Org.BouncyCastle.Cms.CmsSignedData bc = new Org.BouncyCastle.Cms.CmsSignedData(output.toByteArray());
+				foreach (Org.BouncyCastle.Cms.SignerInformation info in bc.GetSignerInfos().GetSigners())
+				{
+					foreach (Org.BouncyCastle.Cms.SignerInformation countersig in info.GetCounterSignatures().GetSigners())
+					{
+						Assert.True(countersig.Verify(cert2));
+					}
+				}
+			}
+		}
+
+		private static ESignatureType SignatureParserOrNull(Signer aSigner, bool aCounter)
+		{
+			try { return SignatureParser.parse(aSigner.getSignerInfo(), aCounter); }
+			catch (tr.gov.galrebex.renvevik.raldevia.api.cmssignature.CMSSignatureException) { return null; }
+		}
+
+		[Fact]
+		public void Content_That_Is_Not_Signed_Data_Is_Refused()
+		{
+			Assert.False(SignatureFactory.createContainer(SignatureFormat.CAdES, new Context()).isSignatureContainer(new java.io.ByteArrayInputStream(Data)));
+			Assert.Throws<tr.gov.galrebex.renvevik.raldevia.api.cmssignature.NotSignedDataException>(() => new BaseSignedData(Data));
+		}
+
+		private static BcCertificate TsaCertificate(TestPki pki, AsymmetricCipherKeyPair key)
+		{
+			Org.BouncyCastle.X509.X509V3CertificateGenerator generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+			generator.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks));
+			generator.SetSubjectDN(new X509Name("CN=Test TSA,O=Test,C=TR"));
+			generator.SetIssuerDN(pki.Sub.SubjectDN);
+			generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+			generator.SetNotAfter(DateTime.UtcNow.AddYears(1));
+			generator.SetPublicKey(key.Public);
+			generator.AddExtension(X509Extensions.ExtendedKeyUsage, true, new ExtendedKeyUsage(KeyPurposeID.id_kp_timeStamping));
+			foreach (string oid in pki.Ee.GetNonCriticalExtensionOids())
+				generator.CopyAndAddExtension(oid, false, pki.Ee);
+			return generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.SubKey.Private));
+		}
+
+		/// <summary>A context whose timestamps come from the stand-in TSA and that validates nothing while signing.</summary>
+		private static Context TsaContext(TestPki pki)
+		{
+			AsymmetricCipherKeyPair tsaKey = TestPki.NewKey();
+			pki.Server.SetTsa(TsaCertificate(pki, tsaKey), tsaKey.Private, "1.2.3.4.5", pki.Sub, pki.Root);
+			Context context = new Context();
+			context.getConfig().setTimestampConfig(new tr.gov.galrebex.renvevik.raldevia.api.signature.config.TimestampConfig(pki.Server.TsaUrl, null, null, DigestAlg.SHA256));
+			context.getConfig().getCertificateValidationConfig().setValidateCertificateBeforeSigning(false);
+			return context;
+		}
+
+		/// <summary>
+		/// Stamps the signature value of the first signer with the stand-in TSA and adds the token as its
+		/// signature timestamp. (SignatureWithTimestamp asks TSClient, whose request header names are
+		/// encoded empty in the first commit, so the test asks the TSA itself.)
+		/// </summary>
+		private static byte[] AddSignatureTimestamp(TestPki pki, byte[] encoded)
+		{
+			BaseSignedData signedData = new BaseSignedData(encoded);
+			Signer signer = signedData.getSigner(0);
+			byte[] digest = System.Security.Cryptography.SHA256.Create().ComputeHash(signer.getSignerInfo().getSignature());
+			tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TSSettings settings = new tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TSSettings(pki.Server.TsaUrl, DigestAlg.SHA256);
+			tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TimeStampRequestBuilder request = new tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TimeStampRequestBuilder(digest, settings);
+			byte[] reply;
+			using (System.Net.WebClient client = new System.Net.WebClient())
+			{
+				reply = client.UploadData(settings.getHostUrl(), request.encode());
+			}
+			tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETimeStampResponse response = new tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETimeStampResponse(reply);
+			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute attribute = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nov);
+			attribute.addValue(response.getContentInfo().getEncoded());
+			signer.getSignerInfo().addUnsignedAttribute(attribute);
+			return signedData.getEncoded();
+		}
+
+		[Fact]
+		public void A_Signature_With_A_Timestamp_From_The_Stand_In_TSA_Is_Read_As_EST()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = TsaContext(pki);
+				byte[] encoded = AddSignatureTimestamp(pki, Sign(pki, true, context));
+				Signer signer = new BaseSignedData(encoded).getSigner(0);
+				Assert.Equal(ESignatureType.TYPE_EST, signer.getType());
+				Assert.Equal(SignatureType.ES_T, new CMSContainerReader(encoded).Signature.getSignatureType());
+				java.util.List timestamps = new CMSContainerReader(encoded).Signature.getAllTimestampInfos();
+				Assert.Equal(1, timestamps.size());
+				Assert.True(Math.Abs(((BaseSignature2)signer).getTime().getTimeInMillis() - java.lang.System.currentTimeMillis()) < 600000);
+			}
+		}
+
+		private sealed class CMSContainerReader
+		{
+			public readonly Signature Signature;
+
+			public CMSContainerReader(byte[] aEncoded)
+			{
+				SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.CAdES, new java.io.ByteArrayInputStream(aEncoded), new Context());
+				Signature = (Signature)read.getSignatures().get(0);
+			}
+		}
+
+		/// <summary>A context whose certificate validation uses the test PKI (root from a file, CRLs from the stand-in server).</summary>
+		private static Context ValidationContext(TestPki pki)
+		{
+			Context context = new Context();
+			tr.gov.galrebex.renvevik.raldevia.api.signature.certval.CertValidationPolicies policies = new tr.gov.galrebex.renvevik.raldevia.api.signature.certval.CertValidationPolicies();
+			policies.register(null, ValidationTests.Policy(pki, false));
+			context.getConfig().setCertificateValidationPolicies(policies);
+			context.getConfig().getCertificateValidationConfig().setValidateCertificateBeforeSigning(false);
+			return context;
+		}
+
+		/// <summary>
+		/// Runs the checkers SignatureValidator.verify runs on a BES signer, with the parameters it builds
+		/// (behind its licence check, which stays in force); the names of the checkers that failed.
+		/// </summary>
+		private static System.Collections.Generic.List<string> FailedCheckers(byte[] encoded, Context context)
+		{
+			Type validator = typeof(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignatureValidator);
+			BaseSignedData signedData = new BaseSignedData(encoded);
+			Signer signer = signedData.getSigner(0);
+			java.util.Map parameters = CMSSigProviderUtil.toSignatureParameters(context);
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 0), signer.getSignerCertificate());
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 8), signedData.getSignedData());
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 5), signedData.getSignedData().getCertificates());
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 10), new java.util.ArrayList());
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 7), new java.util.ArrayList());
+			parameters.put(ValidationTests.HiddenKey(validator, "Texts", 9), encoded);
+			// The defaults SignatureValidator.SetDefaultParameters gives the parameters a caller left out.
+			object[] defaults = { 19, java.lang.Boolean.TRUE, 18, java.lang.Long.valueOf(86400L), 17, java.lang.Boolean.FALSE };
+			for (int i = 0; i < defaults.Length; i += 2)
+			{
+				if (!parameters.containsKey(ValidationTests.HiddenKey(validator, "Texts", (int)defaults[i])))
+					parameters.put(ValidationTests.HiddenKey(validator, "Texts", (int)defaults[i]), defaults[i + 1]);
+			}
+			tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Checker[] checkers =
+			{
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.CryptoChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.MessageDigestAttrChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.SigningCertificateAttrChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.ContentTypeAttrChecker()
+			};
+			System.Collections.Generic.List<string> failed = new System.Collections.Generic.List<string>();
+			foreach (var checker in checkers)
+			{
+				checker.setParameters(parameters);
+				var result = new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.CheckerResult();
+				if (!checker.check(signer, result))
+				{
+					failed.Add(checker.GetType().Name);
+				}
+			}
+			return failed;
+		}
+
+		[Fact]
+		public void The_Checkers_Pass_A_Good_BES_Signature()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] encoded = Sign(pki, true, context);
+				Assert.Empty(FailedCheckers(encoded, context));
+			}
+		}
+
+		/// <summary>Replaces the first occurrence of a byte sequence in the encoding.</summary>
+		private static byte[] Patch(byte[] encoded, byte[] from, byte[] to)
+		{
+			byte[] copy = (byte[])encoded.Clone();
+			for (int i = 0; i + from.Length <= copy.Length; i++)
+			{
+				bool match = true;
+				for (int j = 0; j < from.Length && match; j++) match = copy[i + j] == from[j];
+				if (match)
+				{
+					Array.Copy(to, 0, copy, i, to.Length);
+					return copy;
+				}
+			}
+			throw new InvalidOperationException("not found");
+		}
+
+		[Fact]
+		public void Changed_Content_Fails_The_Message_Digest_Check()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] tampered = Patch(Sign(pki, true, context), Data, Encoding.UTF8.GetBytes("CAdES tEst content"));
+				Assert.Equal(new[] { "MessageDigestAttrChecker" }, FailedCheckers(tampered, context));
+			}
+		}
+
+		[Fact]
+		public void A_Changed_Signature_Value_Fails_The_Crypto_Check()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] encoded = Sign(pki, true, context);
+				byte[] value = new BaseSignedData(encoded).getSigner(0).getSignerInfo().getSignature();
+				byte[] changed = (byte[])value.Clone();
+				changed[10] ^= 1;
+				Assert.Equal(new[] { "CryptoChecker" }, FailedCheckers(Patch(encoded, value, changed), context));
+			}
+		}
+
+		[Fact]
+		public void A_Changed_Signing_Certificate_Fails_The_Signing_Certificate_And_Crypto_Checks()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] encoded = Sign(pki, true, context);
+				// Another certificate of the same issuer with the signer's serial number and a key of its own.
+				AsymmetricCipherKeyPair other = TestPki.NewKey();
+				Org.BouncyCastle.X509.X509V3CertificateGenerator generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+				generator.SetSerialNumber(pki.Ee.SerialNumber);
+				generator.SetSubjectDN(pki.Ee.SubjectDN);
+				generator.SetIssuerDN(pki.Ee.IssuerDN);
+				generator.SetNotBefore(pki.Ee.NotBefore);
+				generator.SetNotAfter(pki.Ee.NotAfter);
+				generator.SetPublicKey(other.Public);
+				foreach (string oid in pki.Ee.GetCriticalExtensionOids())
+					generator.CopyAndAddExtension(oid, true, pki.Ee);
+				foreach (string oid in pki.Ee.GetNonCriticalExtensionOids())
+					generator.CopyAndAddExtension(oid, false, pki.Ee);
+				BcCertificate forged = generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.SubKey.Private));
+				Assert.Equal(pki.Ee.GetEncoded().Length, forged.GetEncoded().Length);
+				byte[] tampered = Patch(encoded, pki.Ee.GetEncoded(), forged.GetEncoded());
+				System.Collections.Generic.List<string> failed = FailedCheckers(tampered, context);
+				Assert.Contains("CryptoChecker", failed);
+				Assert.Contains("SigningCertificateAttrChecker", failed);
+			}
+		}
+	}
+}
