@@ -15,5 +15,19 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.util
 			}
 			return output.toByteArray();
 		}
+
+		/// <summary>Reads a file whole ("dosyadanOKU": read from the file).</summary>
+		public static byte[] dosyadanOKU(string aDosyaAdi)
+		{
+			java.io.FileInputStream stream = new java.io.FileInputStream(aDosyaAdi);
+			try
+			{
+				return streamOku(stream);
+			}
+			finally
+			{
+				stream.close();
+			}
+		}
 	}
 }
