@@ -367,4 +367,30 @@ namespace Security.Tests
 			}
 		}
 	}
+
+	public class CertStoreTests
+	{
+		/// <summary>
+		/// The store's constructors check the licence first: here it refuses, so no store file is made, and a
+		/// store finder of a validation gives no certificates instead of failing the validation.
+		/// </summary>
+		[Fact]
+		public void The_Licence_Refuses_The_Store_Before_It_Touches_The_Disk()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				string path = Path.Combine(pki.Folder, "store", "certs.db");
+				Assert.Throws<tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.CertStoreException>(() => new tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.CertStore(path, null, null));
+				Assert.False(Directory.Exists(Path.GetDirectoryName(path)));
+				tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.ValidationSystem system = tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.CertificateValidation.createValidationSystem(new tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.policy.ValidationPolicy());
+				tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.certificate.CertificateFinderFromECertStore finder = new tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.certificate.CertificateFinderFromECertStore();
+				finder.setParentSystem(system);
+				tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.ParameterList parameters = new tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.ParameterList();
+				parameters.addParameter(tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.StoreFinder.PARAM_STOREPATH, path);
+				finder.setParameters(parameters);
+				Assert.Null(finder.findCertificate(TestPki.E(pki.Ee)));
+				Assert.False(File.Exists(path));
+			}
+		}
+	}
 }
