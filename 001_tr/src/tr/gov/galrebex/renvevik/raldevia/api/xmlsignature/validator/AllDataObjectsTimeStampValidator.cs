@@ -16,7 +16,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[Signature("(Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/XMLSignature;)Ljava/util/List<Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/model/xades/timestamp/XAdESTimeStamp;>;")]
-		internal override global::java.util.List GetAllDataObjectsTimeStamps(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature)
+		internal override global::java.util.List GetTimeStamps(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature)
 		{
 			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.QualifyingProperties qualifyingProperties = aSignature.getQualifyingProperties();
 			if ((object)qualifyingProperties != null)
@@ -46,7 +46,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		{
 			"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"
 		})]
-		internal override tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp GetSignatureTimeStamp(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp aCurrent, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature)
+		internal override tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp GetNextTimeStamp(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp aCurrent, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature)
 		{
 			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedSignatureProperties unsignedSignatureProperties = aSignature.getQualifyingProperties().getUnsignedSignatureProperties();
 			if ((object)unsignedSignatureProperties != null && unsignedSignatureProperties.getSignatureTimeStampCount() > 0)
@@ -61,14 +61,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		{
 			"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"
 		})]
-		internal override bool ValidateAllDataObjectsTimestamp(ValidationResult aResult, global::java.util.Calendar aValidationDate, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.EncapsulatedTimeStamp aTimestampValue, int aIndex, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp aTimestampToken, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aSigningCertificate)
+		internal override bool CheckTimestampValidity(ValidationResult aResult, global::java.util.Calendar aValidationDate, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.EncapsulatedTimeStamp aTimestampValue, int aIndex, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp aTimestampToken, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aSigningCertificate)
 		{
 			bool valid = checkTimestampVsSigningCertificate(aValidationDate, aIndex, aSigningCertificate, aResult);
 			valid &= checkTimestampVsSigningTime(aValidationDate, aIndex, aSignature, aResult);
 			return valid;
 		}
 
-		internal override string GetAllDataObjectsValidatorName()
+		internal override string GetValidatorName()
 		{
 			return validatorName;
 		}

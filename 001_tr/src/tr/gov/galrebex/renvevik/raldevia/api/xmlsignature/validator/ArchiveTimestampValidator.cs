@@ -16,7 +16,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[Signature("(Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/XMLSignature;)Ljava/util/List<+Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/model/xades/timestamp/XAdESTimeStamp;>;")]
-		internal override global::java.util.List GetArchiveTimeStamps(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature)
+		internal override global::java.util.List GetTimeStamps(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature)
 		{
 			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.QualifyingProperties qualifyingProperties = aSignature.getQualifyingProperties();
 			if ((object)qualifyingProperties != null)
@@ -51,7 +51,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		{
 			"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"
 		})]
-		internal override tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp GetNextArchiveTimeStamp(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp aCurrent, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature)
+		internal override tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp GetNextTimeStamp(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp aCurrent, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature)
 		{
 			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedSignatureProperties unsignedSignatureProperties = aSignature.getQualifyingProperties().getUnsignedSignatureProperties();
 			if ((object)unsignedSignatureProperties == null || unsignedSignatureProperties.getArchiveTimeStampCount() <= 0)
@@ -74,7 +74,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		{
 			"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"
 		})]
-		internal override bool ValidateArchiveTimestamp(ValidationResult aResult, global::java.util.Calendar aValidationDate, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.EncapsulatedTimeStamp aTimestampValue, int aIndex, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp aTimestampToken, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aSigningCertificate)
+		internal override bool CheckTimestampValidity(ValidationResult aResult, global::java.util.Calendar aValidationDate, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.EncapsulatedTimeStamp aTimestampValue, int aIndex, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp aTimestampToken, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature, tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aSigningCertificate)
 		{
 			bool valid = checkTimestampVsSigningTime(aValidationDate, aIndex, aSignature, aResult);
 			valid &= checkTimestampVsDataObjectTimestamps(aValidationDate, aIndex, aSignature, aResult);
@@ -97,7 +97,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 			return valid;
 		}
 
-		internal override string GetArchiveValidatorName()
+		internal override string GetValidatorName()
 		{
 			return validatorName;
 		}

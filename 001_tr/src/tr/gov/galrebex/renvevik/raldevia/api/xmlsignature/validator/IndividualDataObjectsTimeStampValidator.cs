@@ -21,7 +21,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		          "st<Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/model/xades/timestamp/XAdESTimeS" +
 		          "tamp;>;")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal override List GetIndividualDataObjectsTimeStamps(XMLSignature signature)
+		internal override List GetTimeStamps(XMLSignature signature)
 		{
 			QualifyingProperties qualifyingProperties = signature.getQualifyingProperties();
 			if (qualifyingProperties == null)
@@ -50,7 +50,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 			"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal override XAdESTimeStamp SelectSignatureTimeStamp(XAdESTimeStamp timeStamp, XMLSignature signature)
+		internal override XAdESTimeStamp GetNextTimeStamp(XAdESTimeStamp timeStamp, XMLSignature signature)
 		{
 			UnsignedSignatureProperties unsignedSignatureProperties = signature.getQualifyingProperties().getUnsignedSignatureProperties();
 			if (unsignedSignatureProperties != null && unsignedSignatureProperties.getSignatureTimeStampCount() > 0)

@@ -21,7 +21,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		          "st<+Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/model/xades/timestamp/XAdESTime" +
 		          "Stamp;>;")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal override List GetRefsOnlyTimeStamps(XMLSignature signature)
+		internal override List GetTimeStamps(XMLSignature signature)
 		{
 			QualifyingProperties qualifyingProperties = signature.getQualifyingProperties();
 			if (qualifyingProperties != null)
@@ -47,7 +47,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 			"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal override XAdESTimeStamp SelectArchiveTimeStamp(XAdESTimeStamp timeStamp, XMLSignature signature)
+		internal override XAdESTimeStamp GetNextTimeStamp(XAdESTimeStamp timeStamp, XMLSignature signature)
 		{
 			UnsignedSignatureProperties unsignedSignatureProperties = signature.getQualifyingProperties().getUnsignedSignatureProperties();
 			if (unsignedSignatureProperties != null)

@@ -17,7 +17,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
         [global::IKVM.Attributes.Signature("(Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/XMLSignature;)Ljava/util/L" +
             "ist<+Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/model/xades/timestamp/XAdESTim" +
             "eStamp;>;")]
-        internal override global::java.util.List GetSigAndRefsTimeStamps(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature signature)
+        internal override global::java.util.List GetTimeStamps(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature signature)
         {
             global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.QualifyingProperties qualifyingProperties;
             qualifyingProperties = signature.getQualifyingProperties();
@@ -42,7 +42,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
         }
 
         [global::IKVM.Attributes.Throws(@"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException")]
-        internal override global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp GetArchiveTimeStamp(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp timeStamp, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature signature)
+        internal override global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp GetNextTimeStamp(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp timeStamp, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature signature)
         {
             global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedSignatureProperties unsignedProperties;
             unsignedProperties = signature.getQualifyingProperties().getUnsignedSignatureProperties();
@@ -58,7 +58,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
         }
 
         [global::IKVM.Attributes.Throws(@"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException")]
-        internal override global::System.Boolean IsTimestampValid(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator.ValidationResult result, global::java.util.Calendar time, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.EncapsulatedTimeStamp encapsulatedTimeStamp, global::System.Int32 index, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp timeStamp, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature signature, global::tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate certificate)
+        internal override global::System.Boolean CheckTimestampValidity(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator.ValidationResult result, global::java.util.Calendar time, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.EncapsulatedTimeStamp encapsulatedTimeStamp, global::System.Int32 index, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp timeStamp, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature signature, global::tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate certificate)
         {
             int valid;
             valid = checkTimestampVsSigningCertificate(time, index, certificate, result) ? 1 : 0;

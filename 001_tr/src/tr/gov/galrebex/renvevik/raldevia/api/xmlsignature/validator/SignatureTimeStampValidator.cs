@@ -20,7 +20,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/XMLSignature;)Ljava/util/List<+Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/model/xades/timestamp/XAdESTimeStamp;>;")]
-		internal override global::java.util.List GetSignatureTimeStamps(XMLSignature signature)
+		internal override global::java.util.List GetTimeStamps(XMLSignature signature)
 		{
 			global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.QualifyingProperties qualifyingProperties = signature.getQualifyingProperties();
 			if (qualifyingProperties == null)
@@ -55,7 +55,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		{
 			"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"
 		})]
-		internal override global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp PickTimeStamp(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp timeStamp, XMLSignature signature)
+		internal override global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp GetNextTimeStamp(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp timeStamp, XMLSignature signature)
 		{
 			global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedSignatureProperties signatureProperties = signature.getQualifyingProperties().getUnsignedSignatureProperties();
 			if (signatureProperties != null)
@@ -81,7 +81,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 			"tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException"
 		})]
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
-		internal override bool CheckTimeStampConsistency(ValidationResult result, global::java.util.Calendar time, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.EncapsulatedTimeStamp encapsulatedTimeStamp, int index, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp timeStamp, XMLSignature signature, global::tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate certificate)
+		internal override bool CheckTimestampValidity(ValidationResult result, global::java.util.Calendar time, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.EncapsulatedTimeStamp encapsulatedTimeStamp, int index, global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.XAdESTimeStamp timeStamp, XMLSignature signature, global::tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate certificate)
 		{
 			int valid = (checkTimestampVsSigningCertificate(time, index, certificate, result) ? 1 : 0);
 			valid &= (checkTimestampVsDataObjectTimestamps(time, index, signature, result) ? 1 : 0);
@@ -89,7 +89,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 			return valid != 0;
 		}
 
-		internal override string GetCachedValue()
+		internal override string GetValidatorName()
 		{
 			return SignatureTimeStampValidator.validatorName;
 		}

@@ -43,6 +43,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 			this.mMessage = aMessage;
 		}
 
+		public virtual void setStatus(ValidationResultType aType, string aMessage, string aCheckMessage, string aInfo)
+		{
+			this.mType = aType;
+			this.mMessage = aMessage;
+			this.mCheckMessage = aCheckMessage;
+			this.mInfo = aInfo;
+		}
+
 		public override string toString()
 		{
 			return (this.mType == null ? "" : this.mType.name()) + " " + this.mMessage + (this.mCheckMessage == null ? "" : " (" + this.mCheckMessage + ")") + (this.mInfo == null ? "" : " " + this.mInfo);

@@ -14,9 +14,12 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 		public SignedDataObjectProperties(org.w3c.dom.Element aElement, Context aContext) : base(aElement, aContext)
 		{
 			this.parseDataObjectFormats(aContext);
+			this.parseTimeStamps(aContext);
 		}
 
 		partial void parseDataObjectFormats(Context aContext);
+
+		partial void parseTimeStamps(Context aContext);
 
 		public override string getLocalName() { return "SignedDataObjectProperties"; }
 	}

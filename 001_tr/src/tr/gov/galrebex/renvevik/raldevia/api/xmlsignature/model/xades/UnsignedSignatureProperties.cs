@@ -29,6 +29,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 				UnsignedSignaturePropertyElement property = null;
 				this.parseProperty(child, aContext, ref property);
 				this.parseReference(child, aContext, ref property);
+				this.parseTimeStamp(child, aContext, ref property);
 				if (property == null)
 				{
 					property = new UnknownUnsignedSignatureProperty(child, aContext);
@@ -41,6 +42,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 		partial void parseProperty(org.w3c.dom.Element aElement, Context aContext, ref UnsignedSignaturePropertyElement aProperty);
 
 		partial void parseReference(org.w3c.dom.Element aElement, Context aContext, ref UnsignedSignaturePropertyElement aProperty);
+
+		partial void parseTimeStamp(org.w3c.dom.Element aElement, Context aContext, ref UnsignedSignaturePropertyElement aProperty);
 
 		/// <summary>All properties in document order.</summary>
 		[Signature("()Ljava/util/List<Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/model/xades/UnsignedSignaturePropertyElement;>;")]
