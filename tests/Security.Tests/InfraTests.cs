@@ -5,6 +5,9 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using tr.gov.galrebex.renvevik.raldevia.api.infra.directory;
+using tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration;
+using tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.element;
+using tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.reader;
 using Xunit;
 
 namespace Security.Tests
@@ -246,6 +249,121 @@ namespace Security.Tests
 				tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETSTInfo info = new tr.gov.galrebex.renvevik.raldevia.api.infra.tsclient.TSCms(response).getTSTInfo();
 				Assert.Equal(digest, info.getHashedMessage());
 				Assert.True(request.getRequest().nonce.value.equals(info.getNonce()));
+			}
+		}
+	}
+
+	public class OcspConfigurationTests
+	{
+		/// <summary>
+		/// The configuration elements write the name and address into a document under the configuration tag;
+		/// a signer entry is added under its tags (names read from OcspConfigTags at run time); the local reader
+		/// reads all three back. (The creator itself cannot start: its root tag's name is lost.)
+		/// </summary>
+		[Fact]
+		public void The_Local_Reader_Reads_Back_What_The_Elements_Wrote()
+		{
+			org.w3c.dom.Document document = javax.xml.parsers.DocumentBuilderFactory.newInstance().newDocumentBuilder().newDocument();
+			org.w3c.dom.Element root = document.createElement("root");
+			document.appendChild(root);
+			root.appendChild(document.createElement(OcspConfigTags.OCSPCONFIG.getTagName()));
+			new ConfigNameElement("responder-1").constructElement(document);
+			new URLConfigElement("http://127.0.0.1:1/ocsp").constructElement(document);
+			org.w3c.dom.Element signer = document.createElement(OcspConfigTags.SIGNER.getTagName());
+			tr.gov.galrebex.renvevik.raldevia.api.common.util.XmlUtil.addElement(signer, OcspConfigTags.KEYLABEL.getTagName(), "ocsp-key");
+			tr.gov.galrebex.renvevik.raldevia.api.common.util.XmlUtil.addElement(signer, OcspConfigTags.SLOTNO.getTagName(), "3");
+			root.getFirstChild().appendChild(signer);
+			java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
+			javax.xml.transform.TransformerFactory.newInstance().newTransformer().transform(new javax.xml.transform.dom.DOMSource(document), new javax.xml.transform.stream.StreamResult(output));
+
+			OcspConfigurationReaderLocal reader = new OcspConfigurationReaderLocal();
+			reader.read(new java.io.ByteArrayInputStream(output.toByteArray()));
+			Assert.Equal("responder-1", reader.getConfigName());
+			Assert.Equal("http://127.0.0.1:1/ocsp", reader.getUrl());
+			Assert.Equal(1, reader.getSigners().size());
+			SignerConfigElement read = (SignerConfigElement)reader.getSigners().get(0);
+			Assert.Equal("ocsp-key", read.getKeyLabel());
+			Assert.Equal(3L, read.getSlotNo());
+			Assert.Null(reader.getDecryptor());
+		}
+	}
+
+	public class CrlReaderTests
+	{
+		/// <summary>The sub-CA's CRL, listing the user certificate, saved to a file.</summary>
+		private static string SavedCrl(TestPki pki, DateTime revocationTime)
+		{
+			pki.Server.Revoke(pki.Ee, revocationTime, 1);
+			string path = Path.Combine(pki.Folder, "sub.crl");
+			using (WebClient client = new WebClient())
+			{
+				File.WriteAllBytes(path, client.DownloadData(pki.Server.CrlUrl("sub")));
+			}
+			return path;
+		}
+
+		[Fact]
+		public void SilOkuyucu_Finds_A_Listed_Serial_And_Checks_The_CRL_Signature()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				DateTime revoked = new DateTime(DateTime.UtcNow.Year, 1, 2, 3, 4, 5, DateTimeKind.Utc);
+				tr.gov.galrebex.renvevik.raldevia.api.infra.crl.SilOkuyucu reader = new tr.gov.galrebex.renvevik.raldevia.api.infra.crl.SilOkuyucu(SavedCrl(pki, revoked));
+				Assert.True(reader.sildeVarMi(TestPki.E(pki.Ee)));
+				Assert.Equal(new DateTimeOffset(revoked).ToUnixTimeMilliseconds(), reader.silinmeTarihiAl().getTime());
+				Assert.False(reader.sildeVarMi(TestPki.E(pki.Sub)));
+				Assert.Null(reader.silinmeTarihiAl());
+				Assert.True(reader.silImzasiGecerliMi(TestPki.E(pki.Sub).getPublicKey()));
+				Assert.False(reader.silImzasiGecerliMi(TestPki.E(pki.Root).getPublicKey()));
+			}
+		}
+
+		[Fact]
+		public void CrlInCache_Answers_For_The_Certificates_Of_Its_Signer()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				string path = SavedCrl(pki, DateTime.UtcNow.AddHours(-1));
+				tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate signer = (tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate)TestPki.E(pki.Sub).getObject();
+				tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache.CrlInCache cache = new tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache.CrlInCache(new java.io.FileInputStream(path), signer);
+				Assert.Equal(1, cache.getCacheSize());
+				Assert.NotNull(cache.checkCertificate((tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate)TestPki.E(pki.Ee).getObject()));
+				Assert.Null(cache.checkCertificate(pki.Sub.SerialNumber.ToByteArray()));
+				Assert.ThrowsAny<Exception>(() => cache.checkCertificate(signer));
+			}
+		}
+	}
+
+	public class XmlDepotTests
+	{
+		/// <summary>
+		/// An XML depot laid out along XMLStore's own certificate path (taken from its string table at run time,
+		/// never written here; a plain location path of element names), each entry holding its certificate
+		/// under the value element that XmlStoreUtil fills XmlDepoSertifika's value from.
+		/// </summary>
+		[Fact]
+		public void XMLStore_Reads_The_Certificates_Of_A_Depot()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				string path = ((string[])typeof(tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.xml.XMLStore).GetField("texts", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))[7];
+				string[] steps = path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+				System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+				System.Xml.XmlNode parent = document;
+				for (int i = 0; i < steps.Length - 1; i++)
+				{
+					parent = parent.AppendChild(document.CreateElement(steps[i]));
+				}
+				foreach (Org.BouncyCastle.X509.X509Certificate certificate in new[] { pki.Root, pki.Sub })
+				{
+					System.Xml.XmlElement entry = document.CreateElement(steps[steps.Length - 1]);
+					entry.AppendChild(document.CreateElement("value")).InnerText = Convert.ToBase64String(certificate.GetEncoded());
+					parent.AppendChild(entry);
+				}
+				tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.xml.XMLStore store = new tr.gov.galrebex.renvevik.raldevia.api.infra.certstore.xml.XMLStore(new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(document.OuterXml)));
+				java.util.List certificates = store.getCertificates();
+				Assert.Equal(2, certificates.size());
+				Assert.Equal(pki.Sub.GetEncoded(), ((tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate)certificates.get(1)).getEncoded());
 			}
 		}
 	}

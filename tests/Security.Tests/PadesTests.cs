@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using com.itextpdf.text.pdf;
 using com.itextpdf.text.pdf.security;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.x509;
@@ -18,6 +19,7 @@ namespace Security.Tests
     /// (PAdESUtil.getSignable), the document security store written by an upgrade and read back (DocSecurityStore),
     /// the signature configuration file, and the resolving of referenced validation data.
     /// </summary>
+    [Collection("CryptoProvider")]
     public class PadesTests
     {
         /// <summary>Records the byte ranges it is handed and signs them with a stand-in container (their SHA-256).</summary>
@@ -112,14 +114,182 @@ namespace Security.Tests
             Assert.Equal(container.Signed, StreamUtil.readAll(PAdESUtil.getSignable(upgraded, dictionary).getContent()));
         }
 
-        private static string RepositoryRoot()
+        internal static tr.gov.galrebex.renvevik.raldevia.api.signature.util.PfxSigner Pfx(Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair key, Org.BouncyCastle.X509.X509Certificate cert)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (dir != null && !File.Exists(Path.Combine(dir, "Security.sln")))
+            Org.BouncyCastle.Pkcs.Pkcs12Store store = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
+            store.SetKeyEntry("signer", new Org.BouncyCastle.Pkcs.AsymmetricKeyEntry(key.Private), new[] { new Org.BouncyCastle.Pkcs.X509CertificateEntry(cert) });
+            MemoryStream ms = new MemoryStream();
+            store.Save(ms, "pin".ToCharArray(), new Org.BouncyCastle.Security.SecureRandom());
+            return new tr.gov.galrebex.renvevik.raldevia.api.signature.util.PfxSigner(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.SignatureAlg.RSA_SHA256, new java.io.ByteArrayInputStream(ms.ToArray()), "pin".ToCharArray());
+        }
+
+        /// <summary>Signs the PDF through the facade (PAdES container, a signature of the end entity, PFX key); the signed PDF.</summary>
+        internal static byte[] SignPades(TestPki pki, byte[] pdf, Context context, int minutesAgo = 0)
+        {
+            SignatureContainer container = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.ByteArrayInputStream(pdf), context);
+            Signature signature = container.createSignature(TestPki.E(pki.Ee));
+            java.util.Calendar time = java.util.Calendar.getInstance();
+            time.add(java.util.Calendar.MINUTE, -minutesAgo);
+            signature.setSigningTime(time);
+            signature.sign(Pfx(pki.EeKey, pki.Ee));
+            java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
+            container.write(output);
+            return output.toByteArray();
+        }
+
+        private static tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext SigningContext()
+        {
+            tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext context = new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext();
+            context.getConfig().getCertificateValidationConfig().setValidateCertificateBeforeSigning(false);
+            return context;
+        }
+
+        /// <summary>The CMS signature of a field verifies over the field's byte ranges with the signer's key.</summary>
+        private static void AssertCmsCoversTheRanges(tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature signature, Org.BouncyCastle.X509.X509Certificate signer)
+        {
+            PdfReader reader = signature.getPdfReader();
+            PdfDictionary dictionary = reader.getAcroFields().getSignatureDictionary(signature.getPdfFieldName());
+            byte[] ranges = StreamUtil.readAll(PAdESUtil.getSignable(reader, dictionary).getContent());
+            Org.BouncyCastle.Cms.CmsSignedData cms = new Org.BouncyCastle.Cms.CmsSignedData(new Org.BouncyCastle.Cms.CmsProcessableByteArray(ranges), new MemoryStream(dictionary.getAsString(PdfName.CONTENTS).getOriginalBytes()));
+            foreach (Org.BouncyCastle.Cms.SignerInformation info in cms.GetSignerInfos().GetSigners())
             {
-                dir = Path.GetDirectoryName(dir);
+                Assert.True(info.Verify(signer));
             }
-            return dir ?? "/work/main";
+        }
+
+        [Fact]
+        public void PdfSignedAsPadesBesIsReadBackWithItsSignerAndCoversTheDocument()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                byte[] signed = SignPades(pki, MakePdf(), SigningContext());
+
+                SignatureContainer read = SignatureFactory.readContainer(new java.io.ByteArrayInputStream(signed), new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext());
+                Assert.Equal(SignatureFormat.PAdES, read.getSignatureFormat());
+                Assert.Equal(1, read.getSignatures().size());
+                tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature signature = (tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)read.getSignatures().get(0);
+                Assert.False(signature.isTimestamp());
+                Assert.Equal(SignatureType.ES_BES, signature.getSignatureType());
+                Assert.Equal(pki.Ee.SerialNumber.ToString(), signature.getSignerCertificate().getSerialNumber().ToString());
+                Assert.NotNull(signature.getSigningTime());
+                AssertCmsCoversTheRanges(signature, pki.Ee);
+
+                java.io.ByteArrayOutputStream written = new java.io.ByteArrayOutputStream();
+                read.write(written);
+                Assert.Equal(signed, written.toByteArray());
+            }
+        }
+
+        [Fact]
+        public void SecondSignatureGoesIntoANewRevisionAndLeavesTheFirstIntact()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                byte[] once = SignPades(pki, MakePdf(), SigningContext());
+                byte[] twice = SignPades(pki, once, SigningContext());
+
+                Assert.Equal(once, twice.Take(once.Length).ToArray());
+                SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.ByteArrayInputStream(twice), new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext());
+                Assert.Equal(2, read.getSignatures().size());
+                foreach (object o in read.getSignatures().toArray())
+                {
+                    AssertCmsCoversTheRanges((tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)o, pki.Ee);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Validation runs the PAdES checkers after the CAdES validation (whose licence check refuses here): a later
+        /// signature dated more than two minutes before the one it follows is invalid, one within the tolerance valid.
+        /// </summary>
+        [Theory]
+        [InlineData(1, "VALID")]
+        [InlineData(10, "INVALID")]
+        public void LaterSignatureDatedBeforeThePreviousOneFailsTheSigningTimeCheck(int minutesEarlier, string expected)
+        {
+            using (TestPki pki = new TestPki())
+            {
+                byte[] twice = SignPades(pki, SignPades(pki, MakePdf(), SigningContext()), SigningContext(), minutesEarlier);
+                SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.ByteArrayInputStream(twice), new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext());
+                tr.gov.galrebex.renvevik.raldevia.api.pades.validation.check.SignatureTimeChecker checker = new tr.gov.galrebex.renvevik.raldevia.api.pades.validation.check.SignatureTimeChecker();
+
+                Assert.Null(checker.check((tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)read.getSignatures().get(0)));
+                Assert.Equal(expected, checker.check((tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)read.getSignatures().get(1)).getResultType().name());
+            }
+        }
+
+        /// <summary>Makes a package of the type with CAdES signatures over the data entries, writes it to a file of the extension and reads it back.</summary>
+        private static tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage AsicRoundTrip(TestPki pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType type, string extension, params string[] names)
+        {
+            tr.gov.galrebex.renvevik.raldevia.api.asic.ASiCSignaturePackageProvider provider = new tr.gov.galrebex.renvevik.raldevia.api.asic.ASiCSignaturePackageProvider();
+            tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage package = (tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage)provider.createPackage(SigningContext(), type, SignatureFormat.CAdES);
+            foreach (string name in names)
+            {
+                package.addData(new tr.gov.galrebex.renvevik.raldevia.api.signature.impl.SignableBytes(System.Text.Encoding.UTF8.GetBytes("content of " + name), name, "text/plain"));
+            }
+            SignatureContainer container = package.createContainer();
+            Signature signature = container.createSignature(TestPki.E(pki.Ee));
+            signature.addContent(container.getContext().getData(), false);
+            signature.sign(Pfx(pki.EeKey, pki.Ee));
+            string path = Path.Combine(Path.GetTempPath(), "asic-" + Guid.NewGuid().ToString("N") + extension);
+            java.io.FileOutputStream output = new java.io.FileOutputStream(path);
+            package.write(output);
+            output.close();
+            return (tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage)provider.readPackage(new Context(), new java.io.File(path));
+        }
+
+        /// <summary>The CAdES signature of a package read back verifies over the data it is bound to (the data entry, or the ASiC manifest).</summary>
+        private static byte[] AssertPackageSignatureCoversItsData(tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage package, TestPki pki)
+        {
+            Assert.Equal(1, package.getContainers().size());
+            SignatureContainer container = (SignatureContainer)package.getContainers().get(0);
+            Assert.Equal(1, container.getSignatures().size());
+            Assert.Equal(pki.Ee.SerialNumber.ToString(), ((Signature)container.getSignatures().get(0)).getSignerCertificate().getSerialNumber().ToString());
+            byte[] signedData = StreamUtil.readAll(container.getContext().getData().getContent());
+            java.io.ByteArrayOutputStream encoded = new java.io.ByteArrayOutputStream();
+            container.write(encoded);
+            Org.BouncyCastle.Cms.CmsSignedData cms = new Org.BouncyCastle.Cms.CmsSignedData(new Org.BouncyCastle.Cms.CmsProcessableByteArray(signedData), encoded.toByteArray());
+            foreach (Org.BouncyCastle.Cms.SignerInformation info in cms.GetSignerInfos().GetSigners())
+            {
+                Assert.True(info.Verify(pki.Ee));
+            }
+            return signedData;
+        }
+
+        [Fact]
+        public void AsicSPackageWithACadesSignatureIsWrittenAndReadBack()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                var package = AsicRoundTrip(pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_S, ".asics", "document.txt");
+
+                Assert.Equal(tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_S, package.getPackageType());
+                Assert.Equal(SignatureFormat.CAdES, package.getSignatureFormat());
+                Assert.Equal("content of document.txt", System.Text.Encoding.UTF8.GetString(AssertPackageSignatureCoversItsData(package, pki)));
+            }
+        }
+
+        [Fact]
+        public void AsicEPackageSignsItsDataThroughTheAsicManifest()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                var package = AsicRoundTrip(pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_E, ".asice", "a.txt", "b.txt");
+
+                Assert.Equal(tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_E, package.getPackageType());
+                tr.gov.galrebex.renvevik.raldevia.api.asic.model.asicmanifest.ASiCManifest manifest = ((tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.ASiCECAdESPackage)package).getManifest((tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.SignatureContainerEntry)package.getContents().getContainers().get(0));
+                Assert.Equal(2, manifest.getDataObjectReferences().size());
+                var reference = (tr.gov.galrebex.renvevik.raldevia.api.asic.model.asicmanifest.DataObjectReference)manifest.getDataObjectReferences().get(1);
+                Assert.Equal("b.txt", reference.getUri());
+                Assert.Equal(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes("content of b.txt")), reference.getDigestValue());
+                Assert.Equal(manifest.getBytes(), AssertPackageSignatureCoversItsData(package, pki));
+            }
+        }
+
+        /// <summary>The checkout this test file was built from (tests/Security.Tests/ is two levels down).</summary>
+        internal static string RepositoryRoot([System.Runtime.CompilerServices.CallerFilePath] string sourceFile = "")
+        {
+            return Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(sourceFile)));
         }
 
         [Fact]

@@ -100,7 +100,7 @@ namespace Security.Tests
 	public class ValidationTests
 	{
 		/// <summary>A parameter name a class reads through its own hidden string table (never shown here).</summary>
-		private static string HiddenKey(Type type, string field, int index)
+		internal static string HiddenKey(Type type, string field, int index)
 		{
 			return ((string[])type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))[index];
 		}
@@ -118,7 +118,7 @@ namespace Security.Tests
 		}
 
 		/// <summary>The policy of the tests: root from a file, issuers over HTTP (AIA), the usual self/issuer/CRL checks, and CRL or OCSP revocation.</summary>
-		private static ValidationPolicy Policy(TestPki pki, bool ocsp)
+		internal static ValidationPolicy Policy(TestPki pki, bool ocsp)
 		{
 			ParameterList trusted = new ParameterList();
 			trusted.addParameter(HiddenKey(typeof(TrustedCertificateFinderFromFileSystem), "messages", 4), pki.RootFile);
@@ -238,6 +238,31 @@ namespace Security.Tests
 				ValidationSystem system = CertificateValidation.createValidationSystem(Policy(pki, false));
 				CertificateStatusInfo info = CertificateValidation.validateCertificate(system, new ECertificate(encoded));
 				Assert.Equal(CertificateStatus.PATH_VALIDATION_FAILURE, info.getCertificateStatus());
+			}
+		}
+
+		/// <summary>The map checker (a signature's referenced revocation data) decides from the CRLs recorded per certificate only.</summary>
+		[Fact]
+		public void RevocationCheckerFromMap_Decides_From_The_CRLs_Recorded_For_Each_Certificate()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				pki.Server.Revoke(pki.Ee, DateTime.UtcNow.AddHours(-1), 1);
+				tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.revocation.RevocationInfoMap map = new tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.revocation.RevocationInfoMap();
+				using (System.Net.WebClient client = new System.Net.WebClient())
+				{
+					map.appendCRL(TestPki.E(pki.Sub), new ECRL(client.DownloadData(pki.Server.CrlUrl("root"))));
+					map.appendCRL(TestPki.E(pki.Ee), new ECRL(client.DownloadData(pki.Server.CrlUrl("sub"))));
+				}
+				ValidationSystem system = CertificateValidation.createValidationSystem(Policy(pki, false));
+				tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.revocation.RevocationCheckerFromMap checker = new tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.revocation.RevocationCheckerFromMap(map);
+				checker.setParentSystem(system);
+				system.getCheckSystem().setRevocationCheckers(List(checker));
+				int hits = pki.Server.Hits("crl/sub.crl");
+				CertificateStatusInfo info = CertificateValidation.validateCertificate(system, TestPki.E(pki.Ee));
+				Assert.Equal(CertificateStatus.REVOKED, info.getCertificateStatus());
+				Assert.Equal(CertificateStatus.VALID, info.getSigningCertficateInfo().getCertificateStatus());
+				Assert.Equal(hits, pki.Server.Hits("crl/sub.crl"));
 			}
 		}
 
