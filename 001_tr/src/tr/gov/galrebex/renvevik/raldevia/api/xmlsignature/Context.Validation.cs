@@ -13,6 +13,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 		private java.util.Calendar mSignatureTimestampTime;
 		private CertificateStatusInfo mValidationResult;
 		private string mOutputDir;
+		[Signature("Ljava/util/List<Ltr/gov/galrebex/renvevik/raldevia/api/cmssignature/validation/SignedDataValidationResult;>;")]
+		private java.util.List mTimestampValidationResults = new java.util.ArrayList();
 		[Signature("Ljava/util/List<Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/validator/Validator;>;")]
 		private java.util.List mValidators = new java.util.ArrayList();
 
@@ -20,6 +22,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 		{
 			this.mValidationData = new CertValidationData();
 			this.mValidationResult = null;
+			this.mTimestampValidationResults = new java.util.ArrayList();
 			this.mValidators = new java.util.ArrayList(aSource.mValidators);
 		}
 
@@ -45,6 +48,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 		public virtual CertificateStatusInfo getValidationResult() { return this.mValidationResult; }
 
 		public virtual void setValidationResult(CertificateStatusInfo aResult) { this.mValidationResult = aResult; }
+
+		/// <summary>The validation results of the timestamps validated in this run.</summary>
+		public virtual java.util.List getTimestampValidationResults() { return this.mTimestampValidationResults; }
+
+		public virtual void addTimestampValidationResult(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignedDataValidationResult aResult) { this.mTimestampValidationResults.add(aResult); }
 
 		/// <summary>Where upgrades write referenced validation data (the base directory when not set).</summary>
 		public virtual string getOutputDir() { return this.mOutputDir ?? this.mBaseURIStr; }

@@ -32,6 +32,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition
 		public static SignatureType rgi { get { return XADES_X; } }
 		public static SignatureType rgj { get { return XADES_X_L; } }
 		public static SignatureType rgk { get { return XADES_A; } }
+		public static SignatureType ES_C { get { return XADES_C; } }
+		public static SignatureType ES_X { get { return XADES_X; } }
+		public static SignatureType ES_X_L { get { return XADES_X_L; } }
+		public static SignatureType ES_A { get { return XADES_A; } }
 
 		private SignatureType(string name, int ordinal) : base(name, ordinal)
 		{

@@ -1,4 +1,4 @@
-using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition;
+using SignatureType = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition.SignatureType;
 using java.security;
 using java.util;
 using ikvm.extensions;

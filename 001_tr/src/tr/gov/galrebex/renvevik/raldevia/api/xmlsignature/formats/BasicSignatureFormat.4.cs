@@ -1,3 +1,4 @@
+using SignatureType = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition.SignatureType;
 using System;
 using System.Collections;
 using tr.gov.galrebex.renvevik.raldevia.api.common.crypto;

@@ -117,7 +117,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats
 				log.debug(messages[27] + aXAdESTimeStamp.getLocalName());
 				signedDataValidationResult = signedDataValidation.verify(encoded, hashtable);
 				log.debug(signedDataValidationResult.toString());
-				if (signedDataValidationResult.getSDStatus() != SignedData_Status.ocm)
+				if (signedDataValidationResult.getSDStatus() != SignedData_Status.ALL_VALID)
 				{
 					throw new XMLSignatureException(messages[24]);
 				}

@@ -1,3 +1,4 @@
+using SignatureType = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.definition.SignatureType;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using org.slf4j;

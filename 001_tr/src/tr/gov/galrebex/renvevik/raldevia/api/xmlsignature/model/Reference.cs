@@ -98,6 +98,19 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 			return document;
 		}
 
+		/// <summary>The referenced data after the transforms, a node set being canonicalized with the given method.</summary>
+		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
+		public virtual tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document getTransformedDocument(C14nMethod aC14nMethod)
+		{
+			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document document = this.getTransformedDocument();
+			if (aC14nMethod == null || (object)document.getType() != (object)DataType.NodeSetType)
+			{
+				return document;
+			}
+			byte[] canonical = XmlUtil.outputDOM(document.getNodeList(), aC14nMethod);
+			return new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.StreamingDocument(new java.io.ByteArrayInputStream(canonical), document.getURI(), document.getMIMEType(), document.getEncoding());
+		}
+
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		public virtual byte[] calculateDigestValue()
 		{

@@ -8,7 +8,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 	using SignedDataValidation = tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignedDataValidation;
 	using SignedDataValidationResult = tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignedDataValidationResult;
 	using SignedData_Status = tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignedData_Status;
-	using SignatureValidationResult = tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignatureValidationResult;
+	using CmsSignatureValidationResult = tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignatureValidationResult;
 	using CertificateStatus = tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.CertificateStatus;
 	using CertificateStatusInfo = tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.CertificateStatusInfo;
 	using EncapsulatedTimeStamp = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.timestamp.EncapsulatedTimeStamp;
@@ -99,14 +99,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 					sigValResultWithoutSigningTime = sigVal.verify(timeStampData, parameters);
 				}
 				bool validatOnSigningTime = false;
-				if (sigValResultWithoutSigningTime == null || sigValResultWithoutSigningTime.getSDStatus() != SignedData_Status.ocm)
+				if (sigValResultWithoutSigningTime == null || sigValResultWithoutSigningTime.getSDStatus() != SignedData_Status.ALL_VALID)
 				{
 					logger.debug(RevalidatingOnTimeStampTimeMessage);
 					parameters.put(EParameters.nsa, aTimeStamp.getTime());
 					sigValResultWithoutSigningTime = sigVal.verify(timeStampData, parameters);
 					validatOnSigningTime = true;
 				}
-				if (sigValResultWithoutSigningTime.getSDStatus() == SignedData_Status.ocm)
+				if (sigValResultWithoutSigningTime.getSDStatus() == SignedData_Status.ALL_VALID)
 				{
 					ctx.addTimestampValidationResult(sigValResultWithoutSigningTime);
 					logger.debug(TimeStampValidMessage);
@@ -117,8 +117,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 				}
 				else
 				{
-					SignatureValidationResult sigResult = (SignatureValidationResult)sigValResultWithoutSigningTime.getSDValidationResults().get(0);
-					CertificateStatusInfo certStatusInfo = sigResult.getCertificateStatusInfo();
+					CmsSignatureValidationResult sigResult = (CmsSignatureValidationResult)sigValResultWithoutSigningTime.getSDValidationResults().get(0);
+					CertificateStatusInfo certStatusInfo = sigResult.getCertStatusInfo();
 					string message;
 					if (certStatusInfo.getCertificateStatus() != CertificateStatus.mxy)
 					{
@@ -126,7 +126,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 					}
 					else
 					{
-						message = sigResult.getCheckResult();
+						message = sigResult.getDescription();
 					}
 					vr.setStatus(ValidationResultType.InvalidResult, I18n.translate(VerifierTitleKey, new object[0]), message, sigValResultWithoutSigningTime.toString());
 					return vr;

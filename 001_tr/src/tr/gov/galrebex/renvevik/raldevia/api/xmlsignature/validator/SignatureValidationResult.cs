@@ -13,7 +13,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		{
 		}
 
+		private tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.CertificateStatusInfo mCertificateStatusInfo;
+
 		public virtual void addItem(ValidationResult aResult) { this.mItems.add(aResult); }
+
+		/// <summary>The status of the signer's certificate, when it was validated.</summary>
+		public virtual tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.CertificateStatusInfo getCertificateStatusInfo() { return this.mCertificateStatusInfo; }
+
+		public virtual void setCertificateStatusInfo(tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.certificate.CertificateStatusInfo aInfo) { this.mCertificateStatusInfo = aInfo; }
 
 		[Signature("()Ljava/util/List<Ltr/gov/galrebex/renvevik/raldevia/api/xmlsignature/validator/ValidationResult;>;")]
 		public virtual java.util.List getItems() { return this.mItems; }

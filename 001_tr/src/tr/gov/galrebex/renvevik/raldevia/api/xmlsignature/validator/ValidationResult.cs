@@ -31,6 +31,16 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		}
 
 		public virtual ValidationResultType getType() { return this.mType; }
+
+		/// <summary>The type as the format-neutral signature API names it.</summary>
+		public virtual tr.gov.galrebex.renvevik.raldevia.api.signature.ValidationResultType getResultType()
+		{
+			if (this.mType == ValidationResultType.ValidResult || this.mType == ValidationResultType.WarningResult)
+			{
+				return tr.gov.galrebex.renvevik.raldevia.api.signature.ValidationResultType.VALID;
+			}
+			return this.mType == ValidationResultType.InvalidResult ? tr.gov.galrebex.renvevik.raldevia.api.signature.ValidationResultType.INVALID : tr.gov.galrebex.renvevik.raldevia.api.signature.ValidationResultType.INCOMPLETE;
+		}
 		public virtual string getMessage() { return this.mMessage; }
 		public virtual string getCheckMessage() { return this.mCheckMessage; }
 		public virtual string getInfo() { return this.mInfo; }

@@ -85,6 +85,19 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs
 			this.mOCSPValues.add(value);
 		}
 
+		/// <summary>Adds an OCSP response already wrapped as xades:EncapsulatedOCSPValue.</summary>
+		public virtual void addOCSPValue(EncapsulatedOCSPValue aValue)
+		{
+			if (this.mOCSPValuesElement == null)
+			{
+				this.mOCSPValuesElement = this.createElement(this.getNamespace(), "OCSPValues");
+				this.insertValues(this.mOCSPValuesElement, null);
+			}
+			((org.w3c.dom.Node)this.mOCSPValuesElement).appendChild(this.getDocument().importNode(aValue.getElement(), true));
+			this.addLineBreak(this.mOCSPValuesElement);
+			this.mOCSPValues.add(aValue);
+		}
+
 		/// <summary>Puts a values list in place (CRLValues comes before OCSPValues).</summary>
 		private void insertValues(org.w3c.dom.Element aValues, org.w3c.dom.Element aBefore)
 		{
