@@ -286,6 +286,78 @@ namespace Security.Tests
             }
         }
 
+        /// <summary>
+        /// A CAdES-T signature made with BouncyCastle over the byte ranges iText hands over: the signer's signature and a
+        /// signature timestamp over its value from a test TSA key (the library's TSA client cannot take a reply here: the
+        /// content type it expects is lost).
+        /// </summary>
+        private sealed class CadesTContainer : java.lang.Object, ExternalSignatureContainer
+        {
+            private readonly TestPki pki;
+
+            public CadesTContainer(TestPki aPki)
+            {
+                this.pki = aPki;
+            }
+
+            public byte[] sign(java.io.InputStream data)
+            {
+                Org.BouncyCastle.Cms.CmsSignedDataGenerator generator = new Org.BouncyCastle.Cms.CmsSignedDataGenerator();
+                Org.BouncyCastle.Asn1.Asn1EncodableVector signedAttributes = new Org.BouncyCastle.Asn1.Asn1EncodableVector();
+                signedAttributes.Add(new Org.BouncyCastle.Asn1.Cms.Attribute(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASigningCertificateV2, new Org.BouncyCastle.Asn1.DerSet(new Org.BouncyCastle.Asn1.Ess.SigningCertificateV2(new Org.BouncyCastle.Asn1.Ess.EssCertIDv2(System.Security.Cryptography.SHA256.Create().ComputeHash(pki.Ee.GetEncoded()))))));
+                generator.AddSignerInfoGenerator(new Org.BouncyCastle.Cms.SignerInfoGeneratorBuilder().WithSignedAttributeGenerator(new Org.BouncyCastle.Cms.DefaultSignedAttributeTableGenerator(new Org.BouncyCastle.Asn1.Cms.AttributeTable(signedAttributes))).Build(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.EeKey.Private), pki.Ee));
+                generator.AddCertificates(Org.BouncyCastle.Utilities.Collections.CollectionUtilities.CreateStore(new[] { pki.Ee }));
+                Org.BouncyCastle.Cms.CmsSignedData signed = generator.Generate(new Org.BouncyCastle.Cms.CmsProcessableByteArray(StreamUtil.readAll(data)), false);
+                Org.BouncyCastle.Cms.SignerInformation signer = signed.GetSignerInfos().GetSigners().Cast<Org.BouncyCastle.Cms.SignerInformation>().First();
+
+                Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair tsaKey = TestPki.NewKey();
+                Org.BouncyCastle.X509.X509V3CertificateGenerator tsa = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+                tsa.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks));
+                tsa.SetSubjectDN(new Org.BouncyCastle.Asn1.X509.X509Name("CN=Test TSA,O=Test,C=TR"));
+                tsa.SetIssuerDN(pki.Root.SubjectDN);
+                tsa.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+                tsa.SetNotAfter(DateTime.UtcNow.AddYears(1));
+                tsa.SetPublicKey(tsaKey.Public);
+                tsa.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.ExtendedKeyUsage, true, new Org.BouncyCastle.Asn1.X509.ExtendedKeyUsage(Org.BouncyCastle.Asn1.X509.KeyPurposeID.id_kp_timeStamping));
+                Org.BouncyCastle.X509.X509Certificate tsaCert = tsa.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.RootKey.Private));
+                Org.BouncyCastle.Tsp.TimeStampTokenGenerator tokens = new Org.BouncyCastle.Tsp.TimeStampTokenGenerator(tsaKey.Private, tsaCert, Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, "1.2.3.4.5");
+                tokens.SetCertificates(Org.BouncyCastle.Utilities.Collections.CollectionUtilities.CreateStore(new[] { tsaCert }));
+                byte[] imprint = System.Security.Cryptography.SHA256.Create().ComputeHash(signer.GetSignature());
+                Org.BouncyCastle.Tsp.TimeStampToken token = tokens.Generate(new Org.BouncyCastle.Tsp.TimeStampRequestGenerator().Generate(Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, imprint), Org.BouncyCastle.Math.BigInteger.One, DateTime.UtcNow);
+
+                Org.BouncyCastle.Asn1.Asn1EncodableVector attributes = new Org.BouncyCastle.Asn1.Asn1EncodableVector();
+                attributes.Add(new Org.BouncyCastle.Asn1.Cms.Attribute(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASignatureTimeStampToken, new Org.BouncyCastle.Asn1.DerSet(Org.BouncyCastle.Asn1.Asn1Object.FromByteArray(token.GetEncoded()))));
+                signer = Org.BouncyCastle.Cms.SignerInformation.ReplaceUnsignedAttributes(signer, new Org.BouncyCastle.Asn1.Cms.AttributeTable(attributes));
+                return Org.BouncyCastle.Cms.CmsSignedData.ReplaceSigners(signed, new Org.BouncyCastle.Cms.SignerInformationStore(signer)).GetEncoded();
+            }
+
+            public void modifySigningDictionary(PdfDictionary signDic)
+            {
+                signDic.put(PdfName.FILTER, PdfName.ADOBE_PPKLITE);
+                signDic.put(PdfName.SUBFILTER, PdfName.ETSI_CADES_DETACHED);
+            }
+        }
+
+        [Fact]
+        public void SignatureTimestampOfAPdfSignatureIsReadBack()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                PdfSignatureAppearance appearance = PAdESUtil.createAppearence(new PdfReader(MakePdf()), null);
+                MakeSignature.signExternalContainer(appearance, new CadesTContainer(pki), 16384);
+                long before = java.lang.System.currentTimeMillis();
+
+                SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.FileInputStream(appearance.getTempFile()), new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext());
+                tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature signature = (tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)read.getSignatures().get(0);
+                Assert.Equal(SignatureType.ES_T, signature.getSignatureType());
+                java.util.List infos = signature.getAllTimestampInfos();
+                Assert.Equal(1, infos.size());
+                Assert.Equal(tr.gov.galrebex.renvevik.raldevia.api.signature.attribute.TimestampType.SIGNATURE_TIMESTAMP, ((tr.gov.galrebex.renvevik.raldevia.api.signature.attribute.TimestampInfo)infos.get(0)).getType());
+                Assert.True(Math.Abs(signature.getTimeStampTime().getTimeInMillis() - before) < 600000);
+                Assert.Null(signature.getDocTimeStampTime());
+            }
+        }
+
         /// <summary>The checkout this test file was built from (tests/Security.Tests/ is two levels down).</summary>
         internal static string RepositoryRoot([System.Runtime.CompilerServices.CallerFilePath] string sourceFile = "")
         {
