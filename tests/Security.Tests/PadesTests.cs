@@ -286,6 +286,72 @@ namespace Security.Tests
             }
         }
 
+        /// <summary>A timestamp token generator of a test TSA key whose certificate the test root issues.</summary>
+        private static Org.BouncyCastle.Tsp.TimeStampTokenGenerator TestTsa(TestPki pki)
+        {
+            Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair tsaKey = TestPki.NewKey();
+            Org.BouncyCastle.X509.X509V3CertificateGenerator tsa = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
+            tsa.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks));
+            tsa.SetSubjectDN(new Org.BouncyCastle.Asn1.X509.X509Name("CN=Test TSA,O=Test,C=TR"));
+            tsa.SetIssuerDN(pki.Root.SubjectDN);
+            tsa.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            tsa.SetNotAfter(DateTime.UtcNow.AddYears(1));
+            tsa.SetPublicKey(tsaKey.Public);
+            tsa.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.ExtendedKeyUsage, true, new Org.BouncyCastle.Asn1.X509.ExtendedKeyUsage(Org.BouncyCastle.Asn1.X509.KeyPurposeID.id_kp_timeStamping));
+            Org.BouncyCastle.X509.X509Certificate tsaCert = tsa.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.RootKey.Private));
+            Org.BouncyCastle.Tsp.TimeStampTokenGenerator tokens = new Org.BouncyCastle.Tsp.TimeStampTokenGenerator(tsaKey.Private, tsaCert, Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, "1.2.3.4.5");
+            tokens.SetCertificates(Org.BouncyCastle.Utilities.Collections.CollectionUtilities.CreateStore(new[] { tsaCert }));
+            return tokens;
+        }
+
+        /// <summary>A TSA client over a test TSA key (in place of the library's TSClient, which cannot take a reply here).</summary>
+        private sealed class TestTsaClient : java.lang.Object, TSAClient
+        {
+            private readonly Org.BouncyCastle.Tsp.TimeStampTokenGenerator tokens;
+
+            public TestTsaClient(TestPki aPki)
+            {
+                this.tokens = TestTsa(aPki);
+            }
+
+            public int getTokenSizeEstimate() { return 8192; }
+
+            public java.security.MessageDigest getMessageDigest() { return java.security.MessageDigest.getInstance("SHA-256"); }
+
+            public byte[] getTimeStampToken(byte[] aImprint)
+            {
+                return this.tokens.Generate(new Org.BouncyCastle.Tsp.TimeStampRequestGenerator().Generate(Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, aImprint), Org.BouncyCastle.Math.BigInteger.One, DateTime.UtcNow).GetEncoded();
+            }
+        }
+
+        /// <summary>
+        /// A document timestamp over a signed PDF (PAdES-T by document timestamp, as the upgrade makes it) reads back as a
+        /// timestamp signature whose token covers the document's ranges, and dates the signature before it.
+        /// </summary>
+        [Fact]
+        public void DocumentTimestampAfterASignatureIsReadBackAndCoversTheDocument()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                byte[] signed = SignPades(pki, MakePdf(), SigningContext());
+                PdfSignatureAppearance appearance = PAdESUtil.createAppearence(new PdfReader(signed), null);
+                LtvTimestamp.timestamp(appearance, new TestTsaClient(pki), null);
+
+                SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.FileInputStream(appearance.getTempFile()), new tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext());
+                Assert.Equal(2, read.getSignatures().size());
+                tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature signature = (tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)read.getSignatures().get(0);
+                tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature timestamp = (tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)read.getSignatures().get(1);
+                Assert.False(signature.isTimestamp());
+                Assert.True(timestamp.isTimestamp());
+                Assert.Equal(SignatureType.ES_T, signature.getSignatureType());
+                Assert.Equal(timestamp.getTimeStampTime().getTimeInMillis(), signature.getDocTimeStampTime().getTimeInMillis());
+                PdfDictionary dictionary = timestamp.getPdfReader().getAcroFields().getSignatureDictionary(timestamp.getPdfFieldName());
+                Org.BouncyCastle.Tsp.TimeStampToken token = new Org.BouncyCastle.Tsp.TimeStampToken(new Org.BouncyCastle.Cms.CmsSignedData(new MemoryStream(dictionary.getAsString(PdfName.CONTENTS).getOriginalBytes())));
+                byte[] covered = StreamUtil.readAll(PAdESUtil.getSignable(timestamp.getPdfReader(), dictionary).getContent());
+                Assert.Equal(System.Security.Cryptography.SHA256.Create().ComputeHash(covered), token.TimeStampInfo.GetMessageImprintDigest());
+            }
+        }
+
         /// <summary>
         /// A CAdES-T signature made with BouncyCastle over the byte ranges iText hands over: the signer's signature and a
         /// signature timestamp over its value from a test TSA key (the library's TSA client cannot take a reply here: the
@@ -310,18 +376,7 @@ namespace Security.Tests
                 Org.BouncyCastle.Cms.CmsSignedData signed = generator.Generate(new Org.BouncyCastle.Cms.CmsProcessableByteArray(StreamUtil.readAll(data)), false);
                 Org.BouncyCastle.Cms.SignerInformation signer = signed.GetSignerInfos().GetSigners().Cast<Org.BouncyCastle.Cms.SignerInformation>().First();
 
-                Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair tsaKey = TestPki.NewKey();
-                Org.BouncyCastle.X509.X509V3CertificateGenerator tsa = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
-                tsa.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks));
-                tsa.SetSubjectDN(new Org.BouncyCastle.Asn1.X509.X509Name("CN=Test TSA,O=Test,C=TR"));
-                tsa.SetIssuerDN(pki.Root.SubjectDN);
-                tsa.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-                tsa.SetNotAfter(DateTime.UtcNow.AddYears(1));
-                tsa.SetPublicKey(tsaKey.Public);
-                tsa.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.ExtendedKeyUsage, true, new Org.BouncyCastle.Asn1.X509.ExtendedKeyUsage(Org.BouncyCastle.Asn1.X509.KeyPurposeID.id_kp_timeStamping));
-                Org.BouncyCastle.X509.X509Certificate tsaCert = tsa.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.RootKey.Private));
-                Org.BouncyCastle.Tsp.TimeStampTokenGenerator tokens = new Org.BouncyCastle.Tsp.TimeStampTokenGenerator(tsaKey.Private, tsaCert, Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, "1.2.3.4.5");
-                tokens.SetCertificates(Org.BouncyCastle.Utilities.Collections.CollectionUtilities.CreateStore(new[] { tsaCert }));
+                Org.BouncyCastle.Tsp.TimeStampTokenGenerator tokens = TestTsa(pki);
                 byte[] imprint = System.Security.Cryptography.SHA256.Create().ComputeHash(signer.GetSignature());
                 Org.BouncyCastle.Tsp.TimeStampToken token = tokens.Generate(new Org.BouncyCastle.Tsp.TimeStampRequestGenerator().Generate(Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, imprint), Org.BouncyCastle.Math.BigInteger.One, DateTime.UtcNow);
 
