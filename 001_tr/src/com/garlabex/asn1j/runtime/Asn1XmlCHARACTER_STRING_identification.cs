@@ -469,7 +469,7 @@ namespace com.garlabex.asn1j.runtime
 		{
 			if (this.saxHandler == null)
 			{
-				this.saxHandler = new eb(this);
+				this.saxHandler = new CharacterStringIdentificationSaxHandler(this);
 			}
 			this.saxHandler.Init(0);
 			return this.saxHandler;

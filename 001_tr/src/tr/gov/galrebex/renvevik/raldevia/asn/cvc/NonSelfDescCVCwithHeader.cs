@@ -6,8 +6,6 @@ using IKVM.Attributes;
 using com.garlabex.asn1j.runtime;
 using Asn1PerDecodeBuffer = com.garlabex.asn1j.runtime.Asn1PerDecodeBuffer;
 using Asn1PerEncodeBuffer = com.garlabex.asn1j.runtime.Asn1PerEncodeBuffer;
-using Asn1TextDecodeBuffer = com.garlabex.asn1j.runtime.Asn1TextDecodeBuffer;
-using Asn1TextEncodeBuffer = com.garlabex.asn1j.runtime.Asn1TextEncodeBuffer;
 using Asn1XerDecodeBuffer = com.garlabex.asn1j.runtime.Asn1XerDecodeBuffer;
 using Asn1XerEncodeBuffer = com.garlabex.asn1j.runtime.Asn1XerEncodeBuffer;
 

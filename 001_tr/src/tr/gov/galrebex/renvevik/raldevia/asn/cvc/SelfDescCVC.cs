@@ -9,6 +9,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cvc
 		
 		internal static global::com.garlabex.asn1j.runtime.Asn1Tag DefaultTag;
 		
+		// Read by the cvc types' encode/decode: nonzero rejects every required element; never set, so 0.
+		internal static int RequiredCheckMode;
+		
 		public global::tr.gov.galrebex.renvevik.raldevia.asn.cvc.CertContentTemplate certContentTemplate;
 		
 		public global::com.garlabex.asn1j.runtime.Asn1OctetString signature;
