@@ -284,6 +284,119 @@ namespace Security.Tests
 			Assert.Throws<Asn1InvalidObjectIDException>(() => new Asn1ObjectIdentifier().decodeXER("2..5", "algorithm"));
 		}
 
+		private static byte[] Hex(string hex)
+		{
+			return Org.BouncyCastle.Utilities.Encoders.Hex.Decode(hex);
+		}
+
+		[Fact]
+		public void CardVerifiableCertificateEncodesDecodesAndReencodes()
+		{
+			Org.BouncyCastle.Crypto.Generators.ECKeyPairGenerator gen = new Org.BouncyCastle.Crypto.Generators.ECKeyPairGenerator();
+			gen.Init(new Org.BouncyCastle.Crypto.Parameters.ECKeyGenerationParameters(Org.BouncyCastle.Asn1.Sec.SecObjectIdentifiers.SecP256r1, Random));
+			AsymmetricCipherKeyPair key = gen.GenerateKeyPair();
+			byte[] point = ((Org.BouncyCastle.Crypto.Parameters.ECPublicKeyParameters)key.Public).Q.GetEncoded(false);
+
+			Asn.cvc.EcPublicKey puk = new Asn.cvc.EcPublicKey();
+			puk.oid = new Asn1OctetString(Hex("04007F00070202020203"));
+			puk.PublicPoint = new Asn1OctetString(point);
+			Asn.cvc.Chat chat = new Asn.cvc.Chat(Hex("04007F000703010201"), new byte[] { 0x03 });
+			byte[] ced = tr.gov.galrebex.renvevik.raldevia.asn.util.UtilBCD.date(2025, 3, 14);
+			byte[] cxd = tr.gov.galrebex.renvevik.raldevia.asn.util.UtilBCD.date(2028, 3, 13);
+			Asn.cvc.CertContentTemplate body = new Asn.cvc.CertContentTemplate(new byte[] { 0 }, System.Text.Encoding.ASCII.GetBytes("TRCVCA00001"), puk, System.Text.Encoding.ASCII.GetBytes("TRHOLDER0001"), chat, ced, cxd);
+			byte[] bodyDer = DerEncode(body);
+			Assert.Equal(new byte[] { 0x7F, 0x4E }, new[] { bodyDer[0], bodyDer[1] });
+
+			ISigner signer = SignerUtilities.GetSigner("SHA-256withPLAIN-ECDSA");
+			signer.Init(true, key.Private);
+			signer.BlockUpdate(bodyDer, 0, bodyDer.Length);
+			byte[] der = DerEncode(new Asn.cvc.SelfDescCVC(body, signer.GenerateSignature()));
+			Assert.Equal(new byte[] { 0x7F, 0x21 }, new[] { der[0], der[1] });
+
+			Asn.cvc.SelfDescCVC cvc = DerDecode<Asn.cvc.SelfDescCVC>(der);
+			Assert.Equal("TRHOLDER0001", System.Text.Encoding.ASCII.GetString(cvc.certContentTemplate.HolderReference.value));
+			Assert.Equal(point, cvc.certContentTemplate.PublicKey.PublicPoint.value);
+			Assert.Equal(new byte[] { 0x03 }, cvc.certContentTemplate.chat.discretionaryData.value);
+			Assert.Equal("20280313", tr.gov.galrebex.renvevik.raldevia.asn.util.UtilBCD.getAs_yyyyMMdd(cvc.certContentTemplate.ExpirationDate.value));
+			Assert.Equal(der, DerEncode(cvc));
+			ISigner verifier = SignerUtilities.GetSigner("SHA-256withPLAIN-ECDSA");
+			verifier.Init(false, key.Public);
+			byte[] decodedBody = DerEncode(cvc.certContentTemplate);
+			verifier.BlockUpdate(decodedBody, 0, decodedBody.Length);
+			Assert.True(verifier.VerifySignature(cvc.signature.value));
+			Assert.Contains("}", Print(cvc, "cvc"));
+
+			// The policy identifier is one octet; a longer one is refused on encode.
+			body.PolicyIdentifier = new Asn1OctetString(new byte[] { 0, 1 });
+			Assert.Throws<Asn1ConsVioException>(() => DerEncode(body));
+			// A template whose CHAT is cut off misses a required element.
+			byte[] noChat = DerEncode(new Asn.cvc.CertContentTemplate(new byte[] { 0 }, new byte[] { 0x41 }, puk, new byte[] { 0x42 }, chat));
+			int chatAt = FindTag(noChat, 0x7F, 0x4C);
+			byte[] cut = new byte[chatAt];
+			Array.Copy(noChat, cut, chatAt);
+			cut[2] = (byte)(chatAt - 3);
+			Assert.Throws<Asn1MissingRequiredException>(() => DerDecode<Asn.cvc.CertContentTemplate>(cut));
+		}
+
+		private static int FindTag(byte[] data, byte first, byte second)
+		{
+			for (int i = 3; i < data.Length - 1; i++)
+			{
+				if (data[i] == first && data[i + 1] == second)
+				{
+					return i;
+				}
+			}
+			throw new InvalidOperationException("tag not found");
+		}
+
+		[Fact]
+		public void NonSelfDescriptiveCvcWithHeaderListRoundTrips()
+		{
+			// Header list: CPI (5F29 01), CAR (42 08), public key (7F49 81 85, not counted), CHR (5F20 0C).
+			byte[] headers = Hex("5F29014208" + "7F498185" + "5F200C");
+			byte[] signature = new byte[64];
+			Random.NextBytes(signature);
+			tr.gov.galrebex.renvevik.raldevia.api.asn.cvc.ENonSelfDescCVCwithHeader made = new tr.gov.galrebex.renvevik.raldevia.api.asn.cvc.ENonSelfDescCVCwithHeader(
+				new tr.gov.galrebex.renvevik.raldevia.api.asn.cvc.ENonSelfDescCVC(signature, new byte[] { 0x11, 0x22 }, System.Text.Encoding.ASCII.GetBytes("TRCVCA01")),
+				tr.gov.galrebex.renvevik.raldevia.api.asn.cvc.EHeaderList.fromValue(headers));
+			byte[] der = made.getEncoded();
+			Assert.Equal(new byte[] { 0x7F, 0x22 }, new[] { der[0], der[1] });
+
+			tr.gov.galrebex.renvevik.raldevia.api.asn.cvc.ENonSelfDescCVCwithHeader read = new tr.gov.galrebex.renvevik.raldevia.api.asn.cvc.ENonSelfDescCVCwithHeader(der);
+			Assert.Equal(signature, read.getNonSelfDescCVC().getSignature());
+			Assert.Equal("TRCVCA01", System.Text.Encoding.ASCII.GetString(read.getNonSelfDescCVC().getCar()));
+			Assert.Equal(new byte[] { 0x11, 0x22 }, read.getNonSelfDescCVC().getPuKRemainder());
+			Assert.Equal(1 + 8 + 12, read.getHeaderList().getMessageLen());
+			Assert.Equal(der, read.getEncoded());
+		}
+
+		[Fact]
+		public void CaStatusEncodesAndDecodes()
+		{
+			Asn.raldevia.ESYACAStatus status = new Asn.raldevia.ESYACAStatus(Asn.raldevia.ESYACAStatus_initializationStatus.initialized(), Asn.raldevia.ESYACAStatus_certificationServiceStatus.started(), Asn.raldevia.ESYACAStatus_crlServiceStatus.stopped());
+			byte[] der = DerEncode(status);
+			Assert.Equal(Hex("30090A01010A01010A0102"), der);
+			Asn.raldevia.ESYACAStatus read = DerDecode<Asn.raldevia.ESYACAStatus>(der);
+			Assert.Equal(1, read.initializationStatus.getValue());
+			Assert.Equal(2, read.crlServiceStatus.getValue());
+			Assert.Throws<Asn1InvalidEnumException>(() => DerDecode<Asn.raldevia.ESYACAStatus>(Hex("30090A01010A01010A0107")));
+		}
+
+		[Fact]
+		public void Base64InputStreamDecodesAndEncodes()
+		{
+			byte[] data = System.Text.Encoding.ASCII.GetBytes("ASN.1 runtime");
+			Base64InputStream decoding = new Base64InputStream(new java.io.ByteArrayInputStream(System.Text.Encoding.ASCII.GetBytes("QVNO\nLjEgcnVu dGltZQ==")));
+			byte[] buffer = new byte[64];
+			int n = decoding.read(buffer, 0, buffer.Length);
+			Assert.Equal(System.Text.Encoding.ASCII.GetString(data), System.Text.Encoding.ASCII.GetString(buffer, 0, n));
+
+			Base64InputStream encoding = new Base64InputStream(new java.io.ByteArrayInputStream(data), 1);
+			n = encoding.read(buffer, 0, buffer.Length);
+			Assert.Equal(Convert.ToBase64String(data), System.Text.Encoding.ASCII.GetString(buffer, 0, n));
+		}
+
 		[Fact]
 		public void DecoderRejectsWrongTag()
 		{
