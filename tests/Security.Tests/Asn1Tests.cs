@@ -398,6 +398,23 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void XerExternalEncodesAndDecodes()
+		{
+			Asn1XerExternal external = new Asn1XerExternal(new[] { 1, 2, 3 }, 5, "octets", new Asn1XerExternal_encoding(2, new Asn1OctetString(new byte[] { 0xCA, 0xFE })));
+			Asn1XerEncodeBuffer encoder = new Asn1XerEncodeBuffer();
+			external.encode(encoder, "ext");
+			byte[] xml = encoder.getMsgCopy();
+			Assert.Contains("<octet-aligned>CAFE</octet-aligned>", System.Text.Encoding.UTF8.GetString(xml).Replace(" ", "").Replace("\n", ""));
+
+			Asn1XerExternal read = new Asn1XerExternal();
+			read.decode(org.xml.sax.helpers.XMLReaderFactory.createXMLReader(), new java.io.ByteArrayInputStream(xml));
+			Assert.Equal(new[] { 1, 2, 3 }, read.direct_reference.value);
+			Assert.Equal(new byte[] { 0xCA, 0xFE }, ((Asn1OctetString)read.encoding.getElement()).value);
+			Assert.Equal("octets", read.data_value_descriptor.value);
+			Assert.True(external.equals(read));
+		}
+
+		[Fact]
 		public void DecoderRejectsWrongTag()
 		{
 			// An OCTET STRING where the certificate's SEQUENCE belongs.

@@ -278,7 +278,7 @@ namespace com.garlabex.asn1j.runtime
 			{
 				throw new Asn1XmlSaxMisReqElemExc(elementNames[0]);
 			}
-			Asn1XerExternal.a(external, null);
+			Asn1XerExternal.AssignSaxHandler(external, null);
 		}
 
 		/// <summary>
