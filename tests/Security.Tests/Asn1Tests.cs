@@ -415,6 +415,29 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void XerEmbeddedPdvIdentificationWithContextNegotiationEncodesAndDecodes()
+		{
+			// The identification of an EMBEDDED PDV (the PDV's own handler has lost its element names).
+			Asn1XerEmbeddedPDV_identification identification = new Asn1XerEmbeddedPDV_identification();
+			identification.set_context_negotiation(new Asn1XerEmbeddedPDV_identification_context_negotiation(7, new[] { 2, 1, 1 }));
+			Asn1XerEncodeBuffer encoder = new Asn1XerEncodeBuffer();
+			identification.encode(encoder, "identification");
+			byte[] xml = encoder.getMsgCopy();
+
+			Asn1XerEmbeddedPDV_identification read = new Asn1XerEmbeddedPDV_identification();
+			read.decode(org.xml.sax.helpers.XMLReaderFactory.createXMLReader(), new java.io.ByteArrayInputStream(xml));
+			Asn1XerEmbeddedPDV_identification_context_negotiation negotiation = (Asn1XerEmbeddedPDV_identification_context_negotiation)read.getElement();
+			Assert.Equal("7", negotiation.presentation_context_id.toString());
+			Assert.Equal(new[] { 2, 1, 1 }, negotiation.transfer_syntax.value);
+			Assert.True(identification.equals(read));
+
+			// transfer-syntax is required in the negotiation.
+			string cut = System.Text.RegularExpressions.Regex.Replace(System.Text.Encoding.UTF8.GetString(xml), "<transfer-syntax>[^<]*</transfer-syntax>", "");
+			Asn1Exception missing = Assert.Throws<Asn1Exception>(() => new Asn1XerEmbeddedPDV_identification().decode(org.xml.sax.helpers.XMLReaderFactory.createXMLReader(), new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(cut))));
+			Assert.Contains("transfer_syntax", missing.getMessage());
+		}
+
+		[Fact]
 		public void DecoderRejectsWrongTag()
 		{
 			// An OCTET STRING where the certificate's SEQUENCE belongs.
