@@ -109,7 +109,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 			mSignerInfo.setVersion(1);
 			mSignerInfo.setSignerIdentifier(sid);
 			mSignerInfo.setDigestAlgorithm(new EAlgorithmIdentifier(digestAlg.getOID(), null));
-			mSignerInfo.setSignatureAlgorithm(new EAlgorithmIdentifier(signatureAlg.getOID(), new byte[] { 5, 0 }));
+			// RSA signature algorithms carry NULL parameters; DSA and ECDSA carry none.
+			mSignerInfo.setSignatureAlgorithm(new EAlgorithmIdentifier(signatureAlg.getOID(), signatureAlg.getAsymmetricAlg() == AsymmetricAlg.RSA ? new byte[] { 5, 0 } : null));
 
 			java.util.ArrayList attributes = new java.util.ArrayList(_getMandatorySignedAttributes(aIsCounter, digestAlg));
 			if (aOptionalAttributes != null)
