@@ -160,6 +160,17 @@ namespace Security.Tests
 			Assert.Equal(ValidationResultType.VALID, parsed.verify().getType());
 		}
 
+		/// <summary>XAdES-BES stops where the code's hidden element name of xades:QualifyingProperties is encoded empty.</summary>
+		[Fact]
+		public void XadesQualifyingProperties_CannotBeCreated_TheirNameIsLost()
+		{
+			File.WriteAllText(Path.Combine(this.dir, "data.txt"), "detached content");
+			XMLSignature signature = new XMLSignature(new Context(this.dir));
+			signature.addDocument("data.txt", "text/plain", null, DigestMethod.SHA_256, false);
+			Assert.ThrowsAny<Exception>(() => signature.createOrGetQualifyingProperties());
+			Assert.Null(signature.getQualifyingProperties());
+		}
+
 		[Fact]
 		public void EnvelopedSignature_DetectsAChangedDocument()
 		{
