@@ -167,10 +167,16 @@ namespace Security.Tests
 
 		/// <summary>
 		/// Stamps the signature value of the first signer with the stand-in TSA and adds the token as its
-		/// signature timestamp. (SignatureWithTimestamp asks TSClient, whose request header names are
-		/// encoded empty in the first commit, so the test asks the TSA itself.)
+		/// signature timestamp. (SignatureWithTimestamp asks TSClient, whose expected reply content type
+		/// is encoded empty in the first commit, so it refuses every reply; the test asks the TSA itself.)
 		/// </summary>
 		private static byte[] AddSignatureTimestamp(TestPki pki, byte[] encoded)
+		{
+			return AddTimestamp(pki, encoded, tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nov);
+		}
+
+		/// <summary>Adds a timestamp token of the stand-in TSA (over the signature value) as an unsigned attribute of type aType.</summary>
+		private static byte[] AddTimestamp(TestPki pki, byte[] encoded, com.garlabex.asn1j.runtime.Asn1ObjectIdentifier aType)
 		{
 			BaseSignedData signedData = new BaseSignedData(encoded);
 			Signer signer = signedData.getSigner(0);
@@ -183,7 +189,7 @@ namespace Security.Tests
 				reply = client.UploadData(settings.getHostUrl(), request.encode());
 			}
 			tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETimeStampResponse response = new tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETimeStampResponse(reply);
-			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute attribute = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nov);
+			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute attribute = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute(aType);
 			attribute.addValue(response.getContentInfo().getEncoded());
 			signer.getSignerInfo().addUnsignedAttribute(attribute);
 			return signedData.getEncoded();
@@ -202,6 +208,76 @@ namespace Security.Tests
 				java.util.List timestamps = new CMSContainerReader(encoded).Signature.getAllTimestampInfos();
 				Assert.Equal(1, timestamps.size());
 				Assert.True(Math.Abs(((BaseSignature2)signer).getTime().getTimeInMillis() - java.lang.System.currentTimeMillis()) < 600000);
+			}
+		}
+
+		/// <summary>An EST signature of the test PKI's user, its timestamp from the stand-in TSA.</summary>
+		private static byte[] EstSignature(TestPki pki, Context context)
+		{
+			AsymmetricCipherKeyPair tsaKey = TestPki.NewKey();
+			pki.Server.SetTsa(TsaCertificate(pki, tsaKey), tsaKey.Private, "1.2.3.4.5", pki.Sub, pki.Root);
+			return AddSignatureTimestamp(pki, Sign(pki, true, context));
+		}
+
+		[Fact]
+		public void An_EST_Signature_Upgraded_To_ES_C_Carries_References_To_The_CRLs_Of_Its_Path()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				BaseSignedData signedData = new BaseSignedData(EstSignature(pki, context));
+				((BaseSignature2)signedData.getSigner(0)).convert(ESignatureType.TYPE_ESC, CMSSigProviderUtil.toSignatureParameters(context));
+				Signer signer = new BaseSignedData(signedData.getEncoded()).getSigner(0);
+				Assert.Equal(ESignatureType.TYPE_ESC, signer.getType());
+				tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ECompleteRevocationReferences references = signer.getSignerInfo().getCompleteRevocationReferences();
+				// The user's and the sub-CA's CRLs, each named by its hash.
+				Assert.Equal(2, references.getCrlOcspRefs()[0].getCRLIds().Length);
+				Assert.True(signer.getSignerInfo().getCompleteCertificateReferences().getCertIDs().Length >= 2);
+			}
+		}
+
+		[Fact]
+		public void An_EST_Signature_Upgraded_To_ES_XL_Carries_The_Certificates_And_CRLs_Of_Its_Path()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				BaseSignedData signedData = new BaseSignedData(EstSignature(pki, context));
+				((BaseSignature2)signedData.getSigner(0)).convert(ESignatureType.TYPE_ESXLong, CMSSigProviderUtil.toSignatureParameters(context));
+				Signer signer = new BaseSignedData(signedData.getEncoded()).getSigner(0);
+				Assert.Equal(ESignatureType.TYPE_ESXLong, signer.getType());
+				Assert.Equal(SignatureType.ES_XL, new CMSContainerReader(signedData.getEncoded()).Signature.getSignatureType());
+				tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ERevocationValues values = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ERevocationValues(((tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute)signer.getUnsignedAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nou).get(0)).getValue(0));
+				Assert.Equal(2, values.getCRLCount());
+				tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ECertificateValues certificates = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ECertificateValues(((tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute)signer.getUnsignedAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nos).get(0)).getValue(0));
+				Assert.True(certificates.getCertificateCount() >= 2);
+				// An archive timestamp over it makes an ES-A signature.
+				byte[] archived = AddTimestamp(pki, signedData.getEncoded(), tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.noz);
+				Assert.Equal(ESignatureType.TYPE_ESA, new BaseSignedData(archived).getSigner(0).getType());
+				Assert.True(new BaseSignedData(archived).getSigner(0)._checkIfSignerIsESAV2());
+			}
+		}
+
+		[Fact]
+		public void The_Signature_Timestamp_Checkers_Pass_A_Good_EST_And_Fail_When_The_Signature_Value_Changed()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] encoded = EstSignature(pki, context);
+				System.Func<byte[], System.Collections.Generic.List<string>> check = bytes =>
+				{
+					Signer signer = new BaseSignedData(bytes).getSigner(0);
+					tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData token = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData(new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EContentInfo(((tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute)signer.getUnsignedAttribute(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeOIDs.nov).get(0)).getValue(0)).getContent());
+					return FailedCheckers(bytes, context,
+						new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.TimeStampSignatureChecker(token),
+						new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.TimeStampMessageDigestChecker(Types.TS_Type.odo, token));
+				};
+				Assert.Empty(check(encoded));
+				byte[] value = new BaseSignedData(encoded).getSigner(0).getSignerInfo().getSignature();
+				byte[] changed = (byte[])value.Clone();
+				changed[20] ^= 1;
+				Assert.Equal(new[] { "TimeStampMessageDigestChecker" }, check(Patch(encoded, value, changed)));
 			}
 		}
 
@@ -233,6 +309,15 @@ namespace Security.Tests
 		/// </summary>
 		private static System.Collections.Generic.List<string> FailedCheckers(byte[] encoded, Context context)
 		{
+			return FailedCheckers(encoded, context,
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.CryptoChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.MessageDigestAttrChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.SigningCertificateAttrChecker(),
+				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.ContentTypeAttrChecker());
+		}
+
+		private static System.Collections.Generic.List<string> FailedCheckers(byte[] encoded, Context context, params tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Checker[] checkers)
+		{
 			Type validator = typeof(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignatureValidator);
 			BaseSignedData signedData = new BaseSignedData(encoded);
 			Signer signer = signedData.getSigner(0);
@@ -250,13 +335,6 @@ namespace Security.Tests
 				if (!parameters.containsKey(ValidationTests.HiddenKey(validator, "Texts", (int)defaults[i])))
 					parameters.put(ValidationTests.HiddenKey(validator, "Texts", (int)defaults[i]), defaults[i + 1]);
 			}
-			tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.Checker[] checkers =
-			{
-				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.CryptoChecker(),
-				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.MessageDigestAttrChecker(),
-				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.SigningCertificateAttrChecker(),
-				new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.ContentTypeAttrChecker()
-			};
 			System.Collections.Generic.List<string> failed = new System.Collections.Generic.List<string>();
 			foreach (var checker in checkers)
 			{
