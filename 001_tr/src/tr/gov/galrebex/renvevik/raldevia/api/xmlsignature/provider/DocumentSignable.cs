@@ -2,7 +2,7 @@ using System;
 namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.provider{
 
 	using Signable = tr.gov.galrebex.renvevik.raldevia.api.signature.Signable;
-	using DataType = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.DataType;
+	using DataType = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.DataType;
 	using Document = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document;
 
 	/// <summary>
@@ -58,7 +58,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.provider{
 	public override DataType getType()
 	{
 		// Always reports XML, whatever MIME type the signable gave.
-		return DataType.XML;
+		return DataType.NodeSetType;
 	}
 	}
 
