@@ -171,6 +171,35 @@ namespace Security.Tests
 			Assert.Null(signature.getQualifyingProperties());
 		}
 
+		/// <summary>
+		/// Counter-signs a XAdES signature read from XML. The test writes the empty xades:QualifyingProperties itself, as
+		/// the library cannot create that element (its name is lost); the counter signature covers the SignatureValue.
+		/// </summary>
+		[Fact]
+		public void CounterSignature_CoversTheSignatureValue()
+		{
+			PfxKey key = LoadPfx();
+			Context context = this.NewContext("<invoice><id>42</id></invoice>");
+			XMLSignature signature = new XMLSignature(context);
+			Transforms transforms = new Transforms(context);
+			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
+			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			signature.sign(SignerOf(key));
+			string xml = Encoding.UTF8.GetString(Write(signature));
+			System.Text.RegularExpressions.Match end = System.Text.RegularExpressions.Regex.Match(xml, "</(\\w+:)?Signature>");
+			string ds = end.Groups[1].Value;
+			xml = xml.Substring(0, end.Index) + "<" + ds + "Object><xades:QualifyingProperties xmlns:xades=\"http://uri.etsi.org/01903/v1.3.2#\"/></" + ds + "Object>" + xml.Substring(end.Index);
+			XMLSignature parsed = XMLSignature.parse(Parse(Encoding.UTF8.GetBytes(xml)), new Context(this.dir));
+			XMLSignature counter = parsed.createCounterSignature();
+			counter.sign(SignerOf(key));
+			Assert.Equal(ValidationResultType.VALID, counter.verify(key.PublicKey).getType());
+			Assert.Equal(1, parsed.getAllCounterSignatures().size());
+			byte[] value = parsed.getSignatureValue();
+			value[3] ^= 0x21;
+			parsed.setSignatureValue(value);
+			Assert.Equal(ValidationResultType.INVALID, counter.verify(key.PublicKey).getType());
+		}
+
 		[Fact]
 		public void EnvelopedSignature_DetectsAChangedDocument()
 		{
