@@ -32,7 +32,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 
 		public virtual XMLObject getQualifyingPropertiesObject() { return this.mQualifyingPropertiesObject; }
 
-		/// <summary>The XAdES properties, created in a new ds:Object (with a reference to the signed properties) when the signature has none.</summary>
+		/// <summary>The XAdES properties, created in a new ds:Object (with a reference to the signed properties) when the signature has none; the signature then has the XAdES-BES format.</summary>
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		public virtual QualifyingProperties createOrGetQualifyingProperties()
 		{
@@ -45,6 +45,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 				SignedProperties signedProperties = qp.getSignedProperties();
 				Reference reference = new Reference(this.mContext, "#" + signedProperties.getId(), Constants.REFERENCE_TYPE_SIGNED_PROPS, null, DigestMethod.SHA_256, null);
 				this.getSignedInfo().addReference(reference);
+				if (!(this.mSignatureFormat is tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats.BasicSignatureFormat))
+				{
+					// with qualifying properties the signature is XAdES-BES from here on (it can be upgraded to XAdES-T)
+					this.mSignatureFormat = new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats.BasicSignatureFormat(this.mContext, this);
+				}
 			}
 			return this.mQualifyingProperties;
 		}
