@@ -15,34 +15,13 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// PDF signatures as the PAdES code reads and extends them: the signed byte ranges of a signature field
-    /// (PAdESUtil.getSignable), the document security store written by an upgrade and read back (DocSecurityStore),
-    /// the signature configuration file, and the resolving of referenced validation data.
+    /// PDF signatures through the signature facade (PAdES container, PFX key of a test PKI): signing, more signatures,
+    /// timestamps read back, the upgrade to ES_XL with a document security store, the PAdES checkers; ASiC packages with
+    /// CAdES signatures; the signature configuration file and the resolving of referenced validation data.
     /// </summary>
     [Collection("CryptoProvider")]
     public class PadesTests
     {
-        /// <summary>Records the byte ranges it is handed and signs them with a stand-in container (their SHA-256).</summary>
-        private sealed class RecordingContainer : java.lang.Object, ExternalSignatureContainer
-        {
-            public byte[] Signed;
-
-            public byte[] sign(java.io.InputStream data)
-            {
-                this.Signed = StreamUtil.readAll(data);
-                using (var sha = System.Security.Cryptography.SHA256.Create())
-                {
-                    return sha.ComputeHash(this.Signed);
-                }
-            }
-
-            public void modifySigningDictionary(PdfDictionary signDic)
-            {
-                signDic.put(PdfName.FILTER, PdfName.ADOBE_PPKLITE);
-                signDic.put(PdfName.SUBFILTER, PdfName.ETSI_CADES_DETACHED);
-            }
-        }
-
         private static byte[] MakePdf()
         {
             MemoryStream ms = new MemoryStream();
@@ -52,66 +31,6 @@ namespace Security.Tests
             document.Add(new iTextSharp.text.Paragraph("PAdES test document"));
             document.Close();
             return ms.ToArray();
-        }
-
-        /// <summary>Signs a new PDF through the same appearance PAdESSignature.sign uses; returns the signed file.</summary>
-        private static java.io.File SignPdf(RecordingContainer container)
-        {
-            PdfReader reader = new PdfReader(MakePdf());
-            PdfSignatureAppearance appearance = PAdESUtil.createAppearence(reader, null);
-            MakeSignature.signExternalContainer(appearance, container, 8192);
-            return appearance.getTempFile();
-        }
-
-        [Fact]
-        public void SignedByteRangesOfASignatureFieldAreReadBack()
-        {
-            RecordingContainer container = new RecordingContainer();
-            java.io.File signed = SignPdf(container);
-
-            PdfReader reader = new PdfReader(signed.getPath());
-            java.util.ArrayList names = reader.getAcroFields().getSignatureNames();
-            Assert.Equal(1, names.size());
-            PdfDictionary dictionary = reader.getAcroFields().getSignatureDictionary((string)names.get(0));
-            Assert.True(PdfName.ETSI_CADES_DETACHED.equals(dictionary.getAsName(PdfName.SUBFILTER)));
-
-            Signable signable = PAdESUtil.getSignable(reader, dictionary);
-            Assert.Equal(container.Signed, StreamUtil.readAll(signable.getContent()));
-            byte[] whole = File.ReadAllBytes(signed.getPath());
-            Assert.True(container.Signed.Length < whole.Length);
-        }
-
-        [Fact]
-        public void DocumentSecurityStoreIsAddedAndReadBackWithoutBreakingTheSignature()
-        {
-            CertificateTests.TestPki pki = CertificateTests.MakePki();
-            byte[] crl = CertificateTests.MakeCrl(pki, pki.UserCert.SerialNumber, Org.BouncyCastle.Math.BigInteger.ValueOf(77), new DateTime(2024, 6, 1, 0, 0, 0, DateTimeKind.Utc)).GetEncoded();
-            RecordingContainer container = new RecordingContainer();
-            java.io.File signed = SignPdf(container);
-            PdfReader reader = new PdfReader(signed.getPath());
-            string name = (string)reader.getAcroFields().getSignatureNames().get(0);
-
-            java.io.File withDss = java.io.File.createTempFile("pades-dss", ".pdf");
-            PdfStamper stamper = new PdfStamper(reader, new java.io.FileOutputStream(withDss), '\0', true);
-            LtvVerification ltv = stamper.getLtvVerification();
-            java.util.ArrayList certs = new java.util.ArrayList();
-            certs.add(pki.UserCert.GetEncoded());
-            certs.add(pki.CaCert.GetEncoded());
-            java.util.ArrayList crls = new java.util.ArrayList();
-            crls.add(crl);
-            ltv.addVerification(name, new java.util.ArrayList(), crls, certs);
-            ltv.merge();
-            stamper.close();
-
-            PdfReader upgraded = new PdfReader(withDss.getPath());
-            DocSecurityStore store = new DocSecurityStore(upgraded.getCatalog().getAsDict(new PdfName("DSS")));
-            Assert.Equal(2, store.getCertificates().size());
-            Assert.Equal(new ECertificate(pki.UserCert.GetEncoded()).getSerialNumber(), ((ECertificate)store.getCertificates().get(0)).getSerialNumber());
-            Assert.Equal(1, store.getCRLs().size());
-            Assert.Equal(0, store.getOCSPResponses().size());
-
-            PdfDictionary dictionary = upgraded.getAcroFields().getSignatureDictionary(name);
-            Assert.Equal(container.Signed, StreamUtil.readAll(PAdESUtil.getSignable(upgraded, dictionary).getContent()));
         }
 
         internal static tr.gov.galrebex.renvevik.raldevia.api.signature.util.PfxSigner Pfx(Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair key, Org.BouncyCastle.X509.X509Certificate cert)
@@ -298,10 +217,19 @@ namespace Security.Tests
             tsa.SetNotAfter(DateTime.UtcNow.AddYears(1));
             tsa.SetPublicKey(tsaKey.Public);
             tsa.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.ExtendedKeyUsage, true, new Org.BouncyCastle.Asn1.X509.ExtendedKeyUsage(Org.BouncyCastle.Asn1.X509.KeyPurposeID.id_kp_timeStamping));
+            tsa.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.CrlDistributionPoints, false, new Org.BouncyCastle.Asn1.X509.CrlDistPoint(new[] { new Org.BouncyCastle.Asn1.X509.DistributionPoint(new Org.BouncyCastle.Asn1.X509.DistributionPointName(new Org.BouncyCastle.Asn1.X509.GeneralNames(new Org.BouncyCastle.Asn1.X509.GeneralName(Org.BouncyCastle.Asn1.X509.GeneralName.UniformResourceIdentifier, pki.Server.CrlUrl("root")))), null, null) }));
             Org.BouncyCastle.X509.X509Certificate tsaCert = tsa.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.RootKey.Private));
             Org.BouncyCastle.Tsp.TimeStampTokenGenerator tokens = new Org.BouncyCastle.Tsp.TimeStampTokenGenerator(tsaKey.Private, tsaCert, Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, "1.2.3.4.5");
             tokens.SetCertificates(Org.BouncyCastle.Utilities.Collections.CollectionUtilities.CreateStore(new[] { tsaCert }));
             return tokens;
+        }
+
+        /// <summary>A timestamp request for the imprint that asks for the TSA's certificate.</summary>
+        private static Org.BouncyCastle.Tsp.TimeStampRequest TokenRequest(string aDigestOid, byte[] aImprint)
+        {
+            Org.BouncyCastle.Tsp.TimeStampRequestGenerator requests = new Org.BouncyCastle.Tsp.TimeStampRequestGenerator();
+            requests.SetCertReq(true);
+            return requests.Generate(aDigestOid, aImprint);
         }
 
         /// <summary>A TSA client over a test TSA key (in place of the library's TSClient, which cannot take a reply here).</summary>
@@ -320,7 +248,7 @@ namespace Security.Tests
 
             public byte[] getTimeStampToken(byte[] aImprint)
             {
-                return this.tokens.Generate(new Org.BouncyCastle.Tsp.TimeStampRequestGenerator().Generate(Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, aImprint), Org.BouncyCastle.Math.BigInteger.One, DateTime.UtcNow).GetEncoded();
+                return this.tokens.Generate(TokenRequest(Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, aImprint), Org.BouncyCastle.Math.BigInteger.One, DateTime.UtcNow).GetEncoded();
             }
         }
 
@@ -378,7 +306,7 @@ namespace Security.Tests
 
                 Org.BouncyCastle.Tsp.TimeStampTokenGenerator tokens = TestTsa(pki);
                 byte[] imprint = System.Security.Cryptography.SHA256.Create().ComputeHash(signer.GetSignature());
-                Org.BouncyCastle.Tsp.TimeStampToken token = tokens.Generate(new Org.BouncyCastle.Tsp.TimeStampRequestGenerator().Generate(Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, imprint), Org.BouncyCastle.Math.BigInteger.One, DateTime.UtcNow);
+                Org.BouncyCastle.Tsp.TimeStampToken token = tokens.Generate(TokenRequest(Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, imprint), Org.BouncyCastle.Math.BigInteger.One, DateTime.UtcNow);
 
                 Org.BouncyCastle.Asn1.Asn1EncodableVector attributes = new Org.BouncyCastle.Asn1.Asn1EncodableVector();
                 attributes.Add(new Org.BouncyCastle.Asn1.Cms.Attribute(Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdAASignatureTimeStampToken, new Org.BouncyCastle.Asn1.DerSet(Org.BouncyCastle.Asn1.Asn1Object.FromByteArray(token.GetEncoded()))));
@@ -410,6 +338,43 @@ namespace Security.Tests
                 Assert.Equal(tr.gov.galrebex.renvevik.raldevia.api.signature.attribute.TimestampType.SIGNATURE_TIMESTAMP, ((tr.gov.galrebex.renvevik.raldevia.api.signature.attribute.TimestampInfo)infos.get(0)).getType());
                 Assert.True(Math.Abs(signature.getTimeStampTime().getTimeInMillis() - before) < 600000);
                 Assert.Null(signature.getDocTimeStampTime());
+            }
+        }
+
+        /// <summary>
+        /// The upgrade to ES_XL of a signature with a document timestamp: the signer's and the TSA's certificates are
+        /// validated with the test PKI's policy, and their chains and CRLs from the stand-in server go into a DSS in a new
+        /// revision that leaves the signed ones intact.
+        /// </summary>
+        [Fact]
+        public void UpgradeToEsXlStoresTheValidationDataInTheDocumentSecurityStore()
+        {
+            using (TestPki pki = new TestPki())
+            {
+                tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext context = SigningContext();
+                CertValidationPolicies policies = new CertValidationPolicies();
+                policies.register(null, ValidationTests.Policy(pki, false));
+                context.getConfig().setCertificateValidationPolicies(policies);
+                PdfSignatureAppearance appearance = PAdESUtil.createAppearence(new PdfReader(SignPades(pki, MakePdf(), context)), null);
+                LtvTimestamp.timestamp(appearance, new TestTsaClient(pki), null);
+                byte[] timestamped = File.ReadAllBytes(appearance.getTempFile().getPath());
+                SignatureContainer container = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.ByteArrayInputStream(timestamped), context);
+
+                ((Signature)container.getSignatures().get(0)).upgrade(SignatureType.ES_XL);
+
+                java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
+                container.write(output);
+                byte[] upgraded = output.toByteArray();
+                Assert.Equal(timestamped, upgraded.Take(timestamped.Length).ToArray());
+                SignatureContainer read = SignatureFactory.readContainer(SignatureFormat.PAdES, new java.io.ByteArrayInputStream(upgraded), context);
+                Assert.Equal(SignatureType.ES_XL, ((Signature)read.getSignatures().get(0)).getSignatureType());
+                DocSecurityStore store = new DocSecurityStore(new PdfReader(upgraded).getCatalog().getAsDict(new PdfName("DSS")));
+                var serials = Enumerable.Range(0, store.getCertificates().size()).Select(i => ((ECertificate)store.getCertificates().get(i)).getSerialNumber().ToString()).ToList();
+                Assert.Contains(pki.Sub.SerialNumber.ToString(), serials);
+                Assert.Contains(pki.Root.SerialNumber.ToString(), serials);
+                Assert.True(store.getCRLs().size() > 0);
+                Assert.True(pki.Server.Hits("crl/sub.crl") > 0);
+                AssertCmsCoversTheRanges((tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESSignature)read.getSignatures().get(0), pki.Ee);
             }
         }
 
