@@ -438,6 +438,30 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void XmlEmbeddedPdvIdentificationEncodesAndDecodes()
+		{
+			Asn1XmlEmbeddedPDV_identification identification = new Asn1XmlEmbeddedPDV_identification();
+			// The negotiation alternative goes to its own handler.
+			Asn1XmlEmbeddedPDV_identification_context_negotiation cn = new Asn1XmlEmbeddedPDV_identification_context_negotiation();
+			cn.presentation_context_id = new Asn1Integer(7);
+			cn.transfer_syntax = new Asn1ObjectIdentifier(new[] { 2, 1, 1 });
+			identification.set_context_negotiation(cn);
+			Asn1XmlEncodeBuffer encoder = new Asn1XmlEncodeBuffer();
+			identification.encode(encoder, "identification", null);
+			byte[] xml = encoder.getMsgCopy();
+
+			Asn1XmlEmbeddedPDV_identification read = new Asn1XmlEmbeddedPDV_identification();
+			read.decode(org.xml.sax.helpers.XMLReaderFactory.createXMLReader(), new java.io.ByteArrayInputStream(xml));
+			Assert.Equal(Asn1XmlEmbeddedPDV_identification._CONTEXT_NEGOTIATION, read.getChoiceID());
+			Assert.True(identification.equals(read));
+
+			// Only one alternative is taken.
+			string two = System.Text.Encoding.UTF8.GetString(xml).Replace("</context-negotiation>", "</context-negotiation><fixed/>");
+			Asn1Exception second = Assert.Throws<Asn1Exception>(() => new Asn1XmlEmbeddedPDV_identification().decode(org.xml.sax.helpers.XMLReaderFactory.createXMLReader(), new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(two))));
+			Assert.Contains("fixed", second.getMessage());
+		}
+
+		[Fact]
 		public void DecoderRejectsWrongTag()
 		{
 			// An OCTET STRING where the certificate's SEQUENCE belongs.
