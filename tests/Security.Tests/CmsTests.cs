@@ -196,6 +196,23 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void An_Upgrade_To_EST_Asks_The_Stand_In_TSA_And_Stops_At_The_Lost_Reply_Content_Type()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				SignatureContainer container = SignatureFactory.createContainer(SignatureFormat.CAdES, TsaContext(pki));
+				Signature signature = container.createSignature(TestPki.E(pki.Ee));
+				signature.addContent(new SignableBytes(Data, null, null), true);
+				signature.sign(Pfx(pki.EeKey, pki.Ee));
+				var ex = Assert.ThrowsAny<tr.gov.galrebex.renvevik.raldevia.api.cmssignature.CMSSignatureException>(() => signature.upgrade(SignatureType.ES_T));
+				// TSClient compares the reply's content type with a name encoded empty in the first commit.
+				Assert.IsType<tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException>(ex.InnerException);
+				Assert.Equal(1, pki.Server.Hits("tsa"));
+				Assert.Equal(SignatureType.ES_BES, signature.getSignatureType());
+			}
+		}
+
+		[Fact]
 		public void A_Signature_With_A_Timestamp_From_The_Stand_In_TSA_Is_Read_As_EST()
 		{
 			using (TestPki pki = new TestPki())

@@ -412,6 +412,7 @@ namespace java.net
 			{
 				var e = (java.util.Map.Entry)i.next();
 				string k = (string)e.getKey(), v = (string)e.getValue();
+				if (k.Trim().Length == 0) continue; // a header without a name cannot go on the wire here
 				switch (k.ToLowerInvariant())
 				{
 					case "content-type": req.ContentType = v; break;
@@ -422,7 +423,6 @@ namespace java.net
 					case "host": req.Host = v; break;
 					case "referer": req.Referer = v; break;
 					case "expect": break;
-					case "": break; // a header without a name cannot go on the wire here
 					default: req.Headers[k] = v; break;
 				}
 			}
