@@ -205,6 +205,15 @@ namespace Security.Tests
             }
         }
 
+        [Fact]
+        public void AsicShortIdsAreEightHexDigitsAndDiffer()
+        {
+            string first = tr.gov.galrebex.renvevik.raldevia.api.asic.util.ASiCUtil.GenerateShortId();
+            string second = tr.gov.galrebex.renvevik.raldevia.api.asic.util.ASiCUtil.GenerateShortId();
+            Assert.Matches("^[0-9a-f]{8}$", first);
+            Assert.NotEqual(first, second);
+        }
+
         /// <summary>A timestamp token generator of a test TSA key whose certificate the test root issues.</summary>
         private static Org.BouncyCastle.Tsp.TimeStampTokenGenerator TestTsa(TestPki pki)
         {
