@@ -5,7 +5,6 @@ using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions;
 using ikvm.extensions;
 using javax.smartcardio;
-using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.exception;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.akisExceptions;
 

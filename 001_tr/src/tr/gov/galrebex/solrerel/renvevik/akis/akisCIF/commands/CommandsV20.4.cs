@@ -1,18 +1,7 @@
 using System;
 using javax.smartcardio;
-using org.bouncycastle.crypto.digests;
-using org.bouncycastle.crypto.paddings;
-using org.bouncycastle.crypto.engines;
-using org.bouncycastle.crypto;
-using org.bouncycastle.crypto.macs;
-using org.bouncycastle.crypto.@params;
-using org.bouncycastle.util;
-using config;
-using config.configException;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.akisExceptions;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures;
-using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures.containers;
-using tr.gov.galrebex.solrerel.renvevik.si.akis.common;
 namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 {
     public partial class CommandsV20 : AbstractAkisCommands

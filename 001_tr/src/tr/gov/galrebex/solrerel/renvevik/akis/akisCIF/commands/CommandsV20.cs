@@ -6,7 +6,6 @@ using javax.smartcardio;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.akisExceptions;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions;
-using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.utilities;
 using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands;
 using Version = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures.Version;
 

@@ -546,6 +546,11 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 			}
 		}
 
+		/// <summary>A public key without CHR and CHA.</summary>
+		public RSAKey(tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures.SDOHeader header, byte[] n, byte[] e) : this(header, n, e, null, unchecked((byte)0xFF))
+		{
+		}
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(123)]
         public RSAKey(tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures.SDOHeader header, byte[] n, byte[] e, byte[] CHR, byte CHA)

@@ -5,6 +5,7 @@ using Org.BouncyCastle.Crypto.Modes;
 using Org.BouncyCastle.Crypto.Paddings;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Security;
+using tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.akisExceptions;
 
 namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions
 {
@@ -60,6 +61,37 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions
 			byte[] result = new byte[mac.GetMacSize()];
 			mac.DoFinal(result, 0);
 			return result;
+		}
+
+		/// <summary>AES in ECB mode on whole 16-byte blocks.</summary>
+		public static byte[] aes(byte[] key, byte[] data, bool encrypt)
+		{
+			return Process(new AesEngine(), new KeyParameter(key), data, encrypt);
+		}
+
+		/// <summary>AES in CBC mode with the given IV.</summary>
+		public static byte[] aesCBC(byte[] key, byte[] iv, byte[] data, bool encrypt)
+		{
+			return Process(new CbcBlockCipher(new AesEngine()), new ParametersWithIV(new KeyParameter(key), iv), data, encrypt);
+		}
+
+		/// <summary>Removes the padding added by padData: trailing zeros and the 0x80 before them.</summary>
+		public static byte[] unPadData(byte[] data)
+		{
+			int end = data.Length - 1;
+			while (end >= 0 && data[end] == 0)
+				end--;
+			if (end < 0 || data[end] != 0x80)
+				throw new java.lang.IllegalArgumentException("data is not padded");
+			byte[] result = new byte[end];
+			global::System.Array.Copy(data, result, end);
+			return result;
+		}
+
+		/// <summary>lost in the first commit</summary>
+		public static byte[] retailMacAes(byte[] data, byte[] key)
+		{
+			throw new UnsupportedVersionException();
 		}
 
 		/// <summary>The digest of the data under a JCA algorithm name such as "SHA-1".</summary>
