@@ -117,6 +117,29 @@ namespace Security.Tests
             Assert.Equal("0022C303", HexOf(sent[0]));
             Assert.Equal("002A9E9A23" + HexOf(digestInfo), HexOf(sent[1]));
         }
+
+        [Fact]
+        public void ApduSmartCardOpensAVersion10CardAndReadsItsSerialFromTheSystemData()
+        {
+            byte[] system = Enumerable.Range(0, 77).Select(i => (byte)i).ToArray();
+            var card = new SimulatedCard(Atr);
+            card.setResponder(apdu => apdu[1] == 0xCA ? system.Concat(new byte[] { 0x90, 0x00 }).ToArray() : Hex("9000"));
+            var reader = new SimulatedCardTerminal("Test Reader 0");
+            reader.insertCard(card);
+            var smartCard = new tr.gov.galrebex.renvevik.raldevia.api.smartcard.apdu.APDUSmartCard(new tr.gov.galrebex.renvevik.raldevia.api.smartcard.apdu.PCTerminalHandler());
+
+            smartCard.openSession(reader);
+            byte[] serial = smartCard.getSerial();
+
+            // The factory picks the V1.0 set from the ATR (no secure messaging); the session
+            // selects the MF and the application by name; the serial is system data 57-58, 61-66.
+            Assert.Equal(new byte[] { 57, 58, 61, 62, 63, 64, 65, 66 }, serial);
+            IList<byte[]> sent = card.getCommands();
+            Assert.Equal(3, sent.Count);
+            Assert.StartsWith("00A4000002", HexOf(sent[0]));
+            Assert.StartsWith("00A40400", HexOf(sent[1]));
+            Assert.Equal("00CA01064D", HexOf(sent[2]));
+        }
     }
 
     /// <summary>The AKIS 1.0 PIN changer over the PC/SC stand-in: the APDUs it sends and how it reads the answers.</summary>
