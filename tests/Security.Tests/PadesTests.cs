@@ -397,7 +397,10 @@ namespace Security.Tests
         public void ShippedSignatureConfigTakesTheTimestampServerFromTheEnvironment()
         {
             string path = Path.Combine(RepositoryRoot(), "005_PdfSignerCoreLibrary", "config", "raldevia-signature-config.xml");
-            Environment.SetEnvironmentVariable("RALDEVIA_TSA_URL", "http://127.0.0.1:18080/tsa");
+            // .ci/run presets the variable, so the environment isn't changed while other tests run.
+            bool preset = Environment.GetEnvironmentVariable("RALDEVIA_TSA_URL") == "http://127.0.0.1:18080/tsa";
+            if (!preset)
+                Environment.SetEnvironmentVariable("RALDEVIA_TSA_URL", "http://127.0.0.1:18080/tsa");
             try
             {
                 Config config = new Config(path);
@@ -408,7 +411,8 @@ namespace Security.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("RALDEVIA_TSA_URL", null);
+                if (!preset)
+                    Environment.SetEnvironmentVariable("RALDEVIA_TSA_URL", null);
             }
         }
 

@@ -206,7 +206,10 @@ namespace Security.Tests
 
         private SoftHsmToken(string unused, [System.Runtime.CompilerServices.CallerFilePath] string sourceFile = "")
         {
-            Dir = Path.Combine(Path.GetTempPath(), "sc-softhsm-" + Guid.NewGuid().ToString("N"));
+            // A SOFTHSM2_CONF set by the caller (.ci/run) names the folder, so the environment isn't changed while
+            // other tests run (setenv beside a reading thread can crash the process).
+            string presetConf = Environment.GetEnvironmentVariable("SOFTHSM2_CONF");
+            Dir = presetConf != null ? Path.GetDirectoryName(presetConf) : Path.Combine(Path.GetTempPath(), "sc-softhsm-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);
             LibDir = Path.Combine(Dir, "lib");
 
@@ -243,8 +246,11 @@ namespace Security.Tests
                 if (p.ExitCode != 0)
                     throw new InvalidOperationException("setup-token.sh failed: " + output);
             }
-            Environment.SetEnvironmentVariable("SOFTHSM2_CONF", Path.Combine(Dir, "softhsm2.conf"));
-            Environment.SetEnvironmentVariable("LD_LIBRARY_PATH", LibDir);
+            if (presetConf == null)
+            {
+                Environment.SetEnvironmentVariable("SOFTHSM2_CONF", Path.Combine(Dir, "softhsm2.conf"));
+                Environment.SetEnvironmentVariable("LD_LIBRARY_PATH", LibDir);
+            }
         }
 
         /// <summary>
