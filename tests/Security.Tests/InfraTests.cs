@@ -212,7 +212,8 @@ namespace Security.Tests
 
 	public class TimestampTests
 	{
-		private static Org.BouncyCastle.X509.X509Certificate TsaCertificate(TestPki pki, Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair key)
+		/// <summary>A TSA certificate of the test root for the key; with a CRL address, it names where its CRL is.</summary>
+		internal static Org.BouncyCastle.X509.X509Certificate TsaCertificate(TestPki pki, Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair key, string crlUrl = null)
 		{
 			Org.BouncyCastle.X509.X509V3CertificateGenerator generator = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
 			generator.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks));
@@ -222,6 +223,8 @@ namespace Security.Tests
 			generator.SetNotAfter(DateTime.UtcNow.AddYears(1));
 			generator.SetPublicKey(key.Public);
 			generator.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.ExtendedKeyUsage, true, new Org.BouncyCastle.Asn1.X509.ExtendedKeyUsage(Org.BouncyCastle.Asn1.X509.KeyPurposeID.id_kp_timeStamping));
+			if (crlUrl != null)
+				generator.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.CrlDistributionPoints, false, new Org.BouncyCastle.Asn1.X509.CrlDistPoint(new[] { new Org.BouncyCastle.Asn1.X509.DistributionPoint(new Org.BouncyCastle.Asn1.X509.DistributionPointName(new Org.BouncyCastle.Asn1.X509.GeneralNames(new Org.BouncyCastle.Asn1.X509.GeneralName(Org.BouncyCastle.Asn1.X509.GeneralName.UniformResourceIdentifier, crlUrl))), null, null) }));
 			return generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.RootKey.Private));
 		}
 

@@ -218,16 +218,7 @@ namespace Security.Tests
         private static Org.BouncyCastle.Tsp.TimeStampTokenGenerator TestTsa(TestPki pki)
         {
             Org.BouncyCastle.Crypto.AsymmetricCipherKeyPair tsaKey = TestPki.NewKey();
-            Org.BouncyCastle.X509.X509V3CertificateGenerator tsa = new Org.BouncyCastle.X509.X509V3CertificateGenerator();
-            tsa.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks));
-            tsa.SetSubjectDN(new Org.BouncyCastle.Asn1.X509.X509Name("CN=Test TSA,O=Test,C=TR"));
-            tsa.SetIssuerDN(pki.Root.SubjectDN);
-            tsa.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-            tsa.SetNotAfter(DateTime.UtcNow.AddYears(1));
-            tsa.SetPublicKey(tsaKey.Public);
-            tsa.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.ExtendedKeyUsage, true, new Org.BouncyCastle.Asn1.X509.ExtendedKeyUsage(Org.BouncyCastle.Asn1.X509.KeyPurposeID.id_kp_timeStamping));
-            tsa.AddExtension(Org.BouncyCastle.Asn1.X509.X509Extensions.CrlDistributionPoints, false, new Org.BouncyCastle.Asn1.X509.CrlDistPoint(new[] { new Org.BouncyCastle.Asn1.X509.DistributionPoint(new Org.BouncyCastle.Asn1.X509.DistributionPointName(new Org.BouncyCastle.Asn1.X509.GeneralNames(new Org.BouncyCastle.Asn1.X509.GeneralName(Org.BouncyCastle.Asn1.X509.GeneralName.UniformResourceIdentifier, pki.Server.CrlUrl("root")))), null, null) }));
-            Org.BouncyCastle.X509.X509Certificate tsaCert = tsa.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.RootKey.Private));
+            Org.BouncyCastle.X509.X509Certificate tsaCert = TimestampTests.TsaCertificate(pki, tsaKey, pki.Server.CrlUrl("root"));
             Org.BouncyCastle.Tsp.TimeStampTokenGenerator tokens = new Org.BouncyCastle.Tsp.TimeStampTokenGenerator(tsaKey.Private, tsaCert, Org.BouncyCastle.Tsp.TspAlgorithms.Sha256, "1.2.3.4.5");
             tokens.SetCertificates(Org.BouncyCastle.Utilities.Collections.CollectionUtilities.CreateStore(new[] { tsaCert }));
             return tokens;

@@ -125,6 +125,16 @@ namespace Security.Tests
 			return output.toByteArray();
 		}
 
+		/// <summary>A signature over the context's whole document, enveloped in it (SHA-256 reference).</summary>
+		private static XMLSignature Enveloped(Context context)
+		{
+			XMLSignature signature = new XMLSignature(context);
+			Transforms transforms = new Transforms(context);
+			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
+			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			return signature;
+		}
+
 		private static ValidationResultType Verify(byte[] xml, string dir, java.security.PublicKey key)
 		{
 			XMLSignature parsed = XMLSignature.parse(Parse(xml), new Context(dir));
@@ -136,10 +146,7 @@ namespace Security.Tests
 		{
 			PfxKey key = LoadPfx();
 			Context context = this.NewContext("<invoice><id>42</id><amount>10</amount></invoice>");
-			XMLSignature signature = new XMLSignature(context);
-			Transforms transforms = new Transforms(context);
-			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
-			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			XMLSignature signature = Enveloped(context);
 			signature.sign(SignerOf(key));
 			Assert.Equal(ValidationResultType.VALID, Verify(Write(signature), this.dir, key.PublicKey));
 		}
@@ -149,10 +156,7 @@ namespace Security.Tests
 		{
 			PfxKey key = LoadPfx();
 			Context context = this.NewContext("<invoice><id>7</id></invoice>");
-			XMLSignature signature = new XMLSignature(context);
-			Transforms transforms = new Transforms(context);
-			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
-			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			XMLSignature signature = Enveloped(context);
 			signature.addKeyInfo(key.PublicKey);
 			signature.addKeyInfo(new tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate(key.Certificate));
 			signature.sign(SignerOf(key));
@@ -180,10 +184,7 @@ namespace Security.Tests
 		{
 			PfxKey key = LoadPfx();
 			Context context = this.NewContext("<invoice><id>42</id></invoice>");
-			XMLSignature signature = new XMLSignature(context);
-			Transforms transforms = new Transforms(context);
-			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
-			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			XMLSignature signature = Enveloped(context);
 			signature.sign(SignerOf(key));
 			string xml = Encoding.UTF8.GetString(Write(signature));
 			System.Text.RegularExpressions.Match end = System.Text.RegularExpressions.Regex.Match(xml, "</(\\w+:)?Signature>");
@@ -205,10 +206,7 @@ namespace Security.Tests
 		{
 			PfxKey key = LoadPfx();
 			Context context = this.NewContext("<invoice><id>42</id><amount>10</amount></invoice>");
-			XMLSignature signature = new XMLSignature(context);
-			Transforms transforms = new Transforms(context);
-			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
-			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			XMLSignature signature = Enveloped(context);
 			signature.sign(SignerOf(key));
 			string changed = Encoding.UTF8.GetString(Write(signature)).Replace("<amount>10</amount>", "<amount>99</amount>");
 			Assert.Equal(ValidationResultType.INVALID, Verify(Encoding.UTF8.GetBytes(changed), this.dir, key.PublicKey));
@@ -219,10 +217,7 @@ namespace Security.Tests
 		{
 			PfxKey key = LoadPfx();
 			Context context = this.NewContext("<invoice><id>42</id></invoice>");
-			XMLSignature signature = new XMLSignature(context);
-			Transforms transforms = new Transforms(context);
-			transforms.addTransform(new Transform(context, TransformType.ENVELOPED.getUrl()));
-			signature.addDocument("", "text/xml", transforms, DigestMethod.SHA_256, false);
+			XMLSignature signature = Enveloped(context);
 			signature.sign(SignerOf(key));
 			byte[] value = signature.getSignatureValue();
 			value[10] ^= 0x55;
