@@ -321,6 +321,22 @@ namespace Security.Tests
 			}
 		}
 
+		/// <summary>A file that is not DER is refused, and the refusal leaves the shared SEQUENCE tag as it was for every later decoder.</summary>
+		[Fact]
+		public void SilOkuyucu_Refuses_A_PEM_CRL_And_DER_Decoding_Goes_On()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				string der = SavedCrl(pki, DateTime.UtcNow.AddHours(-1));
+				string pem = Path.Combine(pki.Folder, "sub.pem.crl");
+				File.WriteAllText(pem, "-----BEGIN X509 CRL-----\n" + Convert.ToBase64String(File.ReadAllBytes(der), Base64FormattingOptions.InsertLineBreaks) + "\n-----END X509 CRL-----\n");
+				Assert.ThrowsAny<Exception>(() => new tr.gov.galrebex.renvevik.raldevia.api.infra.crl.SilOkuyucu(pem).sildeVarMi(TestPki.E(pki.Ee)));
+
+				Assert.True(new tr.gov.galrebex.renvevik.raldevia.api.infra.crl.SilOkuyucu(der).sildeVarMi(TestPki.E(pki.Ee)));
+				Assert.Equal(0, new tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECRL(File.ReadAllBytes(der)).indexOf(TestPki.E(pki.Ee).getSerialNumber()));
+			}
+		}
+
 		[Fact]
 		public void CrlInCache_Answers_For_The_Certificates_Of_Its_Signer()
 		{

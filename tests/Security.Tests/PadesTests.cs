@@ -138,7 +138,7 @@ namespace Security.Tests
         }
 
         /// <summary>Makes a package of the type with CAdES signatures over the data entries, writes it to a file of the extension and reads it back.</summary>
-        private static tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage AsicRoundTrip(TestPki pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType type, string extension, params string[] names)
+        private static tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage AsicRoundTrip(TestPki pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType type, string extension, out string path, params string[] names)
         {
             tr.gov.galrebex.renvevik.raldevia.api.asic.ASiCSignaturePackageProvider provider = new tr.gov.galrebex.renvevik.raldevia.api.asic.ASiCSignaturePackageProvider();
             tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage package = (tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.AbstractSignaturePackage)provider.createPackage(SigningContext(), type, SignatureFormat.CAdES);
@@ -150,7 +150,7 @@ namespace Security.Tests
             Signature signature = container.createSignature(TestPki.E(pki.Ee));
             signature.addContent(container.getContext().getData(), false);
             signature.sign(Pfx(pki.EeKey, pki.Ee));
-            string path = Path.Combine(Path.GetTempPath(), "asic-" + Guid.NewGuid().ToString("N") + extension);
+            path = Path.Combine(Path.GetTempPath(), "asic-" + Guid.NewGuid().ToString("N") + extension);
             java.io.FileOutputStream output = new java.io.FileOutputStream(path);
             package.write(output);
             output.close();
@@ -180,11 +180,17 @@ namespace Security.Tests
         {
             using (TestPki pki = new TestPki())
             {
-                var package = AsicRoundTrip(pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_S, ".asics", "document.txt");
+                var package = AsicRoundTrip(pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_S, ".asics", out string path, "document.txt");
 
                 Assert.Equal(tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_S, package.getPackageType());
                 Assert.Equal(SignatureFormat.CAdES, package.getSignatureFormat());
                 Assert.Equal("content of document.txt", System.Text.Encoding.UTF8.GetString(AssertPackageSignatureCoversItsData(package, pki)));
+                // the first entry is the mimetype, stored: method 0 (offset 8), compressed size (18) equal to its size (22), name at 30
+                byte[] zip = File.ReadAllBytes(path);
+                Assert.Equal(0x04034b50, BitConverter.ToInt32(zip, 0));
+                Assert.Equal(0, BitConverter.ToInt16(zip, 8));
+                Assert.Equal(BitConverter.ToInt32(zip, 22), BitConverter.ToInt32(zip, 18));
+                Assert.Equal("mimetype", System.Text.Encoding.ASCII.GetString(zip, 30, BitConverter.ToInt16(zip, 26)));
             }
         }
 
@@ -193,7 +199,7 @@ namespace Security.Tests
         {
             using (TestPki pki = new TestPki())
             {
-                var package = AsicRoundTrip(pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_E, ".asice", "a.txt", "b.txt");
+                var package = AsicRoundTrip(pki, tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_E, ".asice", out _, "a.txt", "b.txt");
 
                 Assert.Equal(tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.PackageType.ASiC_E, package.getPackageType());
                 tr.gov.galrebex.renvevik.raldevia.api.asic.model.asicmanifest.ASiCManifest manifest = ((tr.gov.galrebex.renvevik.raldevia.api.asic.core.impl.ASiCECAdESPackage)package).getManifest((tr.gov.galrebex.renvevik.raldevia.api.signature.sigpackage.SignatureContainerEntry)package.getContents().getContainers().get(0));

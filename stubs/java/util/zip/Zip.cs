@@ -1,4 +1,4 @@
-// Stand-in for java.util.zip (ZipFile, ZipEntry, ZipInputStream, ZipOutputStream, CRC32) and java.util.jar (JarFile, Manifest, Attributes), over System.IO.Compression.
+// Stand-in for java.util.zip (ZipFile, ZipEntry, ZipInputStream, ZipOutputStream, CRC32) and java.util.jar (JarFile, Manifest, Attributes), over System.IO.Compression; ZipOutputStream over SharpZipLib.
 using java.lang;
 
 namespace java.util.zip
@@ -163,15 +163,17 @@ namespace java.util.zip
 		public override void close() { archive.Dispose(); }
 	}
 
-	/// <summary>Writes a zip archive to a Java output stream (built in memory, flushed on finish/close).</summary>
+	/// <summary>Writes a zip archive to a Java output stream through SharpZipLib (each entry is buffered, so that a
+	/// STORED one is written with its CRC and sizes in its local header; built in memory, flushed on finish/close).</summary>
 	public class ZipOutputStream : java.io.OutputStream
 	{
 		public const int STORED = ZipEntry.STORED;
 		public const int DEFLATED = ZipEntry.DEFLATED;
 		private readonly java.io.OutputStream @out;
 		private readonly global::System.IO.MemoryStream buffer = new global::System.IO.MemoryStream();
-		private global::System.IO.Compression.ZipArchive archive;
-		private global::System.IO.Stream entryStream;
+		private readonly global::ICSharpCode.SharpZipLib.Zip.ZipOutputStream archive;
+		private global::System.IO.MemoryStream entryStream;
+		private global::ICSharpCode.SharpZipLib.Zip.ZipEntry entry;
 		private int method = DEFLATED;
 		private bool finished;
 		private readonly global::System.Collections.Generic.HashSet<string> names = new global::System.Collections.Generic.HashSet<string>();
@@ -179,7 +181,7 @@ namespace java.util.zip
 		public ZipOutputStream(java.io.OutputStream @out)
 		{
 			this.@out = @out;
-			archive = new global::System.IO.Compression.ZipArchive(buffer, global::System.IO.Compression.ZipArchiveMode.Create, true);
+			archive = new global::ICSharpCode.SharpZipLib.Zip.ZipOutputStream(buffer) { IsStreamOwner = false, UseZip64 = global::ICSharpCode.SharpZipLib.Zip.UseZip64.Off };
 		}
 		public virtual void setMethod(int m) { method = m; }
 		public virtual void setLevel(int level) { }
@@ -189,18 +191,33 @@ namespace java.util.zip
 			closeEntry();
 			if (!names.Add(e.getName())) throw new ZipException("duplicate entry: " + e.getName());
 			int m = e.getMethod() >= 0 ? e.getMethod() : method;
-			var entry = archive.CreateEntry(e.getName(), m == STORED ? global::System.IO.Compression.CompressionLevel.NoCompression : global::System.IO.Compression.CompressionLevel.Optimal);
-			if (e.getTime() > 0) { try { entry.LastWriteTime = global::System.DateTimeOffset.FromUnixTimeMilliseconds(e.getTime()); } catch (global::System.Exception) { } }
-			entryStream = entry.Open();
+			entry = new global::ICSharpCode.SharpZipLib.Zip.ZipEntry(e.getName());
+			entry.CompressionMethod = m == STORED ? global::ICSharpCode.SharpZipLib.Zip.CompressionMethod.Stored : global::ICSharpCode.SharpZipLib.Zip.CompressionMethod.Deflated;
+			if (e.getTime() > 0) { try { entry.DateTime = global::System.DateTimeOffset.FromUnixTimeMilliseconds(e.getTime()).LocalDateTime; } catch (global::System.Exception) { } }
+			entryStream = new global::System.IO.MemoryStream();
 		}
-		public virtual void closeEntry() { entryStream?.Dispose(); entryStream = null; }
+		public virtual void closeEntry()
+		{
+			if (entryStream == null) return;
+			byte[] data = entryStream.ToArray();
+			var crc = new CRC32();
+			crc.update(data, 0, data.Length);
+			entry.Size = data.Length;
+			entry.Crc = crc.getValue();
+			if (entry.CompressionMethod == global::ICSharpCode.SharpZipLib.Zip.CompressionMethod.Stored) entry.CompressedSize = data.Length;
+			archive.PutNextEntry(entry);
+			archive.Write(data, 0, data.Length);
+			archive.CloseEntry();
+			entryStream = null;
+			entry = null;
+		}
 		public override void write(int b) { if (entryStream == null) throw new ZipException("no current ZIP entry"); entryStream.WriteByte((byte)b); }
 		public override void write(byte[] b, int off, int len) { if (entryStream == null) throw new ZipException("no current ZIP entry"); entryStream.Write(b, off, len); }
 		public virtual void finish()
 		{
 			if (finished) return;
 			closeEntry();
-			archive.Dispose();
+			archive.Finish();
 			byte[] data = buffer.ToArray();
 			@out.write(data, 0, data.Length);
 			@out.flush();

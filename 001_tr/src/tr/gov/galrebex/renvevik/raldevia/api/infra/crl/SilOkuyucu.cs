@@ -39,7 +39,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl {
 			serialNumber = aSertifikaSeriNo;
 			revoked = false;
 			revocationDate = null;
-			inputStream.decodeTagAndLength(Asn1Tag.azl);
+			inputStream.decodeTagAndLength(new Asn1Tag());
 			searchTbsCertList();
 			inputStream.close();
 			return revoked;
@@ -57,7 +57,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl {
 		public virtual bool silImzasiGecerliMi(java.security.PublicKey aSMAnahtari)
 		{
 			openStream();
-			inputStream.decodeTagAndLength(Asn1Tag.azl);
+			inputStream.decodeTagAndLength(new Asn1Tag());
 			// This skips the whole to-be-signed body by its declared length, so the trailing
 			// algorithm and signature can be read without decoding every entry.
 			skipTbsCertList();
@@ -75,7 +75,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl {
 			verifier.init(aSMAnahtari, (AlgorithmParams) pair.second());
 			// The outer sequence header is read here but never fed to the verifier. Only the inner
 			// to-be-signed part, from its own header onward, is signed.
-			inputStream.decodeTagAndLength(Asn1Tag.azl);
+			inputStream.decodeTagAndLength(new Asn1Tag());
 			updateVerifierWithTbsCertList();
 			inputStream.close();
 			bool dondurulecek = verifySignature(imza);
@@ -120,7 +120,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl {
 		[IKVM.Attributes.ThrowsAttribute(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception", "java.io.IOException" })]
 		private void  searchTbsCertList()
 		{
-			inputStream.decodeTagAndLength(Asn1Tag.azl);
+			inputStream.decodeTagAndLength(new Asn1Tag());
 			readVersion();
 			readTbsSignatureAlgorithm();
 			readIssuer();
@@ -133,7 +133,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl {
 		[IKVM.Attributes.ThrowsAttribute(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception", "java.io.IOException" })]
 		private void  skipTbsCertList()
 		{
-			int num = inputStream.decodeTagAndLength(Asn1Tag.azl);
+			int num = inputStream.decodeTagAndLength(new Asn1Tag());
 			inputStream.skip(num);
 		}
 
