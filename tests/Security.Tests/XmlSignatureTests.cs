@@ -8,6 +8,7 @@ using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.transforms;
 using tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util;
 using XDocument = tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document;
+using Facade = tr.gov.galrebex.renvevik.raldevia.api.signature;
 
 namespace Security.Tests
 {
@@ -251,6 +252,66 @@ namespace Security.Tests
 			File.Delete(Path.Combine(this.dir, "doc.xml"));
 			Assert.Equal(1, XMLSignature.parse(Parse(xml), new Context(this.dir)).getObjectCount());
 			Assert.Equal(ValidationResultType.VALID, Verify(xml, this.dir, key.PublicKey));
+		}
+
+		/// <summary>The facade's context: the XML provider needs a base URI (the test folder).</summary>
+		private Facade.Context FacadeContext()
+		{
+			return new Facade.Context(new java.net.URI(new Uri(this.dir + Path.DirectorySeparatorChar).AbsoluteUri));
+		}
+
+		/// <summary>
+		/// An enveloped XML-DSig document read through the facade (XAdES format, and by format detection): its signature is
+		/// listed and verifies, the container writes the document back unchanged, and a changed document is refused.
+		/// </summary>
+		[Fact]
+		public void XadesContainer_ReadsAndVerifiesAnEnvelopedDocument_AndRefusesItChanged()
+		{
+			PfxKey key = LoadPfx();
+			XMLSignature signature = Enveloped(this.NewContext("<invoice><id>42</id><amount>10</amount></invoice>"));
+			signature.addKeyInfo(key.PublicKey);
+			signature.addKeyInfo(new tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate(key.Certificate));
+			signature.sign(SignerOf(key));
+			byte[] xml = Write(signature);
+
+			Facade.SignatureContainer container = Facade.SignatureFactory.readContainer(Facade.SignatureFormat.XAdES, new java.io.ByteArrayInputStream(xml), this.FacadeContext());
+			Assert.Equal(1, container.getSignatures().size());
+			Facade.Signature read = (Facade.Signature)container.getSignatures().get(0);
+			Assert.Equal(signature.getId(), ((XMLSignature)read.getUnderlyingObject()).getId());
+			Assert.Equal(Facade.ValidationResultType.VALID, read.verify().getResultType());
+			java.io.ByteArrayOutputStream written = new java.io.ByteArrayOutputStream();
+			container.write(written);
+			Assert.Equal(xml, written.toByteArray());
+
+			byte[] changed = Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(xml).Replace("<amount>10</amount>", "<amount>99</amount>"));
+			Facade.SignatureContainer detected = Facade.SignatureFactory.readContainer(new java.io.ByteArrayInputStream(changed), this.FacadeContext());
+			Assert.Equal(Facade.SignatureFormat.XAdES, detected.getSignatureFormat());
+			Assert.Equal(Facade.ValidationResultType.INVALID, ((Facade.Signature)detected.getSignatures().get(0)).verify().getResultType());
+		}
+
+		/// <summary>
+		/// An ASiC package's META-INF/signatures.xml entry read through ASiCSignatures: its detached signature resolves its
+		/// reference to the package's data entry (the file it was signed from is gone) and verifies.
+		/// </summary>
+		[Fact]
+		public void AsicSignaturesEntry_IsReadBack_AndVerifiesOverThePackageData()
+		{
+			PfxKey key = LoadPfx();
+			byte[] data = Encoding.UTF8.GetBytes("content of document.txt");
+			File.WriteAllBytes(Path.Combine(this.dir, "document.txt"), data);
+			XMLSignature signature = new XMLSignature(this.NewContext("<asic:XAdESSignatures xmlns:asic='http://uri.etsi.org/02918/v1.2.1#'/>"));
+			signature.addDocument("document.txt", "text/plain", null, DigestMethod.SHA_256, false);
+			signature.addKeyInfo(key.PublicKey);
+			signature.sign(SignerOf(key));
+			byte[] xml = Write(signature);
+			File.Delete(Path.Combine(this.dir, "document.txt"));
+
+			tr.gov.galrebex.renvevik.raldevia.api.asic.model.PackageContents contents = new tr.gov.galrebex.renvevik.raldevia.api.asic.model.PackageContents();
+			contents.getDatas().add(new tr.gov.galrebex.renvevik.raldevia.api.signature.impl.SignableBytes(data, "document.txt", "text/plain"));
+			tr.gov.galrebex.renvevik.raldevia.api.asic.model.SignatureContainerEntryImpl entry = tr.gov.galrebex.renvevik.raldevia.api.asic.model.signatures.SignaturesFactory.readSignatureContainer(this.FacadeContext(), contents, new java.io.ByteArrayInputStream(xml), "META-INF/signatures.xml");
+			Assert.IsType<tr.gov.galrebex.renvevik.raldevia.api.asic.model.signatures.ASiCSignatures>(entry.getContainer());
+			Assert.Equal(1, entry.getContainer().getSignatures().size());
+			Assert.Equal(Facade.ValidationResultType.VALID, ((Facade.Signature)entry.getContainer().getSignatures().get(0)).verify().getResultType());
 		}
 
 		[Fact]

@@ -18,6 +18,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asic.model.signatures
 		{
 			this.mContents = aContents;
 			this.mContainer = SignatureFactory.createContainer(SignatureFormat.XadesValue, aContext);
+			tr.gov.galrebex.renvevik.raldevia.api.asic.util.ASiCUtil.fixResolversConfig(this.mContainer, aContents);
 		}
 
 		public virtual PackageContents getContents() { return this.mContents; }
