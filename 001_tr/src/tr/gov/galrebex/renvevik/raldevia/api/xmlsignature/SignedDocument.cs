@@ -14,5 +14,20 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 		{
 			return mContext;
 		}
+
+		/// <summary>Writes the document.</summary>
+		[IKVM.Attributes.Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
+		public virtual void write(java.io.OutputStream aStream)
+		{
+			try
+			{
+				javax.xml.transform.Transformer transformer = javax.xml.transform.TransformerFactory.newInstance().newTransformer();
+				transformer.transform(new javax.xml.transform.dom.DOMSource(this.mContext.getDocument()), new javax.xml.transform.stream.StreamResult(aStream));
+			}
+			catch (javax.xml.transform.TransformerException ex)
+			{
+				throw new XMLSignatureException(ex, "io.cannotWrite");
+			}
+		}
 	}
 }

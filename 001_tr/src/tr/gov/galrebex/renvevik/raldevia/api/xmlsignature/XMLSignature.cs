@@ -271,19 +271,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		public virtual void addArchiveTimeStamp() { this.mSignatureFormat = this.mSignatureFormat.addArchiveTimeStamp(); }
 
-		/// <summary>Writes the document holding the signature.</summary>
+		/// <summary>Writes the document holding the signature (and any signatures beside it).</summary>
 		[Throws(new string[] { "tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignatureException" })]
 		public virtual void write(java.io.OutputStream aStream)
 		{
-			try
-			{
-				javax.xml.transform.Transformer transformer = javax.xml.transform.TransformerFactory.newInstance().newTransformer();
-				transformer.transform(new javax.xml.transform.dom.DOMSource(this.mContext.getDocument()), new javax.xml.transform.stream.StreamResult(aStream));
-			}
-			catch (javax.xml.transform.TransformerException ex)
-			{
-				throw new XMLSignatureException(ex, "io.cannotWrite");
-			}
+			new SignedDocument(this.mContext).write(aStream);
 		}
 
 		public override string getLocalName()

@@ -49,15 +49,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.provider
 		/// <summary>Writes the document that holds the signatures.</summary>
 		public override void write(java.io.OutputStream aStream)
 		{
-			try
-			{
-				javax.xml.transform.Transformer transformer = javax.xml.transform.TransformerFactory.newInstance().newTransformer();
-				transformer.transform(new javax.xml.transform.dom.DOMSource(_getSignedDocument().getContext().getDocument()), new javax.xml.transform.stream.StreamResult(aStream));
-			}
-			catch (javax.xml.transform.TransformerException ex)
-			{
-				throw new XMLSignatureException(ex, "io.cannotWrite");
-			}
+			_getSignedDocument().write(aStream);
 		}
 
 		public override tr.gov.galrebex.renvevik.raldevia.api.signature.Context getContext()

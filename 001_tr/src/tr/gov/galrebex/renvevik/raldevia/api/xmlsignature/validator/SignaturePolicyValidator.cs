@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using com.garlabex.asn1j.runtime;
 using IKVM.Attributes;
 using tr.gov.galrebex.renvevik.raldevia.api.asn.profile;
 using tr.gov.galrebex.renvevik.raldevia.api.crypto.alg;
@@ -63,7 +62,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 					{
 						return this.Result(ValidationResultType.InvalidResult, "validation.policy.noDocument");
 					}
-					byte[] bytes = this.GetEncodedPolicy(policyBytes);
+					// A DER-encoded policy is re-encoded after its own signPolicyHash is checked, as the CAdES checker does.
+					byte[] bytes = tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.SignaturePolicyChecker.GetEncodedPolicy(policyBytes);
 					if (bytes != null)
 					{
 						policyBytes = bytes;
@@ -115,43 +115,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 				}
 			}
 			return null;
-		}
-
-		/// <summary>
-		/// A DER-encoded signature policy re-encoded, after its own signPolicyHash is checked; null when the document
-		/// is not one.
-		/// </summary>
-		private byte[] GetEncodedPolicy(byte[] aPolicyBytes)
-		{
-			tr.gov.galrebex.renvevik.raldevia.asn.signaturepolicies.SignaturePolicy policy;
-			byte[] msgCopy;
-			try
-			{
-				Asn1DerDecodeBuffer buffer = new Asn1DerDecodeBuffer(aPolicyBytes);
-				policy = new tr.gov.galrebex.renvevik.raldevia.asn.signaturepolicies.SignaturePolicy();
-				policy.decode(buffer);
-				Asn1DerEncodeBuffer encodeBuffer = new Asn1DerEncodeBuffer();
-				policy.encode(encodeBuffer, false);
-				msgCopy = encodeBuffer.getMsgCopy();
-			}
-			catch (System.Exception ex)
-			{
-				if (IKVM.Runtime.ByteCodeHelper.MapException<java.lang.Exception>(ex, IKVM.Runtime.ByteCodeHelper.MapFlags.Unused) == null)
-				{
-					throw;
-				}
-				return null;
-			}
-			if (policy.signPolicyHash != null)
-			{
-				DigestAlg alg = DigestAlg.fromAlgorithmIdentifier(new tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EAlgorithmIdentifier(policy.signPolicyHashAlg));
-				byte[] computedHash = tr.gov.galrebex.renvevik.raldevia.api.crypto.util.DigestUtil.digest(alg, msgCopy);
-				if (!java.util.Arrays.equals(policy.signPolicyHash.value, computedHash))
-				{
-					throw new java.lang.Exception();
-				}
-			}
-			return msgCopy;
 		}
 
 		private ValidationResult Result(ValidationResultType aType, string aCheckMessageKey)

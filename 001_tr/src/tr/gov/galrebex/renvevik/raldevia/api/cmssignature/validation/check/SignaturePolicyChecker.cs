@@ -20,7 +20,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private byte[] GetEncodedPolicy(byte[] policyBytes)
+        internal static byte[] GetEncodedPolicy(byte[] policyBytes)
         {
             tr.gov.galrebex.renvevik.raldevia.asn.signaturepolicies.SignaturePolicy policy;
             byte[] msgCopy;
