@@ -79,7 +79,7 @@ namespace com.garlabex.asn1j.runtime {
         {
             try
             {
-                this.encodeBuffer.copy(java.lang.String.newhelper(charr, i1, i2));
+                this.encodeBuffer.copy(java.lang.String.newhelper(charr, i1, i2).Replace("&", "&amp;").Replace("<", "&lt;"));
             }
             catch (java.lang.Exception ac)
             {
