@@ -80,7 +80,7 @@ namespace com.garlabex.asn1j.runtime
                         group |= 128L;
                     }
                     this.UnderlyingStream.write((sbyte)(int)group);
-                } while (showOffset == 0);
+                } while (true);
             }
             else
             {
@@ -130,7 +130,7 @@ namespace com.garlabex.asn1j.runtime
                     int octet = (sbyte)((length >> shift) & 255);
                     this.UnderlyingStream.write(octet);
                     shift += -8;
-                } while (showOffset == 0);
+                } while (true);
             }
             // The value -9999 writes the indefinite-length marker 0x80. Any other negative length
             // writes nothing.
@@ -276,7 +276,7 @@ namespace com.garlabex.asn1j.runtime
                     this.UnderlyingStream.write((sbyte)high);
                     this.UnderlyingStream.write((sbyte)low);
                     index++;
-                } while (showOffset == 0);
+                } while (true);
             }
         }
 
@@ -306,7 +306,7 @@ namespace com.garlabex.asn1j.runtime
                     }
                     this.UnderlyingStream.write((sbyte)value[index]);
                     index++;
-                } while (showOffset == 0);
+                } while (true);
             }
         }
 
@@ -340,7 +340,7 @@ namespace com.garlabex.asn1j.runtime
                     this.UnderlyingStream.write((sbyte)((codePoint >> 8) & 255));
                     this.UnderlyingStream.write((sbyte)(codePoint & 255));
                     index++;
-                } while (showOffset == 0);
+                } while (true);
             }
         }
 
