@@ -428,9 +428,9 @@ namespace com.garlabex.asn1j.runtime
 					num2 = bigInteger2.subtract(BigInteger.ONE).bitLength();
 				}
 				// toByteArray adds a leading 0 sign octet when the top bit is set. The offset is
-				// never negative here, so that octet is skipped.
+				// never negative here, so that octet is skipped unless it is the only one.
 				byte[] array = bigInteger.toByteArray();
-				int num5 = (array[0] == 0) ? 1 : 0;
+				int num5 = (array[0] == 0 && array.Length > 1) ? 1 : 0;
 				if (bI2 != null)
 				{
 					if (apeb.isAligned())
