@@ -275,7 +275,7 @@ namespace com.garlabex.asn1j.runtime
 			}
 			else if (bitCount == numbits)
 			{
-				int byteCount = (bitCount - 1) / 8 + 1;
+				int byteCount = (bitCount + 7) / 8;
 				for (int i = 0; i < byteCount; i++)
 				{
 					if (data[i] != value[i])
@@ -403,6 +403,14 @@ namespace com.garlabex.asn1j.runtime
 				{
 					if ((segmentLength = Asn1Type.matchTag(buffer, BitStringTag)) <= 0)
 						throw new Asn1Exception(buffer, "Invalid format of constructed value");
+					if (lastSegment >= 0)
+					{
+						// Each earlier segment also starts with an unused-bits octet, which is removed here.
+						if (offset - lastSegment - 1 > 0)
+							Array.Copy(value, lastSegment + 1, value, lastSegment, offset - lastSegment - 1);
+						offset--;
+						totalBytes--;
+					}
 					totalBytes += segmentLength;
 					if (offset == 0)
 						setNumBits(totalBytes * 8);
