@@ -30,9 +30,9 @@ namespace com.garlabex.asn1j.runtime
             "com.garlabex.asn1j.runtime.Asn1ConsVioException"})]
 		public override int getCharIndex(int i)
 		{
-			// Characters above mUpper are not rejected here; only those below mLower fail.
+			// Characters below mLower or above mUpper fail.
 			int n = i - mLower;
-			if (n >= 0)
+			if (n >= 0 && i <= mUpper)
 			{
 				return n;
 			}
