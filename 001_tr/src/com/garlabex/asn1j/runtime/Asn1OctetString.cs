@@ -593,6 +593,7 @@ namespace com.garlabex.asn1j.runtime
 				this.value = new byte[0];
 			}
 			apos.encodeBuffer.encodeOctetString(this.value, 0, this.value.Length);
+			apos.FlushCompleteBytes(false);
 		}
 
 		public virtual void encode(Asn1PerOutputStream apos, long l1, long l2)
