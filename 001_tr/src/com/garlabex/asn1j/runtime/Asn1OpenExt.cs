@@ -106,7 +106,10 @@ namespace com.garlabex.asn1j.runtime
 			for (int i = value.size() - 1; i >= 0; i--)
 			{
 				Asn1OpenType openType = (Asn1OpenType)value.get(i);
-				length += openType.encode(beb, false);
+				if (openType != null)
+				{
+					length += openType.encode(beb, false);
+				}
 			}
 			return length;
 		}
@@ -272,16 +275,18 @@ namespace com.garlabex.asn1j.runtime
 
 		public virtual void encode(Asn1JsonOutputStream os)
 		{
+			bool first = true;
 			for (int i = 0; i < value.size(); i++)
 			{
-				if (i > 0)
-				{
-					os.write(44);
-					os.indent();
-				}
 				Asn1OpenType openType = (Asn1OpenType)value.get(i);
 				if (openType != null)
 				{
+					if (!first)
+					{
+						os.write(44);
+						os.indent();
+					}
+					first = false;
 					openType.encodeAsExtension(os);
 				}
 			}
@@ -305,7 +310,9 @@ namespace com.garlabex.asn1j.runtime
 				{
 					// Null-aware comparison, so null slots must sit at the same positions in both
 					// lists.
-					if (!java.lang.Object.instancehelper_equals(value.get(i), other.value.get(i)))
+					object mine = value.get(i);
+					object theirs = other.value.get(i);
+					if (mine == null ? theirs != null : !java.lang.Object.instancehelper_equals(mine, theirs))
 					{
 						return false;
 					}
@@ -328,7 +335,11 @@ namespace com.garlabex.asn1j.runtime
 			int hash = 1;
 			for (int i = 0; i < value.size(); i++)
 			{
-				hash += java.lang.Object.instancehelper_hashCode(value.get(i));
+				object item = value.get(i);
+				if (item != null)
+				{
+					hash += java.lang.Object.instancehelper_hashCode(item);
+				}
 			}
 			return hash;
 		}
