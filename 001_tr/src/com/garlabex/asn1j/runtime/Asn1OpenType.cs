@@ -164,8 +164,7 @@ namespace com.garlabex.asn1j.runtime
 			}
 			else if (i == 3)
 			{
-				// This goes through setBinaryData, so it throws if the object currently holds
-				// JSON.
+				// This goes through setBinaryData, which also clears any JSON text.
 				setBinaryData(Asn1OpenType._tocodedbytes(charr, "UTF-8"), i);
 			}
 			else
@@ -182,9 +181,8 @@ namespace com.garlabex.asn1j.runtime
 		})]
 		public virtual void setBinaryData(byte[] barr, int i)
 		{
-			// This checks the current encoding, not the new one. Once the object holds JSON, this
-			// method always throws.
-			if (dataEncoding == 4)
+			// This checks the new encoding, so JSON data is rejected here.
+			if (i == 4)
 			{
 				string msg = "setBinaryData invoked for JSON.Use setCharData for JSON data ";
 				throw new RuntimeException(msg);
@@ -274,7 +272,7 @@ namespace com.garlabex.asn1j.runtime
 			}
 			else
 			{
-				((Asn1XmlXerEncoder)encoder).copy(Encoding.Default.GetString(base.value));
+				((Asn1XmlXerEncoder)encoder).copy(Encoding.UTF8.GetString(base.value));
 			}
 		}
 
