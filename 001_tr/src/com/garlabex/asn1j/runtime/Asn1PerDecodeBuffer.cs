@@ -194,7 +194,7 @@ namespace com.garlabex.asn1j.runtime
 					leadBits = numBits;
 				}
 				barr[barroffset] = (byte)(barr[barroffset] & (255 << 8 - barrBitoffset));
-				barr[barroffset] = (byte)(barr[barroffset] | decodeBitsToInt(leadBits, null));
+				barr[barroffset] = (byte)(barr[barroffset] | (decodeBitsToInt(leadBits, null) << (8 - barrBitoffset - leadBits)));
 				numOctets--;
 				numBits -= leadBits;
 				barroffset++;
