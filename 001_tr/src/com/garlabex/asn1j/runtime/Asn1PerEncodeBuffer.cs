@@ -539,11 +539,11 @@ namespace com.garlabex.asn1j.runtime
 
         /// <summary>
         /// Octet count begins at 1 because the first two arcs are packed into one subidentifier
-        /// (first * 40 + second); this assumes that combined value fits in one octet.
+        /// (first * 40 + second); that combined value takes at least one octet.
         /// </summary>
         public virtual void encodeOIDLengthAndValue(int[] iarr)
         {
-            int num = 1;
+            int num = System.Math.Max(1, Asn1Utility.CountOctets(iarr[0] * 40 + iarr[1]));
             for (int index = 2; index < iarr.Length; index++)
             {
                 num += Asn1Utility.CountOctets(iarr[index]);
