@@ -507,11 +507,20 @@ namespace com.garlabex.asn1j.runtime
 
 		private static void AppendPadded(StringBuffer output, long value, int digits)
 		{
-			// Values too large for int are written unpadded, because they already exceed any pad
-			// width used here.
-			if (digits == 1 || value > 2147483647L)
+			// Values too large for int are padded from their decimal text.
+			if (digits == 1)
 			{
 				output.append(value);
+				return;
+			}
+			if (value > 2147483647L)
+			{
+				string text = Long.toString(value);
+				for (int i = String.instancehelper_length(text); i < digits; i++)
+				{
+					output.append('0');
+				}
+				output.append(text);
 				return;
 			}
 			AppendPadded(output, (int)value, digits);
@@ -528,8 +537,7 @@ namespace com.garlabex.asn1j.runtime
 				output.append(value);
 				return;
 			}
-			int limit = PowersOfTen[digits - 2];
-			if (value >= limit)
+			if (digits - 2 < PowersOfTen.Length && value >= PowersOfTen[digits - 2])
 			{
 				output.append(value);
 				return;
