@@ -159,11 +159,11 @@ namespace com.garlabex.asn1j.runtime
 			}
 			stringBuffer.append(digit);
 			stringBuffer.append('.');
-			int lastSignificant = 0;
+			int lastSignificant = -1;
 			int start = stringBuffer.length();
 			int count = 0;
 			int previous = digit;
-			// Emits at most 14 more digits. lastSignificant records where a zero first follows a
+			// Emits at most 14 more digits. lastSignificant records where a zero last follows a
 			// nonzero digit, so trailing zeros are cut. For 1.25 the digits 2,5,0 set it to 2,
 			// giving "1.25E0".
 			while (x != 0.0 && count < 14)
@@ -177,6 +177,11 @@ namespace com.garlabex.asn1j.runtime
 				stringBuffer.append((char)(digit + '0'));
 				previous = digit;
 				count++;
+			}
+			// With no such zero, as for one third, every emitted digit is kept.
+			if (lastSignificant < 0)
+			{
+				lastSignificant = count;
 			}
 			// At least one digit is always kept after the point, so 1.0 gives "1.0E0" rather than
 			// "1.E0".
