@@ -38,7 +38,7 @@ namespace com.garlabex.asn1j.runtime {
             int count = 0;
             int pos = -1;
             do {
-                if ((pos = java.lang.String.instancehelper_indexOf(text, (int)'.', pos + 1)) <= 0) {
+                if ((pos = java.lang.String.instancehelper_indexOf(text, (int)'.', pos + 1)) < 0) {
                     break;
                 }
                 count++;
