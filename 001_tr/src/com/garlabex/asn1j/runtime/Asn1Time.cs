@@ -170,7 +170,7 @@ public  abstract class Asn1Time : global::com.garlabex.asn1j.runtime.Asn18BitCha
 			}
 			else if (secFraction.Length > 0)
 			{
-				calendar.set(14, global::java.lang.Integer.parseInt(secFraction));
+				calendar.set(14, global::java.lang.Integer.parseInt((secFraction + "00").Substring(0, 3)));
 			}
 			else
 			{
@@ -594,12 +594,12 @@ public  abstract class Asn1Time : global::com.garlabex.asn1j.runtime.Asn18BitCha
 				throw new global::com.garlabex.asn1j.runtime.Asn1Exception("Invalid year value: " +
 					 i);
 			}
+			safeParseString();
 			if (!dayOkay(day, month, i))
 			{
 				throw new global::com.garlabex.asn1j.runtime.Asn1Exception("Invalid year value: " + 
 					i + " for day (" + day + ") and month (" + month + ")");
 			}
-			safeParseString();
 			year = i;
 			compileString();
 		}
@@ -611,12 +611,12 @@ public  abstract class Asn1Time : global::com.garlabex.asn1j.runtime.Asn18BitCha
 				throw new global::com.garlabex.asn1j.runtime.Asn1Exception("Invalid month value: " +
 					 i);
 			}
+			safeParseString();
 			if (!dayOkay(day, i, year))
 			{
 				throw new global::com.garlabex.asn1j.runtime.Asn1Exception("Invalid month value: " + 
 					i + " for day (" + day + ") and year (" + year + ")");
 			}
-			safeParseString();
 			month = i;
 			compileString();
 		}
@@ -625,12 +625,12 @@ public  abstract class Asn1Time : global::com.garlabex.asn1j.runtime.Asn18BitCha
 		{
 			// The 1..31 check comes before dayOkay, so a day that is impossible in every month
 			// fails even when month and year are unset.
+			safeParseString();
 			if (i < 1 || i > 31 || !dayOkay(i, month, year))
 			{
 				throw new global::com.garlabex.asn1j.runtime.Asn1Exception("Invalid day value: " + 
 					i + " for month (" + month + ") and year (" + year + ")");
 			}
-			safeParseString();
 			day = i;
 			compileString();
 		}
@@ -734,7 +734,7 @@ public  abstract class Asn1Time : global::com.garlabex.asn1j.runtime.Asn18BitCha
 			}
 			if (c.isSet(14))
 			{
-				secFraction = global::java.lang.Integer.toString(c.get(14));
+				secFraction = global::java.lang.Integer.toString(1000 + c.get(14)).Substring(1);
 			}
 			else
 			{
@@ -998,9 +998,9 @@ int global::System.IComparable.CompareTo(object obj){
 			stream.defaultReadObject();
 			int i = stream.readShort();
 			year = stream.readShort();
-			month = stream.read();
-			day = stream.read();
-			hour = stream.read();
+			month = (sbyte)stream.read();
+			day = (sbyte)stream.read();
+			hour = (sbyte)stream.read();
 			minute = stream.read();
 			second = stream.read();
 			if (i == 1)
@@ -1018,8 +1018,8 @@ int global::System.IComparable.CompareTo(object obj){
 					secFraction = (string)stream.readObject();
 				}
 			}
-			diffHour = stream.read();
-			diffMin = stream.read();
+			diffHour = (sbyte)stream.read();
+			diffMin = (sbyte)stream.read();
 			utcFlag = stream.readBoolean();
 			parsed = stream.readBoolean();
 			derRules = stream.readBoolean();
