@@ -460,12 +460,14 @@ namespace com.garlabex.asn1j.runtime
 		public virtual void decodeXER(System.String str1, System.String str2)
 		{
 			str1 = java.lang.String.instancehelper_trim(str1);
-			// Each UTF-16 unit becomes one element after trimming; surrogate pairs are not
+			// Each code point becomes one element after trimming; surrogate pairs are
 			// combined here as they are in convertFromString.
-			value = new int[str1.Length];
-			for (int i = 0; i < value.Length; i++)
+			value = new int[java.lang.String.instancehelper_codePointCount(str1, 0, str1.Length)];
+			for (int i = 0, j = 0; j < value.Length; j++, i++)
 			{
-				value[i] = str1[i];
+				value[j] = java.lang.String.instancehelper_codePointAt(str1, i);
+				if (value[j] > 0xFFFF)
+					i++;
 			}
 		}
 
