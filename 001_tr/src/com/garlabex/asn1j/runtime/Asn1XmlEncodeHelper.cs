@@ -46,6 +46,9 @@ namespace com.garlabex.asn1j.runtime
 		{
 			if (elemName != null && elemName.Length > 0)
 			{
+				if (this.TermStart && !this.MixedContent)
+					((Asn1XmlXerEncoder)this.Encoder).copy(">");
+				this.TermStart = false;
 				((Asn1XmlXerEncoder)this.Encoder).copy("<");
 				if (nsPrefix != null && nsPrefix.Length > 0)
 				{
