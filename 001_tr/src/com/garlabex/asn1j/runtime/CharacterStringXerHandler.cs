@@ -261,6 +261,7 @@ namespace com.garlabex.asn1j.runtime
         {
             base.Init(level);
             this.childHandler = null;
+            this.lastElementIndex = -1;
             // Reset clears all three fields, so values from an earlier decode never survive into a
             // new one.
             this.owner.identification = null;
