@@ -289,6 +289,7 @@ namespace com.garlabex.asn1j.runtime
 		{
 			base.Init(level);
 			childHandler = null;
+			elementIndex = -1;
 			external.direct_reference = null;
 			external.indirect_reference = null;
 			external.data_value_descriptor = null;
