@@ -55,7 +55,7 @@ namespace com.garlabex.asn1j.runtime
                         matchTag(buffer, Asn1Tag.azk);
                         if (stopAtEnd != 0)
                         {
-                            break;
+                            continue;
                         }
                     }
                     continue;
