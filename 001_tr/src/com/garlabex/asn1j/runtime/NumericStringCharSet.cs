@@ -79,7 +79,7 @@ namespace com.garlabex.asn1j.runtime
                     return false;
                 }
                 i++;
-            } while (flag == 0);
+            } while (true);
             return true;
         }
 
