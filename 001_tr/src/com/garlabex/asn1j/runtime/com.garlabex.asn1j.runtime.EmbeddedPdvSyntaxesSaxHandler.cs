@@ -320,7 +320,7 @@ namespace com.garlabex.asn1j.runtime
 					{
 						this.syntaxes.abstract_ = new Asn1ObjectIdentifier();
 						this.syntaxes.abstract_.decodeXER(this.TextBuffer.toString(), null);
-						decodeTransfer = showOffset != 0;
+						decodeTransfer = false;
 					}
 					if (decodeTransfer && (this.mCurrState == 1 || this.mCurrState == 2))
 					{
@@ -385,6 +385,7 @@ namespace com.garlabex.asn1j.runtime
 		public override void Init(int level)
 		{
 			base.Init(level);
+			this.lastIndex = -1;
 			// Cleared so a reused handler cannot pass the checks in endGroup() with values left
 			// from an earlier decode.
 			this.syntaxes.abstract_ = null;
