@@ -77,10 +77,10 @@ namespace com.mirilio.ccid {
 						SysPath = path;
 						this.VendorId = readFile(new java.lang.StringBuilder(path).append("idVendor").toString());
 						this.ProductId = readFile(new java.lang.StringBuilder(path).append("idProduct").toString());
-						// The match is vendor OR product, so a device matching only one of the two
-						// numbers is accepted. Both values are parsed as hex, e.g. "08e6" gives
+						// The match needs both vendor and product, so a device matching only one of the two
+						// numbers is skipped. Both values are parsed as hex, e.g. "08e6" gives
 						// 2278. A non-hex value throws and ends the whole scan with false.
-						if (this.VendorId != "" && this.ProductId != "" && (java.lang.Integer.parseInt(this.VendorId, 16) == i1 || java.lang.Integer.parseInt(this.ProductId, 16) == i2)) {
+						if (this.VendorId != "" && this.ProductId != "" && (java.lang.Integer.parseInt(this.VendorId, 16) == i1 && java.lang.Integer.parseInt(this.ProductId, 16) == i2)) {
 							BusNum = readFile(new java.lang.StringBuilder(path).append("busnum").toString());
 							DeviceClass = readFile(new java.lang.StringBuilder(path).append("bDeviceClass").toString());
 							DevNum = readFile(new java.lang.StringBuilder(path).append("devnum").toString());
