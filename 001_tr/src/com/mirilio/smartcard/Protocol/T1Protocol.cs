@@ -69,8 +69,7 @@ namespace com.mirilio.smartcard.Protocol
 			}
 			try
 			{
-				// A ReaderException is swallowed and the reply received so far, possibly null, is
-				// returned.
+				// A ReaderException is passed on to the caller.
 				try
 				{
 					response = this.Transmit(block);
@@ -112,6 +111,7 @@ namespace com.mirilio.smartcard.Protocol
 				}
 				catch (ReaderException)
 				{
+					throw;
 				}
 			}
 			catch (NoResponseException)
