@@ -100,7 +100,7 @@ namespace gnu.crypto.sig.ecdsa.ecmath.curve
     }
     
     /// <summary>
-    /// Adds the point (X2, Y2, Z2) to this one and returns {X, Y, Z}; equal raw X values are
+    /// Adds the point (X2, Y2, Z2) to this one and returns {X, Y, Z}; equal affine x values are
     /// treated as doubling.
     /// </summary>
     private java.math.BigInteger[] _produceProjectivePointAdd(java.math.BigInteger aBigInteger, java.math.BigInteger anotherBigInteger, java.math.BigInteger anotherBigInteger2)
@@ -109,12 +109,12 @@ namespace gnu.crypto.sig.ecdsa.ecmath.curve
       java.math.BigInteger resultX;
       java.math.BigInteger resultY;
       java.math.BigInteger resultZ;
-      // Only raw coordinates are compared, so two forms of one point with different Z take the
-      // general branch.
-      if (CoordX.equals((object)aBigInteger))
+      // Coordinates are compared over a common denominator, so two forms of one point with
+      // different Z take the doubling branch.
+      if (CoordX.multiply(anotherBigInteger2.multiply(anotherBigInteger2)).mod(mSize).equals((object)aBigInteger.multiply(CoordZ.multiply(CoordZ)).mod(mSize)))
       {
-        // Equal X with different Y or Z is rejected here rather than computed.
-        if (!CoordY.equals((object)anotherBigInteger) || !CoordZ.equals((object)anotherBigInteger2))
+        // Equal x with different y is rejected here rather than computed.
+        if (!CoordY.multiply(anotherBigInteger2.pow(3)).mod(mSize).equals((object)anotherBigInteger.multiply(CoordZ.pow(3)).mod(mSize)))
         {
           throw new java.lang.IllegalArgumentException();
         }
