@@ -94,7 +94,7 @@ namespace gnu.crypto.sig.ecdsa.ecmath.field
 				bitOffset -= 8;
 			}
 			int topBits = (mReductionP.bitLength() - 1) % 8;
-			if (topBits > 0)
+			if (topBits > 0 && aPol.Length >= mReductionLength)
 			{
 				int overflow = (sbyte)(aPol[index] >> topBits);
 				if (overflow != 0)
