@@ -112,6 +112,8 @@ namespace gnu.crypto.util
             {
                 try
                 {
+                    generator.init(null);
+                    resetCount++;
                     generator.nextBytes(array, 0, BlockSize);
                 }
                 catch (System.Exception ex)
