@@ -7,15 +7,15 @@
 # - the SoftHSM2 token as the SAFENET card (its library name linked to SoftHSM's module), user PIN YOUR_PIN
 #   (005's PIN), holding the signer's key and certificate,
 # - RUNDIR/env to source: SOFTHSM2_CONF, LD_LIBRARY_PATH, RALDEVIA_TSA_URL, MONO_IOMAP,
-# - RUNDIR/work, the folder to start the programs from: 005's testdata and config, and the sample's fixed root
-#   folder p:\edmfatura21ea\servicerequirements (a relative path under MONO_IOMAP=all) linked to it.
+# - RUNDIR/work, the folder to start the programs from: 005's testdata and config (the sample maps its paths under
+#   its working directory).
 # No licence file is made: both programs stop at the licence load (see the README).
 set -e
 RUN=$(mkdir -p "$1" && cd "$1" && pwd)
 HERE=$(cd "$(dirname "$0")" && pwd)
 BIN=$(cd "${2:-$HERE/../bin/Debug/net48}" && pwd)
 PKI=$RUN/pki
-mkdir -p "$PKI" "$RUN/work/p:/edmfatura21ea"
+mkdir -p "$PKI" "$RUN/work"
 
 cd "$PKI"
 openssl req -x509 -newkey rsa:2048 -nodes -keyout ca.pem -out ca.pem.crt -days 365 -subj "/C=TR/O=Test/CN=Test CA" \
@@ -47,7 +47,6 @@ openssl pkcs8 -topk8 -nocrypt -in signer.pem -outform DER -out signer.key
 sh "$HERE/../../tests/Security.Tests/softhsm/setup-token.sh" "$RUN/token" SAFENET 87654321 YOUR_PIN signer.key signer.crt 01 sign >/dev/null
 
 cp -r "$HERE/../testdata" "$HERE/../config" "$RUN/work/"
-ln -sfn "$RUN/work" "$RUN/work/p:/edmfatura21ea/servicerequirements"
 cat > "$RUN/env" <<ENV
 export SOFTHSM2_CONF="$RUN/token/softhsm2.conf"
 export LD_LIBRARY_PATH="$RUN/token/lib"

@@ -12,8 +12,7 @@ namespace tr.com.melvavik.signer.pades
     {
         public static String GetRootDir()
         {
-            java.lang.System.getProperty("user.dir");
-            String rootPath = @"p:\edmfatura21ea\servicerequirements";
+            String rootPath = java.lang.System.getProperty("user.dir");
             return rootPath;
         }
 
@@ -80,7 +79,7 @@ namespace tr.com.melvavik.signer.pades
                 // method returns without any message.
                 if (requestHandler.validateLTByByteArray(signature).getInvalidValidationResults().size() == 0)
                 {
-                    java.lang.System.@out.println(signature);
+                    java.lang.System.@out.println(Convert.ToBase64String(signature));
                 }
                 else
                 {
