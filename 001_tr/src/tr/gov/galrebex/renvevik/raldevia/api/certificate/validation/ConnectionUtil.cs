@@ -59,13 +59,20 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation
 					connection.setReadTimeout(Integer.parseInt(timeOut));
 				}
 				java.io.InputStream stream = connection.getInputStream();
-				byte[] array = new byte[4096];
-				int num;
-				// read returns -1 only at end of stream; a 10000-byte body arrives as 4096, 4096
-				// and 1808 byte chunks.
-				while ((num = stream.read(array)) != -1)
+				try
 				{
-					byteArrayOutputStream.write(array, 0, num);
+					byte[] array = new byte[4096];
+					int num;
+					// read returns -1 only at end of stream; a 10000-byte body arrives as 4096, 4096
+					// and 1808 byte chunks.
+					while ((num = stream.read(array)) != -1)
+					{
+						byteArrayOutputStream.write(array, 0, num);
+					}
+				}
+				finally
+				{
+					stream.close();
 				}
 			}
 			catch (IOException ex2)
