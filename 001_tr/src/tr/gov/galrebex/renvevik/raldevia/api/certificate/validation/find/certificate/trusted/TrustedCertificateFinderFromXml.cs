@@ -18,6 +18,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.cert
     private static List TrustedCertificates;
     private static Calendar LastLoadTime;
     private static readonly string[] Strings;
+    private static readonly object LoadLock = new object();
 
     public static void InitializeStatics()
     {
@@ -33,6 +34,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.cert
     /// </summary>
     protected internal override List _findTrustedCertificate()
     {
+      lock (TrustedCertificateFinderFromXml.LoadLock)
+      {
       Calendar calendar = Calendar.getInstance();
       Calendar calendar1 = (Calendar)LastLoadTime.clone();
       calendar1.add(Calendar.DATE, 1);
@@ -107,6 +110,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.cert
         }
       }
       return TrustedCertificateFinderFromXml.TrustedCertificates;
+      }
     }
 
     static TrustedCertificateFinderFromXml()
