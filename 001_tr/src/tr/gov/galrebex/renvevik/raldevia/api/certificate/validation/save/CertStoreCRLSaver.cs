@@ -62,10 +62,18 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.save
 				// failure.
 				string message2 = messages[0];
 				LOGGER.error(message2, cause2);
+				try
+				{
+					certStore.closeConnection();
+				}
+				catch (CertStoreException closeCause)
+				{
+					logger.error(messages[2], closeCause);
+				}
 				throw new RALDEVIAException(message2, cause2);
 			}
-			// Closing runs only after a successful write, because both earlier failures leave the
-			// method by throwing.
+			// Closing here runs only after a successful write; a write failure closes the store
+			// before throwing.
 			try
 			{
 				certStore.closeConnection();
