@@ -52,17 +52,25 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 			}
 			bool isEqual = true;
 			bool ocspMatches = true;
-			// When the signature embeds no CRL values, isEqual stays true and the CRL references
-			// are not compared. The OCSP side behaves the same way below.
+			// When the signature embeds no CRL or no OCSP values, any non-empty reference of that
+			// kind leaves nothing to match.
 			if (((RevocationValues)values.getObject()).crlVals != null)
 			{
 				CertificateList[] crls = ((RevocationValues)values.getObject()).crlVals.elements;
 				isEqual = checkCrlMatches(crlIdList, crls);
 			}
+			else
+			{
+				isEqual = crlIdList.isEmpty();
+			}
 			if (((RevocationValues)values.getObject()).ocspVals != null)
 			{
 				BasicOCSPResponse[] ocsps = ((RevocationValues)values.getObject()).ocspVals.elements;
 				ocspMatches = checkOcspMatches(ocspIdList, ocsps);
+			}
+			else
+			{
+				ocspMatches = ocspIdList.isEmpty();
 			}
 			return isEqual && ocspMatches;
 		}
