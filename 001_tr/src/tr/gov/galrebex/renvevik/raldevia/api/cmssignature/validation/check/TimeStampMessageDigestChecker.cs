@@ -195,7 +195,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check {
                     signerInfo.decode(asn1BerDecodeBuffer, true, 0);
                     byteCount2 = asn1BerDecodeBuffer.getByteCount();
                     ESignerInfo eSignerInfo = new ESignerInfo(si);
-                    if (eSignerInfo.getSignerIdentifier().equals(eSignerInfo.getSignerIdentifier())) {
+                    if (eSignerInfo.getSignerIdentifier().equals(new ESignerInfo(signerInfo).getSignerIdentifier())) {
                         byte[] array2 = new byte[byteCount2 - byteCount];
                         Array.Copy(array, byteCount, array2, 0, byteCount2 - byteCount);
                         addSignerInfoFields(array2, combinedInputStream);
