@@ -119,6 +119,12 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 		    {
 			    // Without a signer certificate, the first certificate carried in the signed data
 			    // stands in, so a token with no certificates at all would fail here.
+			    if (this.signedData.getCertificates() == null || this.signedData.getCertificates().size() == 0)
+			    {
+				    aCheckerResult.addMessage(new ValidationMessage(CMSSignatureI18n.getMsg(E_KEYS.nxf, new string[0])));
+				    aCheckerResult.setResultStatus(Types.CheckerResult_Status.ocq);
+				    return false;
+			    }
 			    map.put(parameterKeys[0], this.signedData.getCertificates().get(0));
 		    }
 		    bool flag2 = true;
