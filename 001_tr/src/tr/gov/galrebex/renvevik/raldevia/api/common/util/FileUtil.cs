@@ -39,9 +39,19 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.util
             {
                 input = new global::java.io.FileInputStream(source).getChannel();
                 output = new global::java.io.FileOutputStream(dest).getChannel();
-                // A single transferFrom call may move fewer bytes than input.size(), and the
-                // returned count is not checked.
-                output.transferFrom(input, 0L, input.size());
+                // A single transferFrom call may move fewer bytes than input.size(), so it is
+                // repeated until every byte has been written.
+                long size = input.size();
+                long position = 0L;
+                while (position < size)
+                {
+                    long count = output.transferFrom(input, position, size - position);
+                    if (count <= 0L)
+                    {
+                        throw new global::java.io.IOException("Could not copy all bytes of " + source + " to " + dest);
+                    }
+                    position += count;
+                }
             }
             finally
             {
