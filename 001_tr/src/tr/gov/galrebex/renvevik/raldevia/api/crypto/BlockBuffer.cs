@@ -75,7 +75,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto
 			// With padding, a total that divides exactly keeps its last full block back, so a
 			// final block always remains for padding; e.g. 16 bytes at size 8 returns 8 and keeps
 			// 8.
-			if (this.paddingRequired && leftover == 0)
+			if (this.paddingRequired && leftover == 0 && aLength + remainingLength > 0)
 			{
 				blockCount += -1;
 				leftover = this.blockSize;
