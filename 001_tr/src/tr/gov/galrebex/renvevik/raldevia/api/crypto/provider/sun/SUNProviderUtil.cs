@@ -124,7 +124,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 			// Hyphens are removed from the digest name, so a name such as "SHA-256" becomes
 			// "SHA256".
 			string text3 = aMACAlg.getDigestAlg().getName().Replace("-", "");
-			string text4 = new global::java.lang.StringBuilder().append(text2).append('-').append(text3).toString();
+			string text4 = new global::java.lang.StringBuilder().append(text2).append(text3).toString();
 			return text4;
 		}
 		
