@@ -132,9 +132,17 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
             {
                 // Signature.verify resets the Signature's state whether or not it passes. When no
                 // check ran since the last reset, this call discards the pending data, and any
-                // failure is wrapped as CryptoException.
+                // failure other than a rejected or uninitialised check is wrapped as CryptoException.
                 if (!this.mVerified)
-                    this.mSignature.verify(null);
+                {
+                    try
+                    {
+                        this.mSignature.verify(new byte[0]);
+                    }
+                    catch (java.security.SignatureException)
+                    {
+                    }
+                }
             }
             catch (java.lang.Exception exception)
             {
