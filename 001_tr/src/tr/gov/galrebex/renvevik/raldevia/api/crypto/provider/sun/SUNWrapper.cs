@@ -18,10 +18,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 		private bool wrapCikarma; // true: wrap, false: unwrap
 		
 		/// <summary>
-		/// This overload assigns no cipher; only the provider overload below creates one, and every
-		/// other method dereferences it.
+		/// This overload creates the cipher through the default provider lookup of the provider
+		/// overload below; every other method dereferences it.
 		/// </summary>
-		public SUNWrapper(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.Algorithm aWrapAlg, bool aWrapMode)
+		public SUNWrapper(tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.Algorithm aWrapAlg, bool aWrapMode) : this(aWrapAlg, null, aWrapMode)
 		{
 			this.triplewrapAlg = aWrapAlg;
 			wrapCikarma = aWrapMode;
