@@ -170,7 +170,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.certstore
 					// An import failure is wrapped on its own, separately from the update step.
 					try
 					{
-						ImportRootCertificates(aYuklemeDosyaAdi);
+						ImportRootCertificates(yuklemeYolu);
 					}
 					catch (Exception e)
 					{
