@@ -238,13 +238,15 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl {
 		[IKVM.Attributes.ThrowsAttribute(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception", "java.io.IOException" })]
 		private Time readNextUpdate()
 		{
-			// Only a UTCTime tag is taken as the next update time. For any other tag this returns
+			// Only a UTCTime or GeneralizedTime tag is taken as the next update time. For any other tag this returns
 			// null and consumes nothing, so the following read starts at that tag.
 			Time dondurulecek = null;
 			Asn1Tag tag = inputStream.peekTag();
 			// universal, primitive, UTCTime
 			Asn1Tag utcTimeTag = new Asn1Tag(0, 0, 23);
-			if (tag != null && tag.equals(utcTimeTag))
+			// universal, primitive, GeneralizedTime
+			Asn1Tag generalizedTimeTag = new Asn1Tag(0, 0, 24);
+			if (tag != null && (tag.equals(utcTimeTag) || tag.equals(generalizedTimeTag)))
 			{
 				dondurulecek = new Time();
 				dondurulecek.decode(inputStream);
