@@ -108,7 +108,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.reader
 		public virtual java.util.List getOcspSignCertificates()
 		{
 			java.util.ArrayList list = new java.util.ArrayList();
-			java.util.Iterator enumerator = this.multiMap.get(OcspConfigTags.SignCertTag).iterator();
+			java.util.List signCerts = this.multiMap.get(OcspConfigTags.SignCertTag);
+			if (signCerts == null)
+				return list;
+			java.util.Iterator enumerator = signCerts.iterator();
 			while (enumerator.hasNext())
 			{
 				IOcspConfigElement ocspConfigElement = (IOcspConfigElement)enumerator.next();
