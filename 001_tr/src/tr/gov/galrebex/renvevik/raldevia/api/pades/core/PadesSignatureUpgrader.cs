@@ -180,7 +180,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.pades.core
 		private void sigTstToDss(PAdESSignature signature)
 		{
 			addDocumentSecurityStore(getLastSignature(signature));
-			addDocumentTimestamp(signature, null);
+			addDocumentTimestamp(getLastSignature(signature), null);
 		}
 
 		/// <summary>
