@@ -189,14 +189,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 			{
 				new CKA(3L, ((RSAPublicKeyTemplate)template.getPublicKeyTemplate()).getLabel())
 			};
-			// The label search expects the public key at index 0, since the modulus is read from
+			// The generated handles hold the public key at index 0, since the modulus is read from
 			// it, and the private key at index 1.
 			long[] labelHandles = objeAra(aSessionID, aTemplate3);
 			CKA[] modulusTemplate = new CKA[]
 			{
 				new CKA(288L)
 			};
-			Pkcs11.C_GetAttributeValue(aSessionID, labelHandles[0], modulusTemplate);
+			Pkcs11.C_GetAttributeValue(aSessionID, keyHandles[0], modulusTemplate);
 			byte[] modulus = (byte[])modulusTemplate[0].pValue;
 			// The ID is the digest of the modulus read back from the card, CKA_MODULUS (288). An
 			// imported key with the same modulus therefore gets the same ID.
@@ -207,11 +207,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 				new CKA(258L, keyId)
 			};
 			// The same CKA_ID is written to both objects so that the pair can be matched later.
-			Pkcs11.C_SetAttributeValue(aSessionID, labelHandles[0], aTemplate4);
-			Pkcs11.C_SetAttributeValue(aSessionID, labelHandles[1], aTemplate4);
+			Pkcs11.C_SetAttributeValue(aSessionID, keyHandles[0], aTemplate4);
+			Pkcs11.C_SetAttributeValue(aSessionID, keyHandles[1], aTemplate4);
 			((RSAPublicKeyTemplate)template.getPublicKeyTemplate()).setKeyId(keyHandles[0]);
 			((RSAPrivateKeyTemplate)template.getPrivateKeyTemplate()).setKeyId(keyHandles[1]);
-			return GetRsaPublicKeySpec(aSessionID, labelHandles[0]);
+			return GetRsaPublicKeySpec(aSessionID, keyHandles[0]);
 		}
 
 		private java.security.spec.KeySpec GenerateEcKeyPair(long sessionId, ECKeyPairTemplate template)
@@ -227,21 +227,20 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 			CKA[] publicAttributes = eCPublicKeyTemplate.getAttributesAsArr();
 			ECPrivateKeyTemplate eCPrivateKeyTemplate = (ECPrivateKeyTemplate)template.getPrivateKeyTemplate();
 			CKA[] privateAttributes = eCPrivateKeyTemplate.getAttributesAsArr();
-			Pkcs11.C_GenerateKeyPair(sessionId, mechanism, publicAttributes, privateAttributes);
+			long[] keyHandles = Pkcs11.C_GenerateKeyPair(sessionId, mechanism, publicAttributes, privateAttributes);
 			string label = eCPublicKeyTemplate.getLabel();
 			CKA[] aTemplate = new CKA[]
 			{
 				new CKA(3L, label),
 				new CKA(0L, 2L)
 			};
-			// Limiting the search to class 2 makes sure the EC point is read from the public key
-			// object.
+			// The EC point is read from the generated public key object.
 			long[] publicHandles = objeAra(sessionId, aTemplate);
 			CKA[] pointTemplate = new CKA[]
 			{
 				new CKA(385L)
 			};
-			Pkcs11.C_GetAttributeValue(sessionId, publicHandles[0], pointTemplate);
+			Pkcs11.C_GetAttributeValue(sessionId, keyHandles[0], pointTemplate);
 			byte[] buffer = (byte[])pointTemplate[0].pValue;
 			// CKA_EC_POINT comes back DER-wrapped, so the OCTET STRING is unwrapped to get the
 			// same bytes that CreateEcKeyObjects digests.
@@ -250,17 +249,17 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 			{
 				new CKA(3L, label)
 			};
-			// The ID is written to the first two objects carrying this label, and the public key
-			// spec is read from the first of them.
+			// The ID is written to both generated objects, and the public key spec is read from
+			// the public one.
 			long[] labelHandles = objeAra(sessionId, aTemplate2);
 			byte[] keyId = OZET_ALICI.digest(dataBytes);
 			CKA[] aTemplate3 = new CKA[]
 			{
 				new CKA(258L, keyId)
 			};
-			Pkcs11.C_SetAttributeValue(sessionId, labelHandles[0], aTemplate3);
-			Pkcs11.C_SetAttributeValue(sessionId, labelHandles[1], aTemplate3);
-			return GetEcPublicKeySpec(sessionId, labelHandles[0]);
+			Pkcs11.C_SetAttributeValue(sessionId, keyHandles[0], aTemplate3);
+			Pkcs11.C_SetAttributeValue(sessionId, keyHandles[1], aTemplate3);
+			return GetEcPublicKeySpec(sessionId, keyHandles[0]);
 		}
 
 		public virtual void importKeyPair(long sessionID, RSAKeyPairTemplate template)
