@@ -85,13 +85,15 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 			catch (global::System.Exception ex)
 			{
 				// Errors other than PKCS11Exception are rethrown as IOException carrying the
-				// message of their cause. Reflective invocation wraps the real failure, so the
-				// cause holds the useful message.
+				// message of their cause, or their own message when there is no cause. Reflective
+				// invocation wraps the real failure, so the cause holds the useful message.
 				if (!(ex is PKCS11Exception))
 				{
-					string text = ErrorMessages[26] + Throwable.instancehelper_getMessage(Throwable.instancehelper_getCause(ex));
+					global::System.Exception cause = Throwable.instancehelper_getCause(ex);
+					string text = ErrorMessages[26] + Throwable.instancehelper_getMessage(cause ?? ex);
 					throw new IOException(text);
 				}
+				throw;
 			}
 		}
 
