@@ -160,6 +160,12 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 			// returned value is a handle, valid only for this session.
 			sun.security.pkcs11.wrapper.CK_ATTRIBUTE[] keyTemplate = new sun.security.pkcs11.wrapper.CK_ATTRIBUTE[] { new sun.security.pkcs11.wrapper.CK_ATTRIBUTE(0L, 3L), new sun.security.pkcs11.wrapper.CK_ATTRIBUTE(1L, true), new sun.security.pkcs11.wrapper.CK_ATTRIBUTE(258L, array) };
 			long[] array2 = objeAra(aSessionID, keyTemplate);
+			if (array2.Length == 0)
+			{
+				string text = new global::java.lang.StringBuilder().append(global::java.util.Arrays.toString(array)).append(ErrorMessages[8])
+					.toString();
+				throw new SmartCardException(text);
+			}
 			return array2[0];
 		}
 
