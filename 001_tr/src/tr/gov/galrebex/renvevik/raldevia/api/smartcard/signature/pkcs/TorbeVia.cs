@@ -117,7 +117,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.signature.pkcs
 			j.lang.StringBuffer stringBuffer = new j.lang.StringBuffer();
 			stringBuffer.append(SigningCertificateInfo.texts[0]);
 			int i = 0;
-			while (i < this.certIds.Length)
+			while (this.certIds != null && i < this.certIds.Length)
 			{
 				stringBuffer.append(this.certIds[i].toString());
 				i++;
