@@ -90,12 +90,13 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats
 				if (ex == null)
 				{
 					// Exceptions that do not map to java.lang.Exception are rethrown; mapped ones
-					// are only logged and the method returns null.
+					// are logged and then rethrown.
 					throw;
 				}
 				log.warn(ex.getMessage());
+				throw;
 			}
-			// Reached only after a logged failure; callers must handle a null status info.
+			// Not reached; every failure above is rethrown.
 			return null;
 		}
 
@@ -134,7 +135,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats
 				certificateStatusInfo = _validateCertificate(aCertificate, mContext.getValidationTime(), flag);
 				mContext.setValidationResult(certificateStatusInfo);
 				ValidationResult validationResult;
-				// A null status info from _validateCertificate throws here and is reported through
+				// A failure in _validateCertificate, or a null status info, is reported through
 				// the catch below as an incomplete result.
 				if (certificateStatusInfo.getCertificateStatus() == CertificateStatus.Valid)
 				{
