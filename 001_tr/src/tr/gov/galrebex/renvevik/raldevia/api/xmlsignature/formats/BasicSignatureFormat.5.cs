@@ -74,10 +74,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats
 				string fileName = null;
 				if (flag)
 				{
-					// The name is built from the responder ID by name and producedAt, which
-					// assumes the responder is identified by name rather than by key hash.
-					fileName = new StringBuilder().append(eOCSPResponse.getBasicOCSPResponse().getTbsResponseData().getResponderIdByName()
-						.stringValue())
+					// The name is built from the responder ID by name and producedAt; when the
+					// responder is identified by key hash, the name part is left empty.
+					fileName = new StringBuilder().append(eOCSPResponse.getBasicOCSPResponse().getTbsResponseData().getResponderIdByName() == null ? ""
+						: eOCSPResponse.getBasicOCSPResponse().getTbsResponseData().getResponderIdByName().stringValue())
 						.append("_")
 						.append((object)eOCSPResponse.getBasicOCSPResponse().getProducedAt()
 							.getTime())
