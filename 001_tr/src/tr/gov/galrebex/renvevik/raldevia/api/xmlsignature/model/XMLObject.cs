@@ -66,6 +66,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 		public XMLObject(org.w3c.dom.Element aElement, Context aContext)
 			: base(aElement, aContext)
 		{
+			if (aElement.hasAttributeNS((string)null, z[1]))
+			{
+				c = aElement.getAttributeNS((string)null, z[1]);
+			}
+			if (aElement.hasAttributeNS((string)null, z[3]))
+			{
+				d = aElement.getAttributeNS((string)null, z[3]);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -100,8 +108,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 		}
 
 		/// <summary>
-		/// Returns only the cached value, so an object built from an existing element yields null
-		/// here until the setter is called.
+		/// Returns only the cached value, which is read from the element when one is parsed and
+		/// updated by the setter.
 		/// </summary>
 		public virtual string getMIMEType()
 		{
