@@ -19,9 +19,12 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver
         public virtual document.StreamingDocument resolve(string uri, Context aContext)
         {
             string baseURI = aContext.getBaseURIStr();
+            bool proxyEnabled = false;
+            string systemProperty1 = null;
+            string systemProperty2 = null;
+            string systemProperty3 = null;
             try
             {
-                bool proxyEnabled = false;
                 HttpConfig httpConfig = aContext.getConfig().getHttpConfig();
                 string proxyPort = httpConfig.getProxyPort();
                 string proxyHost = httpConfig.getProxyHost();
@@ -31,9 +34,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver
                     proxyEnabled = true;
                 }
 
-                string systemProperty1 = null;
-                string systemProperty2 = null;
-                string systemProperty3 = null;
                 if (proxyEnabled)
                 {
                     if (Logger.isDebugEnabled())
@@ -45,7 +45,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver
                     java.lang.System.setProperty(Texts[8], proxyHost);
                     java.lang.System.setProperty(Texts[4], proxyPort);
                 }
-                bool restoreProperties = systemProperty1 != null && systemProperty2 != null && systemProperty3 != null;
+                bool restoreProperties = proxyEnabled;
 
                 URI absolute = CreateAbsoluteUri(uri, baseURI);
                 URI withoutFragment = new URI(absolute);
@@ -56,12 +56,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver
 
                 string proxyUsername = httpConfig.getProxyUsername();
                 string proxyPassword = httpConfig.getProxyPassword();
+                string proxyAuthorization = null;
                 if (proxyUsername != null && java.lang.String.instancehelper_length(proxyUsername) > 0
                     && proxyPassword != null && java.lang.String.instancehelper_length(proxyPassword) > 0)
                 {
                     string str = proxyUsername + ":" + proxyPassword;
                     string basicAuthorizationValue = global::tr.gov.galrebex.renvevik.raldevia.api.common.util.Base64.encode(java.lang.String.instancehelper_getBytes(str));
-                    urlConnection.setRequestProperty(Texts[5], basicAuthorizationValue);
+                    proxyAuthorization = basicAuthorizationValue;
+                    urlConnection.setRequestProperty(Texts[5], proxyAuthorization);
                 }
 
                 string headerField = urlConnection.getHeaderField(Texts[10]);
@@ -72,6 +74,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver
                     if (username != null && password != null)
                     {
                         urlConnection = url.openConnection();
+                        urlConnection.setConnectTimeout(httpConfig.getConnectionTimeoutInMilliseconds());
+                        if (proxyAuthorization != null)
+                            urlConnection.setRequestProperty(Texts[5], proxyAuthorization);
                         string str1 = username + ":" + password;
                         string str2 = global::tr.gov.galrebex.renvevik.raldevia.api.common.util.Base64.encode(java.lang.String.instancehelper_getBytes(str1));
                         urlConnection.setRequestProperty(Texts[7], Texts[9] + str2);
@@ -84,20 +89,34 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver
 
                 if (proxyEnabled && restoreProperties)
                 {
-                    java.lang.System.setProperty(Texts[1], systemProperty1);
-                    java.lang.System.setProperty(Texts[8], systemProperty2);
-                    java.lang.System.setProperty(Texts[4], systemProperty3);
+                    RestoreProperty(Texts[1], systemProperty1);
+                    RestoreProperty(Texts[8], systemProperty2);
+                    RestoreProperty(Texts[4], systemProperty3);
                 }
                 return streamingDocument;
             }
             catch (Exception ex)
             {
+                if (proxyEnabled)
+                {
+                    RestoreProperty(Texts[1], systemProperty1);
+                    RestoreProperty(Texts[8], systemProperty2);
+                    RestoreProperty(Texts[4], systemProperty3);
+                }
                 java.lang.Exception exception = ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.None);
                 if (exception == null)
                     throw;
                 Logger.error(util.I18n.translate(Texts[6], new object[] { uri }), exception);
                 throw new java.io.IOException(util.I18n.translate(Texts[6], new object[] { uri }));
             }
+        }
+
+        private static void RestoreProperty(string key, string value)
+        {
+            if (value != null)
+                java.lang.System.setProperty(key, value);
+            else
+                java.lang.System.clearProperty(key);
         }
 
         [ThrowsAttribute(new string[] {
