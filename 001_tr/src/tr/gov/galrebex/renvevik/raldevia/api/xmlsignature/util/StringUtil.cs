@@ -38,7 +38,7 @@ public class StringUtil : Object
 		}
 		// Three places are kept free for the marker, so aCharCount must be at least 3. For 10
 		// bytes and aCharCount 8, 5 bytes are kept and the marker is added.
-		byte[] array = new byte[Math.min(aSource.Length, aCharCount - 3)];
+		byte[] array = new byte[(aSource.Length > aCharCount) ? (aCharCount - 3) : aSource.Length];
 		ByteCodeHelper.arraycopy_primitive_1(aSource, 0, array, 0, array.Length);
 		// Bytes are decoded with the platform default charset.
 		string text = String.newhelper(array);
@@ -57,7 +57,7 @@ public class StringUtil : Object
 			return null;
 		}
 		// Same limit as the byte overload, counted in chars: 10 chars with aCharCount 8 keeps 5.
-		string text = String.instancehelper_substring(aSource, 0, Math.min(String.instancehelper_length(aSource), aCharCount - 3));
+		string text = String.instancehelper_substring(aSource, 0, (String.instancehelper_length(aSource) > aCharCount) ? (aCharCount - 3) : String.instancehelper_length(aSource));
 		if (String.instancehelper_length(aSource) > aCharCount)
 		{
 			text = String.instancehelper_concat(text, truncationSuffix);
