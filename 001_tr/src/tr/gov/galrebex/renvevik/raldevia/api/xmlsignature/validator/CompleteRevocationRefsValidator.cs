@@ -178,7 +178,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		public virtual ValidationResult validate(XMLSignature aSignature, ECertificate aCertificate)
 		{
 			QualifyingProperties qualifyingProperties = aSignature.getQualifyingProperties();
-			UnsignedSignatureProperties unsignedSignatureProperties = qualifyingProperties.getUnsignedSignatureProperties();
+			UnsignedSignatureProperties unsignedSignatureProperties = (qualifyingProperties == null) ? null : qualifyingProperties.getUnsignedSignatureProperties();
 			// A signature without unsigned properties or without complete revocation references
 			// has nothing to check here, so the validator returns null instead of a result.
 			if (unsignedSignatureProperties == null)
