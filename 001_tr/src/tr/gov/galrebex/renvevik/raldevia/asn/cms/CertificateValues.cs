@@ -61,6 +61,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
                 values.Add(element);
             }
         
+            if (_explicit && tlvByteCount == -9999) {
+                matchTag(buffer, Asn1Tag.EOC);
+            }
+        
             // Empty content gives an empty array, never null.
             elements = new tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate[values.Count];
             values.CopyTo(elements);
