@@ -85,6 +85,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 					throw new Asn1SeqOrderException();
 				}
 			}
+			if (@explicit && valueLength == -9999)
+			{
+				Asn1Type.matchTag(buffer, Asn1Tag.EOC);
+			}
 		}
 
 		[Throws(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception" })]
