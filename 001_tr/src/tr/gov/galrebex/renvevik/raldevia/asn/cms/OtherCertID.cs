@@ -92,6 +92,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms {
 				if (tag.equals (UniversalClass, ConstructedForm, SequenceId))
 					throw new Asn1SeqOrderException ();
 			}
+
+			// An explicit outer tag with indefinite length ends with an end-of-contents marker.
+			if (@explicit && length == -9999) {
+				matchTag (buffer, Asn1Tag.EOC);
+			}
 		}
 
 		public override int encode (Asn1BerEncodeBuffer buffer, bool @explicit) {
