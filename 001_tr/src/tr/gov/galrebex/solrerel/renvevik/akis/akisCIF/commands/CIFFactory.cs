@@ -46,11 +46,15 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 			}
 			byte[] historicalBytes = atr.getHistoricalBytes();
 			// When the prefix does not start the historical bytes, several known layouts are tried
-			// in turn, and the first match wins. Historical bytes shorter than 9 bytes throw an
-			// index exception here. If no layout matches, versionBytes stays {0, 0} and is looked
+			// in turn, and the first match wins. Historical bytes too short for the first layouts
+			// are rejected as an unrecognized card. If no layout matches, versionBytes stays {0, 0} and is looked
 			// up as version 0.
 			if (!Arrays.equals(expectedPrefix, Arrays.copyOfRange(historicalBytes, 0, 5)))
 			{
+				if (historicalBytes.Length < 8 || (historicalBytes.Length == 8 && historicalBytes[7] == 32))
+				{
+					throw new UnrecognizedCardException();
+				}
 				if ((historicalBytes[7] == 32) && (historicalBytes[8] == 18))
 				{
 					versionBytes[0] = (byte) historicalBytes[7];
