@@ -1330,13 +1330,13 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 			if (num > 5)
 			{
 				num5 = command[4] &0xff;
-				// num5 is masked to 0..255, so the 256 branch is never taken; headers of 4 or 5
-				// bytes mirror createDataBlock87's BER length choice.
-				if (num5>=256)
+				// num5 is masked to 0..255; the thresholds test the padded length, so headers of 4
+				// or 5 bytes mirror createDataBlock87's BER length choice.
+				if (num5>=248)
 				{
 					num2 = 8 - num5 % 8 + num5 + 5;
 				}
-				else if (num5>=128)
+				else if (num5>=120)
 				{
 					num2 = 8 - num5 % 8 + num5 + 4;
 				}
