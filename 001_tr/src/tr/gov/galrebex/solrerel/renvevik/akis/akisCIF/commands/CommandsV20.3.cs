@@ -445,10 +445,10 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
             byte[] header = new byte[] { 0x00, unchecked((byte)0xDA), unchecked((byte)@params.getp1()), unchecked((byte)@params.getp2()) };
             Array.Copy(header, 0, commandResData, 0, header.Length);
             String len = data.Length.ToString();
-            // Lc is built from the data length through a decimal string and a signed byte. Any
-            // length above 127 makes Convert.ToSByte throw an OverflowException, so data must be 1
-            // to 127 bytes.
-            commandResData[4] = unchecked((byte)(sbyte)Convert.ToSByte(len));
+            // Lc is built from the data length through a decimal string and an unsigned byte. Any
+            // length above 255 makes Convert.ToByte throw an OverflowException, so data must be 1
+            // to 255 bytes.
+            commandResData[4] = Convert.ToByte(len);
             Array.Copy(data, 0, commandResData, 5, data.Length);
             sendCommand(commandResData);
         }
