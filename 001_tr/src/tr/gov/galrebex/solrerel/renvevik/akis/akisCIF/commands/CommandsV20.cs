@@ -88,9 +88,9 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 
 			// Offsets of 0x8000 or more cannot fit the 15-bit P1-P2 offset of plain READ BINARY,
 			// so this branch uses the odd-instruction form with the offset in a 0x54 tag, e.g.
-			// offset 0x9234 goes into bytes 7 and 8 as 0x92, 0x34. The branch is chosen by length,
-			// not by end offset.
-			if (len >= 0x8000)
+			// offset 0x9234 goes into bytes 7 and 8 as 0x92, 0x34. The branch is chosen by length
+			// or by end offset.
+			if (len >= 0x8000 || (len > 0 && start + len > 0x8000))
 			{
 				data = new byte[len];
 				byte[] READ_BINARY = new byte[] {0,unchecked((byte)0xB1),0x00,0x00,0x04,0x54,0x02,0,0,0};
@@ -321,7 +321,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 
 			// Offsets of 0x8000 and more are written through the odd instruction with a 0x54
 			// offset tag and a 0x53 data tag.
-			if (len >= 0x8000)
+			if (len >= 0x8000 || (len > 0 && start + len > 0x8000))
 			{
 				byte[] UPDATE_BINARY = new byte[] {0,unchecked((byte)0xD7),0x00,0x00,0x00,0x54,0x02,0,0,0x53,0};
 				while (len > 0)
@@ -512,7 +512,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 			if (start >= 0x8000)
 			{
 				byte[] ERASE = new byte[] {0,0x0f,0x00,0x00,0x04,0x54,0x02,0x00,0x00};
-				byte[] RANGED_ERASE = new byte[] {0,0x0f,0x00,0x00,0x04,0x54,0x02,0x00,0x00,0x54,0x02,0x00,0x00,0x00};
+				byte[] RANGED_ERASE = new byte[] {0,0x0f,0x00,0x00,0x08,0x54,0x02,0x00,0x00,0x54,0x02,0x00,0x00,0x00};
 
 				// Cards of the V22 Infineon and NXP versions need class byte 0x80 for this erase.
 				if ((version == Version.V22InfInstance) || (version == Version.V22NxpInstance))
