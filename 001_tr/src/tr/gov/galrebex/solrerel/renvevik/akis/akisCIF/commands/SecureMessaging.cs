@@ -176,7 +176,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
                 result[index] = 0x90;
                 result[index + 1] = 0;
 
-                if (decrypted[index + 2] == SECURE_MSG_SW)
+                if (index + 2 < decrypted.Length && decrypted[index + 2] == SECURE_MSG_SW)
                 {
                     if ((decrypted[index + 4] != 0x90 || decrypted[index + 5] != 0) && decrypted[index + 4] != 0x61)
                     {
