@@ -229,7 +229,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 				if (sdo[position] == 0x80)
 				{
 					maxPinLen = (byte)(sbyte)sdo[position + 2];
-					position += (sbyte)sdo[position + 1];
+					position += (sbyte)sdo[position + 1] + 2;
 				}
 				if (sdo[position] == 0x81)
 				{
