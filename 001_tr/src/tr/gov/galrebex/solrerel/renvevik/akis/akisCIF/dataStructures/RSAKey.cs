@@ -302,10 +302,9 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 
 				if(tag == 0x92)
 				{
-					// The template length is the component length + 2, covering one tag byte and
-					// one length byte. This is only right while the component is under 128 bytes;
-					// longer lengths use a multi-byte BER length.
-					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(p.Length + 2);
+					// The template length covers one tag byte, the component's BER length field
+					// and the component itself.
+					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(p.Length + 1 + tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(p.Length).Length);
 					global::System.Array.Copy(tempBer, 0, temp, pointer, tempBer.Length);
 					pointer += tempBer.Length;
 					temp[pointer++] = unchecked((byte)0x92);
@@ -316,7 +315,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 					pointer += p.Length;
 				} else if(tag == 0x93)
 				{
-					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(q.Length + 2);
+					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(q.Length + 1 + tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(q.Length).Length);
 					global::System.Array.Copy(tempBer, 0, temp, pointer, tempBer.Length);
 					pointer += tempBer.Length;
 					temp[pointer++] = unchecked((byte)0x93);
@@ -327,7 +326,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 					pointer += q.Length;
 				} else if(tag == 0x95)
 				{
-					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(dP.Length + 2);
+					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(dP.Length + 1 + tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(dP.Length).Length);
 					global::System.Array.Copy(tempBer, 0, temp, pointer, tempBer.Length);
 					pointer += tempBer.Length;
 					temp[pointer++] = unchecked((byte)0x95);
@@ -338,7 +337,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 					pointer += dP.Length;
 				} else if(tag == 0x96)
 				{
-					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(dQ.Length + 2);
+					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(dQ.Length + 1 + tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(dQ.Length).Length);
 					global::System.Array.Copy(tempBer, 0, temp, pointer, tempBer.Length);
 					pointer += tempBer.Length;
 					temp[pointer++] = unchecked((byte)0x96);
@@ -349,7 +348,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 					pointer += dQ.Length;
 				} else if(tag == 0x94)
 				{
-					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(Qinv.Length + 2);
+					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(Qinv.Length + 1 + tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(Qinv.Length).Length);
 					global::System.Array.Copy(tempBer, 0, temp, pointer, tempBer.Length);
 					pointer += tempBer.Length;
 					temp[pointer++] = unchecked((byte)0x94);
@@ -360,7 +359,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 					pointer += Qinv.Length;
 				} else if(tag == 0x81)
 				{
-					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(n.Length + 2);
+					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(n.Length + 1 + tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(n.Length).Length);
 					global::System.Array.Copy(tempBer, 0, temp, pointer, tempBer.Length);
 					pointer += tempBer.Length;
 					temp[pointer++] = unchecked((byte)0x81);
@@ -378,7 +377,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 				temp[pointer++] = unchecked((byte)0x49);
 				if (tag == 0x81)
 				{
-					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(n.Length + 2);
+					tempBer = tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(n.Length + 1 + tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions.Conversions.GetBerLen(n.Length).Length);
 					global::System.Array.Copy(tempBer, 0, temp, pointer, tempBer.Length);
 					pointer += tempBer.Length;
 					temp[pointer++] = unchecked((byte)0x81);
