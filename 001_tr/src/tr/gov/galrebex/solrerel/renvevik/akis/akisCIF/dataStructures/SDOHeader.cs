@@ -135,13 +135,13 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 					break;
 				case -100:
 					CheckValueLength(elementLen, 2);
-					// Two bytes, high byte first, e.g. 0x01 0x02 gives 258. Each byte is read as
+					// Two bytes, high byte first, e.g. 0x01 0x02 gives 258. The high byte is read as
 					// signed.
-					this.maxUsageCount = (int)((sbyte)sdo[i + 2]) * 256 + (int)((sbyte)sdo[i + 3]);
+					this.maxUsageCount = (int)((sbyte)sdo[i + 2]) * 256 + (int)sdo[i + 3];
 					break;
 				case -99:
 					CheckValueLength(elementLen, 2);
-					this.remUsageCount = (int)((sbyte)sdo[i + 2]) * 256 + (int)((sbyte)sdo[i + 3]);
+					this.remUsageCount = (int)((sbyte)sdo[i + 2]) * 256 + (int)sdo[i + 3];
 					break;
 				case -98:
 					// The non-repudiation flag is only taken from private RSA keys; otherwise it
@@ -154,7 +154,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures
 					break;
 				case -128:
 					CheckValueLength(elementLen, 2);
-					this.len = (int)((sbyte)sdo[i + 2]) * 256 + (int)((sbyte)sdo[i + 3]);
+					this.len = (int)((sbyte)sdo[i + 2]) * 256 + (int)sdo[i + 3];
 					break;
 				case -95:
 					byte[] dest = new byte[elementLen];
