@@ -62,7 +62,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.functions
 		[LineNumberTable(new byte[] { 159, 168, 234, 71, 246, 103 })]
 		static CardEventGenerator()
 		{
-			listeners = new ArrayList();
+			listeners = new java.util.concurrent.CopyOnWriteArrayList();
 			new Thread(new CardStatePoller()).start();
 		}
 
