@@ -36,8 +36,8 @@ namespace torbeniaGlobals
                     {
                         if (_instance == null)
                         {
-                            _instance = new Globals();
-                            _instance._communication = new Communication();
+                            var instance = new Globals();
+                            instance._communication = new Communication();
 
                             // The byte loop variable cannot reach 256 here, because xx has a fixed
                             // length of 23.
@@ -54,6 +54,7 @@ namespace torbeniaGlobals
                             logger.Trace(Logging.logPattern, "T", "", "");
                             logger.Trace(Logging.logPattern, "T", "", "");
                             logger.Trace(Logging.logPattern, "T", "", "Globals singleton instance created.");
+                            _instance = instance;
 
                         }
                     }
