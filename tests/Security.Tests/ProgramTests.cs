@@ -68,8 +68,8 @@ namespace Security.Tests
 				context.getConfig().getCertificateValidationConfig().setValidateCertificateBeforeSigning(false);
 				Set(upgrade, "_app", new PdfSignerCoreLibrary.DataTransferObjects.App { INPUT_FILE = input }.TransferToJava());
 				Set(null, "_pAdESContext", context);
-				Set(null, "_eCertificate", TestPki.E(pki.Ee));
-				Set(null, "_signer", PadesTests.Pfx(pki.EeKey, pki.Ee));
+				Set(upgrade, "_eCertificate", TestPki.E(pki.Ee));
+				Set(upgrade, "_signer", PadesTests.Pfx(pki.EeKey, pki.Ee));
 
 				byte[] signed = upgrade.SignAndReturnByteArray();
 

@@ -15,12 +15,12 @@ namespace PdfSignerCoreLibrary.Signer.PAdES
         private readonly tr.com.melvavik.signer.pades.App _app;
         private static readonly object _lock = new object();
         /// <summary>
-        /// These are static and shared by all instances, so the certificate and signer from the
-        /// first construction are reused even when a later App names another card or serial.
+        /// The card manager and context are static and shared by all instances; the certificate
+        /// and signer are taken from each instance's own App.
         /// </summary>
         private static ZalmezoSmartCardManager _zalmezoSmartCardManager;
-        private static tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate _eCertificate;
-        private static BaseSigner _signer;
+        private tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate _eCertificate;
+        private BaseSigner _signer;
         private static tr.gov.galrebex.renvevik.raldevia.api.pades.PAdESContext _pAdESContext;
 
         public Upgrade(App app)
@@ -33,10 +33,8 @@ namespace PdfSignerCoreLibrary.Signer.PAdES
                 _zalmezoSmartCardManager = ZalmezoSmartCardManager.GetInstance(_app);
                 _pAdESContext = GetInstance();
                 Config config = _pAdESContext.getConfig();
-                if (_eCertificate == null)
-                    _eCertificate = _zalmezoSmartCardManager.getSignatureCertificate();
-                if (_signer == null)
-                    _signer = _zalmezoSmartCardManager.getSigner(_app.PIN, _eCertificate);
+                _eCertificate = _zalmezoSmartCardManager.getSignatureCertificate();
+                _signer = _zalmezoSmartCardManager.getSigner(_app.PIN, _eCertificate);
             }
         }
 
@@ -45,8 +43,9 @@ namespace PdfSignerCoreLibrary.Signer.PAdES
 
         public byte[] createAndReturnLT()
         {
-            // Signature exceptions are retried without limit or delay, so a persistent one loops
-            // forever; any other exception ends with null.
+            // Signature exceptions are retried for three attempts in total, 200 ms apart, then end
+            // with null; any other exception ends with null.
+            int tryCount = 0;
             while (true)
             {
                 try
@@ -56,6 +55,10 @@ namespace PdfSignerCoreLibrary.Signer.PAdES
                 catch (CMSSignatureException e)
                 {
                     logger.Info("İstisnai bir hata oluştu. " + e.Message);
+                    tryCount++;
+                    if (tryCount >= 3)
+                        return null;
+                    Thread.Sleep(200);
                     continue;
                 }
                 catch (Exception e)
@@ -98,19 +101,22 @@ namespace PdfSignerCoreLibrary.Signer.PAdES
 
         public byte[] SignAndReturnByteArray()
         {
-            // The context is shared, so this flag also affects any concurrent upgrade call.
-            _pAdESContext.setSignWithTimestamp(false);
-            var container = SignatureFactory.readContainer(SignatureFormat.PAdES,
-                new java.io.ByteArrayInputStream(_app.INPUT_FILE), _pAdESContext);
+            // The context is shared, so the lock keeps a concurrent call from changing this flag.
+            lock (_lock)
+            {
+                _pAdESContext.setSignWithTimestamp(false);
+                var container = SignatureFactory.readContainer(SignatureFormat.PAdES,
+                    new java.io.ByteArrayInputStream(_app.INPUT_FILE), _pAdESContext);
 
-            var Signature = container.createSignature(_eCertificate);
+                var Signature = container.createSignature(_eCertificate);
 
-            Signature.setSigningTime(java.util.Calendar.getInstance());
-            Signature.sign(_signer);
+                Signature.setSigningTime(java.util.Calendar.getInstance());
+                Signature.sign(_signer);
 
-            var stream = new java.io.ByteArrayOutputStream();
-            container.write(stream);
-            return stream.toByteArray();
+                var stream = new java.io.ByteArrayOutputStream();
+                container.write(stream);
+                return stream.toByteArray();
+            }
         }
 
         /// <summary>
@@ -119,18 +125,21 @@ namespace PdfSignerCoreLibrary.Signer.PAdES
         /// </summary>
         public byte[] SignUpgradeAndReturnByteArray()
         {
-            _pAdESContext.setSignWithTimestamp(true);
-            var container = SignatureFactory.readContainer(SignatureFormat.PAdES,
-                new java.io.ByteArrayInputStream(_app.INPUT_FILE), _pAdESContext);
-            var Signature = container.createSignature(_eCertificate);
+            lock (_lock)
+            {
+                _pAdESContext.setSignWithTimestamp(true);
+                var container = SignatureFactory.readContainer(SignatureFormat.PAdES,
+                    new java.io.ByteArrayInputStream(_app.INPUT_FILE), _pAdESContext);
+                var Signature = container.createSignature(_eCertificate);
 
-            Signature.setSigningTime(java.util.Calendar.getInstance());
-            Signature.sign(_signer);
-            Signature.upgrade(tr.gov.galrebex.renvevik.raldevia.api.signature.SignatureType.ES_XL);
+                Signature.setSigningTime(java.util.Calendar.getInstance());
+                Signature.sign(_signer);
+                Signature.upgrade(tr.gov.galrebex.renvevik.raldevia.api.signature.SignatureType.ES_XL);
 
-            var stream = new java.io.ByteArrayOutputStream();
-            container.write(stream);
-            return stream.toByteArray();
+                var stream = new java.io.ByteArrayOutputStream();
+                container.write(stream);
+                return stream.toByteArray();
+            }
         }
 
         private ContainerValidationResult validateLTByByteArray(byte[] outputPdf)
