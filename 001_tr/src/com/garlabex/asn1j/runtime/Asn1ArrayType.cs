@@ -19,7 +19,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public Asn1ArrayType(Asn1Type[] atarr)
 		{
-			int num = (Asn1Exception.ShowDecodeOffset ? 1 : 0);
+			int num = 0;
 			this.element = new java.util.ArrayList();
 			for (int i = 0; i < atarr.Length; i++)
 			{
@@ -65,7 +65,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public override bool equals(object obj)
 		{
-			int num = (Asn1Exception.ShowDecodeOffset ? 1 : 0);
+			int num = 0;
 			if (this == obj)
 			{
 				return true;
@@ -96,7 +96,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public override int hashCode()
 		{
-			int num = (Asn1Exception.ShowDecodeOffset ? 1 : 0);
+			int num = 0;
 			// The hash is 1 plus the sum of the element hashes, so element order does not change
 			// it. For example, hashes 3 and 5 give 9. Equal lists still hash alike because equals
 			// compares the same elements.
@@ -115,7 +115,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public override void print(java.io.PrintStream ps, string str, int i)
 		{
-			int num = (Asn1Exception.ShowDecodeOffset ? 1 : 0);
+			int num = 0;
 			this.indent(ps, i);
 			ps.println(new java.lang.StringBuffer().append(str).append(" {").toString());
 			if (this.element != null)
