@@ -33,7 +33,7 @@ public class Asn1BMPString:Asn1CharString
 		private void ReadChars(Asn1BerDecodeBuffer buffer, java.lang.StringBuffer sb, int length)
 		{
 			
-			bool flag = Asn1Exception.ShowDecodeOffset;
+			bool flag = false;
 			// Each character takes exactly two bytes, so an odd byte count cannot be a BMP string
 			// and is rejected before anything is read.
 			if (length % 2 != 0)
