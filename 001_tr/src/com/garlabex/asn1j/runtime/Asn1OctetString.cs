@@ -127,7 +127,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public override string toString()
 		{
-			int num = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+			int num = 0;
 			// The capacity is two hex characters per byte.
 			java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer(this.value == null ? 0 : this.value.Length * 2);
 			if (this.value != null)
@@ -156,17 +156,14 @@ namespace com.garlabex.asn1j.runtime
 			if (num != 0)
 			{
 				this.value = Base64.decode(str1);
-				if (!Asn1Exception.ShowDecodeOffset)
-				{
-					return;
-				}
+				return;
 			}
 			this.value = Asn1Utility.HexToBytes(str1);
 		}
 
 		public virtual bool equals(byte[] barr)
 		{
-			int num = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+			int num = 0;
 			// A null value equals only a null array. Otherwise lengths and every byte must match.
 			if (this.value == null)
 			{
@@ -283,17 +280,14 @@ namespace com.garlabex.asn1j.runtime
 			if (str == null || str.Length == 0)
 			{
 				this.value = new byte[0];
-				if (!Asn1Exception.ShowDecodeOffset)
-				{
-					return;
-				}
+				return;
 			}
 			this.value = Asn1Value.parseString(str);
 		}
 
 		public virtual int compareTo(object obj)
 		{
-			int num = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+			int num = 0;
 			// obj must be an Asn1OctetString, or the cast throws.
 			byte[] array = ((Asn1OctetString)obj).value;
 			// Compares the common prefix by unsigned byte value, then the shorter string sorts
@@ -491,10 +485,7 @@ namespace com.garlabex.asn1j.runtime
 			if (0 == this.value.Length)
 			{
 				((Asn1XmlXerEncoder)axe).copy(new StringBuilder().Append(" ").Append(str).Append("=\"\"").ToString());
-				if (!Asn1Exception.ShowDecodeOffset)
-				{
-					return;
-				}
+				return;
 			}
 			((Asn1XmlXerEncoder)axe).copy(new StringBuilder().Append(" ").Append(str).Append("=\"").Append(this.toString()).Append('"').ToString());
 		}
