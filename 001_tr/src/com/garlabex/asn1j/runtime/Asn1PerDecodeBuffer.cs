@@ -37,10 +37,6 @@ namespace com.garlabex.asn1j.runtime
 					return 16384 * length;
 				}
 				length = decodeBitsToInt(14, "length");
-				if (Asn1Exception.ShowDecodeOffset)
-				{
-					length = decodeBitsToInt(7, "length");
-				}
 			}
 			else
 			{
@@ -62,7 +58,7 @@ namespace com.garlabex.asn1j.runtime
 		[ThrowsAttribute(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception", "java.io.IOException" })]
 		public virtual void decodeCharString(int count, int aligned64KBitsPerChar, int unAligned64KBitsPerChar, Asn1CharSet charSet, java.lang.StringBuffer sb)
 		{
-			bool showDecodeOffset = Asn1Exception.ShowDecodeOffset;
+			bool showDecodeOffset = false;
 			if (charSet != null)
 			{
 				bool useIndex = false;
@@ -171,7 +167,7 @@ namespace com.garlabex.asn1j.runtime
 		[ThrowsAttribute(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception", "java.io.IOException" })]
 		public virtual void decodeBitsToOctetArray(byte[] barr, int barroffset, int barrBitoffset, int numBits, string containerName)
 		{
-			bool showDecodeOffset = Asn1Exception.ShowDecodeOffset;
+			bool showDecodeOffset = false;
 			if (barrBitoffset < 0 || barrBitoffset > 7)
 			{
 				throw new Asn1InvalidArgException("bitOffset", java.lang.Integer.toString(barrBitoffset));
@@ -292,7 +288,7 @@ namespace com.garlabex.asn1j.runtime
 		[ThrowsAttribute(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception", "java.io.IOException" })]
 		public virtual long decodeConsWholeNumber(long ub, string containerName)
 		{
-			bool showDecodeOffset = Asn1Exception.ShowDecodeOffset;
+			bool showDecodeOffset = false;
 			int unsignedBitCount = Asn1Integer.getUnsignedBitCount(ub - 1);
 			runtimeUtility.lcheck(2);
 			long value = 0L;
@@ -383,7 +379,7 @@ namespace com.garlabex.asn1j.runtime
 		[ThrowsAttribute(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception", "java.io.IOException" })]
 		public virtual long decodeBitsToLong(int numbits, string containerName)
 		{
-			bool showDecodeOffset = Asn1Exception.ShowDecodeOffset;
+			bool showDecodeOffset = false;
 			if (numbits < 0 || numbits > 64)
 			{
 				throw new Asn1InvalidArgException("nbits", java.lang.Integer.toString(numbits));
@@ -520,7 +516,7 @@ namespace com.garlabex.asn1j.runtime
 		[ThrowsAttribute(new string[] { "com.garlabex.asn1j.runtime.Asn1EndOfBufferException", "java.io.IOException" })]
 		public virtual void moveBitCursor(long nbits)
 		{
-			bool showDecodeOffset = Asn1Exception.ShowDecodeOffset;
+			bool showDecodeOffset = false;
 			long bitOffset = getBitOffset();
 			while (bitOffset < nbits)
 			{
