@@ -26,7 +26,7 @@ namespace com.garlabex.asn1j.runtime {
         [IKVM.Attributes.Throws(new string[] { "com.garlabex.asn1j.runtime.Asn1Exception" })]
         [IKVM.Attributes.LineNumberTable(new byte[] { 159, 139, 70, 232, 87, 226, 80, 231, 20, 227, 160, 71, 235, 4, 183, 231, 120, 236, 40, 235, 77, 236, 20, 238, 57, 234, 120, 233, 58, 238, 54, 230, 45, 231, 90, 235, 51, 240, 59, 229, 78, 235, 58, 236, 42, 234, 58 })]
         public override void decodeXER(string text, string qName) {
-            int flag = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+            int flag = 0;
             text = java.lang.String.instancehelper_trim(text);
             int current = 0;
             int length = java.lang.String.instancehelper_length(text);
@@ -114,7 +114,7 @@ namespace com.garlabex.asn1j.runtime {
         [IKVM.Attributes.LineNumberTable(new byte[] { 159, 125, 136, 234, 41, 11, 226, 36, 238, 50, 241, 160, 78, 231, 159, 189, 227, 81, 239, 38 })]
         public override int encode(com.garlabex.asn1j.runtime.Asn1BerEncodeBuffer buffer, bool explicitTagging) {
             int explicitFlag = explicitTagging ? 1 : 0;
-            int flag = com.garlabex.asn1j.runtime.Asn1Exception.ShowDecodeOffset ? 1 : 0;
+            int flag = 0;
             // An empty identifier has no valid encoding and is refused before anything is written.
             if (value.Length < 1) {
                 throw new com.garlabex.asn1j.runtime.Asn1InvalidObjectIDException();
@@ -149,9 +149,7 @@ namespace com.garlabex.asn1j.runtime {
                 value = buffer.decodeRelOIDContents(length);
                 buffer.getTraceHandler().setBitCount();
                 buffer.setTypeCode((short)13);
-                if (!Asn1Exception.ShowDecodeOffset) {
-                    return;
-                }
+                return;
             }
             throw new Asn1InvalidObjectIDException();
         }
@@ -206,7 +204,7 @@ namespace com.garlabex.asn1j.runtime {
         [IKVM.Attributes.LineNumberTable(new byte[] { 159, 132, 72, 226, 72, 236, 26, 241, 87, 231, 32, 227, 104, 235, 52, 231, 92, 236, 49, 239, 78, 231, 58 })]
         public override void encode(Asn1BerOutputStream stream, bool explicitTagging) {
             int explicitFlag = explicitTagging ? 1 : 0;
-            int flag = com.garlabex.asn1j.runtime.Asn1Exception.ShowDecodeOffset ? 1 : 0;
+            int flag = 0;
             // The stream writes forward, so the content length is summed from each component's
             // octet count before the tag, length and contents are written.
             int length = 0;
