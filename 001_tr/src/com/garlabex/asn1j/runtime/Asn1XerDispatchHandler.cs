@@ -21,7 +21,7 @@ namespace com.garlabex.asn1j.runtime
 
 		protected internal virtual int getElementID(string namespaceUri, string localName, string qName)
 		{
-			bool singlePass = global::com.garlabex.asn1j.runtime.Asn1Exception.ShowDecodeOffset;
+			bool singlePass = false;
 			global::com.garlabex.asn1j.runtime.Asn1XerElemInfo[] elements;
 			elements = (new global::com.garlabex.asn1j.runtime.Asn1XerElemInfo[]{new global::com.garlabex.asn1j.runtime.Asn1XerElemInfo(new string[] {elementNames[1]}, false, 1), new global::com.garlabex.asn1j.runtime.Asn1XerElemInfo(new string[] {elementNames[0]}, false, 2), new global::com.garlabex.asn1j.runtime.Asn1XerElemInfo(new string[] {elementNames[2]}, false, 3)});
 			if (this.mCurrElemID > 0)
@@ -93,10 +93,7 @@ namespace com.garlabex.asn1j.runtime
 					if (this.ChildHandler != null)
 					{
 						this.ChildHandler.characters(buffer, start, length);
-						if (!global::com.garlabex.asn1j.runtime.Asn1Exception.ShowDecodeOffset)
-						{
-							return;
-						}
+						return;
 					}
 					this.mCurrState = 2;
 					this.TextBuffer.append(buffer, start, length);
@@ -106,7 +103,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public override void endElement(string namespaceUri, string localName, string qName)
 		{
-			bool decodeOffsetFlag = global::com.garlabex.asn1j.runtime.Asn1Exception.ShowDecodeOffset;
+			bool decodeOffsetFlag = false;
 			this.mLevel--;
 			if (this.mLevel == 0)
 			{
