@@ -170,7 +170,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public virtual void encodeBinStrValue(byte[] bits, int nbits)
 		{
-			var flag = Asn1Exception.ShowDecodeOffset;
+			var flag = false;
 			var num = 128;
 			// Reserves one byte per bit, since each bit becomes one ASCII digit.
 			checkSize(nbits);
@@ -204,7 +204,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public virtual void encodeHexStrValue(byte[] data)
 		{
-			var flag = Asn1Exception.ShowDecodeOffset;
+			var flag = false;
 			// Each byte becomes two hex digits, so 3 bytes reserve 6.
 			checkSize(data.Length * 2);
 			var i = 0;
@@ -246,7 +246,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public virtual void indent()
 		{
-			var flag = Asn1Exception.ShowDecodeOffset;
+			var flag = false;
 			if (this.IndentSize > 0)
 			{
 				copy(this.NewLine);
