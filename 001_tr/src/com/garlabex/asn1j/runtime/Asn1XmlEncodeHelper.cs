@@ -84,7 +84,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public virtual void encodeByte(byte b)
 		{
-			var flag = Asn1Exception.ShowDecodeOffset;
+			var flag = false;
 			// High nibble first; for example 0x3C writes "3" then "C", in upper case.
 			var num = (b & 255) >> 4;
 			if (num <= 9)
@@ -142,7 +142,7 @@ namespace com.garlabex.asn1j.runtime
 
 		private void WritePendingNamespaces()
 		{
-			var flag = Asn1Exception.ShowDecodeOffset;
+			var flag = false;
 			var enumerator = this.PendingNamespaces.iterator();
 			while (true)
 			{
@@ -174,7 +174,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public virtual void encodeNSAttrs()
 		{
-			var flag = Asn1Exception.ShowDecodeOffset;
+			var flag = false;
 			if (this.NamespaceContext == null)
 				return;
 			var enumerator = this.NamespaceContext.prefixes().iterator();
