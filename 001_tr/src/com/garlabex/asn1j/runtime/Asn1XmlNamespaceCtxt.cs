@@ -64,7 +64,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public virtual string addUniquePrefix(string str)
 		{
-			bool singlePass = global::com.garlabex.asn1j.runtime.Asn1Exception.ShowDecodeOffset;
+			bool singlePass = false;
 			if (!this.uriByPrefix.containsKey("ns"))
 			{
 				this.addNamespace(str, "ns");
