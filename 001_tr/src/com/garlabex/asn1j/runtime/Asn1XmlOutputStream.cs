@@ -169,9 +169,7 @@ namespace com.garlabex.asn1j.runtime
         [Throws(new string[] { "java.io.IOException", "com.garlabex.asn1j.runtime.Asn1Exception" })]
         public virtual void encodeBinStrValue(byte[] barr, int numBits)
         {
-            // When ShowDecodeOffset is set, each loop exits after one pass, so only the first bit
-            // or byte is written.
-            int num = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+            int num = 0;
             int num2 = 128;
             int num3 = 0;
             while (true)
@@ -203,7 +201,7 @@ namespace com.garlabex.asn1j.runtime
         {
             // Each byte is passed in turn to the helper's encodeByte; an empty array writes
             // nothing.
-            int num = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+            int num = 0;
             int num2 = 0;
             while (true)
             {
@@ -284,9 +282,7 @@ namespace com.garlabex.asn1j.runtime
         [Throws(new string[] { "java.io.IOException", "com.garlabex.asn1j.runtime.Asn1Exception" })]
         public virtual void indent()
         {
-            // Same ShowDecodeOffset behaviour as the value loops: when it is set, at most one
-            // space is written after the newline.
-            int num = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+            int num = 0;
             // An indent size of zero or less turns off both the newline and the spaces, giving
             // one-line output.
             if (this.indentSize <= 0)
