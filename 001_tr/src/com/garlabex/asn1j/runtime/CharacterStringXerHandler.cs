@@ -38,7 +38,7 @@ namespace com.garlabex.asn1j.runtime
         [IKVM.Attributes.ThrowsAttribute(new string[] { "org.xml.sax.SAXException" })]
         protected internal virtual int getElementID(string namespaceUri, string localName, string qName)
         {
-            bool showDecodeOffset = Asn1Exception.ShowDecodeOffset;
+            bool showDecodeOffset = false;
             // This table is rebuilt on every call. Its order (identification, descriptor, string
             // value) must match the IDs 1 to 3 that startElement and endElement test for.
             Asn1XerElemInfo[] elements =
@@ -66,8 +66,7 @@ namespace com.garlabex.asn1j.runtime
                 }
 
                 // An optional element that does not match is skipped, and the next entry is tried.
-                // A required element that does not match ends the search with -1, unless
-                // ShowDecodeOffset is set.
+                // A required element that does not match ends the search with -1.
                 if (!elements[index].isOptional() && !showDecodeOffset)
                 {
                     break;
@@ -148,16 +147,12 @@ namespace com.garlabex.asn1j.runtime
             {
                 if (this.mLevel >= 2)
                 {
-                    // When a child handler exists, text goes to it alone, unless ShowDecodeOffset
-                    // is set. Text is buffered only from level 2 down, and never for the outer
+                    // When a child handler exists, text goes to it alone. Text is buffered only from level 2 down, and never for the outer
                     // element's own content.
                     if (this.childHandler != null)
                     {
                         this.childHandler.characters(chars, start, length);
-                        if (!Asn1Exception.ShowDecodeOffset)
-                        {
-                            return;
-                        }
+                        return;
                     }
 
                     this.mCurrState = 2;
@@ -169,7 +164,7 @@ namespace com.garlabex.asn1j.runtime
         [IKVM.Attributes.ThrowsAttribute(new string[] { "org.xml.sax.SAXException" })]
         public override void endElement(string namespaceUri, string localName, string qName)
         {
-            bool showDecodeOffset = Asn1Exception.ShowDecodeOffset;
+            bool showDecodeOffset = false;
             this.mLevel--;
 
             if (this.mLevel == 0)
@@ -198,8 +193,8 @@ namespace com.garlabex.asn1j.runtime
                     {
                         this.owner.data_value_descriptor = new Asn1ObjectDescriptor();
                         ((Asn1CharString)this.owner.data_value_descriptor).decodeXML(this.textBuffer.toString(), null);
-                        // After the descriptor is decoded, the same text is decoded again as the
-                        // string value only if ShowDecodeOffset is set.
+                        // After the descriptor is decoded, the same text is not decoded again as the
+                        // string value.
                         decodeStringValue = showDecodeOffset;
                     }
 
