@@ -43,7 +43,7 @@ namespace com.garlabex.asn1j.runtime
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal virtual int getElementID(string uri, string localName, string qName)
 		{
-			bool flag = Asn1Exception.ShowDecodeOffset;
+			bool flag = false;
 			Asn1XerElemInfo[] array = new Asn1XerElemInfo[]
 			{
 				new Asn1XerElemInfo(new string[]
@@ -160,10 +160,7 @@ namespace com.garlabex.asn1j.runtime
 			if (this.childHandler != null)
 			{
 				this.childHandler.characters(ch, start, length);
-				if (!Asn1Exception.ShowDecodeOffset)
-				{
-					return;
-				}
+				return;
 			}
 			this.mCurrState = 2;
 			this.textBuffer.append(ch, start, length);
@@ -176,7 +173,7 @@ namespace com.garlabex.asn1j.runtime
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void endElement(string uri, string localName, string qName)
 		{
-			bool flag = Asn1Exception.ShowDecodeOffset;
+			bool flag = false;
 			this.mLevel--;
 			if (this.mLevel == 0)
 			{
@@ -209,8 +206,7 @@ namespace com.garlabex.asn1j.runtime
 					{
 						this.pdv.data_value_descriptor = new Asn1ObjectDescriptor();
 						this.pdv.data_value_descriptor.decodeXML(this.textBuffer.toString(), null);
-						// With ShowDecodeOffset false a descriptor is never also decoded as
-						// data-value.
+						// A descriptor is never also decoded as data-value.
 						decodeDataValue = flag;
 					}
 					if (decodeDataValue && (this.mCurrState == 1 || this.mCurrState == 2))
