@@ -31,7 +31,7 @@ namespace com.garlabex.asn1j.runtime
 
 		protected internal virtual int getElementID(string namespaceUri, string localName, string qName)
 		{
-			int num = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+			int num = 0;
 			Asn1XerElemInfo[] array = new Asn1XerElemInfo[]
 			{
 				new Asn1XerElemInfo(new string[]
@@ -124,10 +124,7 @@ namespace com.garlabex.asn1j.runtime
 					if (this.activeHandler != null)
 					{
 						this.activeHandler.characters(ch, start, length);
-						if (!Asn1Exception.ShowDecodeOffset)
-						{
-							return;
-						}
+						return;
 					}
 					this.mCurrState = 2;
 					this.textBuffer.append(ch, start, length);
@@ -137,7 +134,7 @@ namespace com.garlabex.asn1j.runtime
 
 		public override void endElement(string namespaceUri, string localName, string qName)
 		{
-			int num = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+			int num = 0;
 			this.mLevel--;
 			if (this.mLevel == 0)
 			{
