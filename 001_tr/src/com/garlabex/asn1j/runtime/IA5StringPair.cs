@@ -56,7 +56,7 @@ namespace com.garlabex.asn1j.runtime
 
         public override void decode(Asn1BerDecodeBuffer asn1BerDecodeBuffer, bool explicitTagging, int implicitLength)
         {
-            bool showDecodeOffset = Asn1Exception.ShowDecodeOffset;
+            bool showDecodeOffset = false;
             int length = explicitTagging ? Asn1Type.matchTag(asn1BerDecodeBuffer, Asn1Tag.azl) : implicitLength;
             ClearElements();
             Asn1BerDecodeContext asn1BerDecodeContext = new Asn1BerDecodeContext(asn1BerDecodeBuffer, length);
