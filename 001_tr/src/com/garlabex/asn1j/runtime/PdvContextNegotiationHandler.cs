@@ -42,7 +42,7 @@ namespace com.garlabex.asn1j.runtime
 		})]
 		protected internal virtual int getElementID(string uri, string localName, string qName)
 		{
-			bool flag = Asn1Exception.ShowDecodeOffset;
+			bool flag = false;
 			Asn1XerElemInfo[] array = new Asn1XerElemInfo[]
 			{
 				new Asn1XerElemInfo(new string[]
@@ -154,7 +154,7 @@ namespace com.garlabex.asn1j.runtime
 		})]
 		public override void endElement(string uri, string localName, string qName)
 		{
-			bool flag = Asn1Exception.ShowDecodeOffset;
+			bool flag = false;
 			int level = base.mLevel - 1;
 			base.mLevel = level;
 			if (level == 0)
