@@ -70,7 +70,7 @@ namespace com.garlabex.asn1j.runtime
 		})]
 		protected internal virtual int getElementID(string text, string text2, string text3)
 		{
-			int num = (Asn1Exception.ShowDecodeOffset ? 1 : 0);
+			int num = 0;
 			Asn1XerElemInfo[] array = new Asn1XerElemInfo[2]
 			{
 				new Asn1XerElemInfo(new string[1] { elementNames[1] }, false, PresentationContextIdElement),
@@ -161,7 +161,7 @@ namespace com.garlabex.asn1j.runtime
 		})]
 		public override void endElement(string text, string text2, string text3)
 		{
-			int num = (Asn1Exception.ShowDecodeOffset ? 1 : 0);
+			int num = 0;
 			mLevel--;
 			if (mLevel == 0)
 			{
