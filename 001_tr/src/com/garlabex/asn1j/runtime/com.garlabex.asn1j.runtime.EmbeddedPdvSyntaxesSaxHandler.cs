@@ -106,7 +106,7 @@ namespace com.garlabex.asn1j.runtime
 		protected internal virtual int getElementID(string namespaceUri, string localName, string qName)
 		{
 			// Cached once per call so the loop below uses one consistent flag.
-			int showOffset = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+			int showOffset = 0;
 			Asn1XerElemInfo[] elements = new Asn1XerElemInfo[]
 			{
 				new Asn1XerElemInfo(new string[]
@@ -301,7 +301,7 @@ namespace com.garlabex.asn1j.runtime
 		})]
 		public override void endElement(string namespaceUri, string localName, string qName)
 		{
-			int showOffset = Asn1Exception.ShowDecodeOffset ? 1 : 0;
+			int showOffset = 0;
 			// The level is decremented before testing, so 0 here means the wrapper itself just
 			// closed.
 			int level = --this.mLevel;
