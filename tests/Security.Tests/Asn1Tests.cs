@@ -284,6 +284,89 @@ namespace Security.Tests
 			Assert.Throws<Asn1InvalidObjectIDException>(() => new Asn1ObjectIdentifier().decodeXER("2..5", "algorithm"));
 		}
 
+		[Fact]
+		public void PerObjectIdentifierWithLargeSecondArcRoundTrips()
+		{
+			// 2.999: the packed first subidentifier 2*40+999 = 1079 takes two octets.
+			Asn1PerEncodeBuffer encoder = new Asn1PerEncodeBuffer(true);
+			new Asn1ObjectIdentifier(new[] { 2, 999, 3 }).encode(encoder);
+			new Asn1Integer(7).encode(encoder);
+			byte[] data = encoder.getMsgCopy();
+			Assert.Equal(new byte[] { 3, 0x88, 0x37, 0x03, 1, 7 }, new ArraySegment<byte>(data, 0, 6));
+
+			Asn1PerDecodeBuffer decoder = new Asn1PerDecodeBuffer(data, true);
+			Asn1ObjectIdentifier oid = new Asn1ObjectIdentifier();
+			oid.decode(decoder);
+			Asn1Integer number = new Asn1Integer();
+			number.decode(decoder);
+			Assert.Equal("2.999.3", Dotted(oid));
+			Assert.Equal(7L, number.value);
+		}
+
+		[Fact]
+		public void PerBigIntegerAtItsLowerBoundRoundTrips()
+		{
+			// Aligned, range above 64K: the offset from the lower bound takes at least one octet.
+			java.math.BigInteger lower = new java.math.BigInteger("1000");
+			java.math.BigInteger upper = new java.math.BigInteger("1000000000000");
+			Asn1PerEncodeBuffer encoder = new Asn1PerEncodeBuffer(true);
+			new Asn1BigInteger(lower).encode(encoder, lower, upper);
+			new Asn1BigInteger(new java.math.BigInteger("1000000")).encode(encoder, lower, upper);
+
+			Asn1PerDecodeBuffer decoder = new Asn1PerDecodeBuffer(encoder.getMsgCopy(), true);
+			Asn1BigInteger first = new Asn1BigInteger();
+			first.decode(decoder, lower, upper);
+			Asn1BigInteger second = new Asn1BigInteger();
+			second.decode(decoder, lower, upper);
+			Assert.Equal("1000", first.value.toString());
+			Assert.Equal("1000000", second.value.toString());
+		}
+
+		[Fact]
+		public void ConstructedBerBitStringDecodesAllSegments()
+		{
+			// Two primitive segments, each with its own unused-bits octet: AA BB, then CC with 4 unused bits.
+			byte[] ber = { 0x23, 0x80, 0x03, 0x03, 0x00, 0xAA, 0xBB, 0x03, 0x02, 0x04, 0xC0, 0x00, 0x00 };
+			Asn1BerDecodeBuffer buffer = new Asn1BerDecodeBuffer(ber);
+			int length = Asn1Type.matchTag(buffer, new Asn1Tag(0, 32, 3));
+			Asn1BitString bits = new Asn1BitString();
+			bits.decode(buffer, false, length);
+			Assert.Equal(20, bits.numbits);
+			Assert.Equal(new byte[] { 0xAA, 0xBB, 0xC0 }, new ArraySegment<byte>(bits.value, 0, 3));
+			Assert.True(new Asn1BitString(0, new byte[0]).Equals(new Asn1BitString(0, new byte[0])));
+		}
+
+		[Fact]
+		public void TimeFractionsKeepTheirPlaceValue()
+		{
+			// .5 seconds is 500 ms, and 5 ms is the fraction .005.
+			Asn1GeneralizedTime half = new Asn1GeneralizedTime("20240102030405.5Z");
+			Assert.Equal(500, half.getTime().get(java.util.Calendar.MILLISECOND));
+
+			Asn1GeneralizedTime time = new Asn1GeneralizedTime();
+			java.util.Calendar calendar = half.getTime();
+			calendar.set(java.util.Calendar.MILLISECOND, 5);
+			time.setTime(calendar);
+			Assert.Equal(5, time.getTime().get(java.util.Calendar.MILLISECOND));
+		}
+
+		[Fact]
+		public void RealTextKeepsAllSignificantDigits()
+		{
+			Assert.StartsWith("3.3333333333333", Asn1Real.normalizedRealValueToString(1.0 / 3.0));
+			Assert.EndsWith("E-1", Asn1Real.normalizedRealValueToString(1.0 / 3.0));
+			Assert.Equal("1.25E0", Asn1Real.normalizedRealValueToString(1.25));
+			Assert.Equal("1.0E0", Asn1Real.normalizedRealValueToString(1.0));
+		}
+
+		[Fact]
+		public void UniversalStringXerKeepsSupplementaryCharacters()
+		{
+			Asn1UniversalString text = new Asn1UniversalString();
+			text.decodeXER("a\U0001F600b", null);
+			Assert.Equal(new[] { 0x61, 0x1F600, 0x62 }, text.value);
+		}
+
 		private static byte[] Hex(string hex)
 		{
 			return Org.BouncyCastle.Utilities.Encoders.Hex.Decode(hex);
