@@ -117,9 +117,9 @@ namespace gnu.crypto.sig.ecdsa.ecmath.curve
         /// </summary>
         private ElementF2mPolynomial[] AddPoints(ElementF2mPolynomial aX2, ElementF2mPolynomial aY2, ElementF2mPolynomial aZ2)
 		{
-			// Equal X is taken to mean the same point, so it is doubled; a differing Y or Z throws
+			// Equal X and Z are taken to mean the same point, so it is doubled; a differing Y throws
 			// instead of yielding the point at infinity.
-			if (mX.equals(aX2))
+			if (mX.equals(aX2) && mZ.equals(aZ2))
 			{
 				if (!mY.equals(aY2))
 				{
