@@ -264,6 +264,66 @@ namespace Security.Tests
 			return r;
 		}
 
+		/// <summary>
+		/// A point on y² = x³ + 2x + 3 over F97, doubled (projective, Z ≠ 1), added to the same point written
+		/// with Z = 1: the sum is the doubling of that point, as the same point added to itself gives.
+		/// </summary>
+		[Fact]
+		public void EcPointFp_Adding_Two_Forms_Of_One_Point_Doubles_It()
+		{
+			var field = gnu.crypto.sig.ecdsa.ecmath.field.FieldFp.getInstance(java.math.BigInteger.valueOf(97));
+			var curve = new gnu.crypto.sig.ecdsa.ecmath.curve.CurveFp(field, java.math.BigInteger.valueOf(2), java.math.BigInteger.valueOf(3));
+			var p = new gnu.crypto.sig.ecdsa.ecmath.curve.ECPointFp(curve, java.math.BigInteger.valueOf(3), java.math.BigInteger.valueOf(6));
+			var doubled = p.multiplyBy2();
+			var affine = new gnu.crypto.sig.ecdsa.ecmath.curve.ECPointFp(curve, doubled.getAffineX(), doubled.getAffineY());
+			var expected = doubled.multiplyBy2();
+			var sum = doubled.add(affine);
+			Assert.Equal(expected.getAffineX().toString(), sum.getAffineX().toString());
+			Assert.Equal(expected.getAffineY().toString(), sum.getAffineY().toString());
+			Assert.True(curve.onCurve(sum.getAffineX(), sum.getAffineY()));
+		}
+
+		/// <summary>An element of F(2^163) already below the reduction polynomial comes back unchanged, whatever its top byte.</summary>
+		[Fact]
+		public void FieldF2m_Reduce_Leaves_A_Short_Reduced_Element_As_It_Is()
+		{
+			java.math.BigInteger p = java.math.BigInteger.ONE.shiftLeft(163).or(java.math.BigInteger.valueOf(0xC9));
+			var field = gnu.crypto.sig.ecdsa.ecmath.field.FieldF2mPolynomial.getInstance(163, p);
+			byte[] element = new byte[20];
+			element[0] = 0xF1;
+			element[19] = 0x05;
+			java.math.BigInteger value = new java.math.BigInteger(1, (byte[])element.Clone());
+			Assert.Equal(value.toString(16), field.reduce(element).toString(16));
+		}
+
+		/// <summary>With padding, an empty update holds nothing back, so the next input is blocked as if it came first.</summary>
+		[Fact]
+		public void BlockBuffer_With_Padding_Holds_Nothing_After_An_Empty_Update()
+		{
+			BlockBuffer buffer = new BlockBuffer(8, true);
+			Assert.Null(buffer.update(new byte[0]));
+			Assert.Empty(buffer.getRemaining());
+			byte[] input = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
+			Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, buffer.update(input));
+			Assert.Equal(new byte[] { 9, 10, 11 }, buffer.getRemaining());
+		}
+
+		/// <summary>Reset on a verifier that has checked nothing clears it, and it then verifies as usual.</summary>
+		[Fact]
+		public void SunVerifier_Reset_Before_Any_Check_Then_Verifies()
+		{
+			var kp = Generate(AsymmetricAlg.RSA, 1024);
+			Signer signer = Crypto.getSigner(SignatureAlg.RSA_SHA256);
+			signer.init(kp.getPrivate());
+			byte[] sig = signer.sign(Data);
+
+			SUNVerifier verifier = new SUNVerifier(SignatureAlg.RSA_SHA256);
+			verifier.reset();
+			verifier.init(kp.getPublic());
+			verifier.update(Data);
+			Assert.True(verifier.verifySignature(sig));
+		}
+
 		private static byte[] Concat(byte[] a, byte[] b)
 		{
 			var r = new byte[a.Length + b.Length];

@@ -289,6 +289,24 @@ namespace Security.Tests
 			Assert.Equal(3L, read.getSlotNo());
 			Assert.Null(reader.getDecryptor());
 		}
+		/// <summary>A configuration with no sign certificate entry gives an empty list of sign certificates.</summary>
+		[Fact]
+		public void The_Local_Reader_Gives_No_Sign_Certificates_When_None_Are_Configured()
+		{
+			org.w3c.dom.Document document = javax.xml.parsers.DocumentBuilderFactory.newInstance().newDocumentBuilder().newDocument();
+			org.w3c.dom.Element root = document.createElement("root");
+			document.appendChild(root);
+			root.appendChild(document.createElement(OcspConfigTags.OCSPCONFIG.getTagName()));
+			new ConfigNameElement("responder-1").constructElement(document);
+			new URLConfigElement("http://127.0.0.1:1/ocsp").constructElement(document);
+			java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
+			javax.xml.transform.TransformerFactory.newInstance().newTransformer().transform(new javax.xml.transform.dom.DOMSource(document), new javax.xml.transform.stream.StreamResult(output));
+
+			OcspConfigurationReaderLocal reader = new OcspConfigurationReaderLocal();
+			reader.read(new java.io.ByteArrayInputStream(output.toByteArray()));
+			Assert.Equal("http://127.0.0.1:1/ocsp", reader.getUrl());
+			Assert.Equal(0, reader.getOcspSignCertificates().size());
+		}
 	}
 
 	public class CrlReaderTests
@@ -318,6 +336,27 @@ namespace Security.Tests
 				Assert.Null(reader.silinmeTarihiAl());
 				Assert.True(reader.silImzasiGecerliMi(TestPki.E(pki.Sub).getPublicKey()));
 				Assert.False(reader.silImzasiGecerliMi(TestPki.E(pki.Root).getPublicKey()));
+			}
+		}
+
+		/// <summary>A CRL whose next update lies past 2049 carries it as GeneralizedTime (RFC 5280); its listed serial is still found.</summary>
+		[Fact]
+		public void SilOkuyucu_Finds_A_Listed_Serial_When_Next_Update_Is_A_GeneralizedTime()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				DateTime revoked = new DateTime(DateTime.UtcNow.Year, 1, 2, 3, 4, 5, DateTimeKind.Utc);
+				Org.BouncyCastle.X509.X509V2CrlGenerator generator = new Org.BouncyCastle.X509.X509V2CrlGenerator();
+				generator.SetIssuerDN(pki.Sub.SubjectDN);
+				generator.SetThisUpdate(DateTime.UtcNow.AddHours(-1));
+				generator.SetNextUpdate(new DateTime(2051, 1, 1, 0, 0, 0, DateTimeKind.Utc));
+				generator.AddCrlEntry(pki.Ee.SerialNumber, revoked, 1);
+				string path = Path.Combine(pki.Folder, "sub-2051.crl");
+				File.WriteAllBytes(path, generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.SubKey.Private)).GetEncoded());
+				tr.gov.galrebex.renvevik.raldevia.api.infra.crl.SilOkuyucu reader = new tr.gov.galrebex.renvevik.raldevia.api.infra.crl.SilOkuyucu(path);
+				Assert.True(reader.sildeVarMi(TestPki.E(pki.Ee)));
+				Assert.Equal(new DateTimeOffset(revoked).ToUnixTimeMilliseconds(), reader.silinmeTarihiAl().getTime());
+				Assert.True(reader.silImzasiGecerliMi(TestPki.E(pki.Sub).getPublicKey()));
 			}
 		}
 
