@@ -85,7 +85,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		public virtual ValidationResult validate(global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.XMLSignature aSignature, global::tr.gov.galrebex.renvevik.raldevia.api.asn.x509.ECertificate aCertificate)
 		{
 			global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.QualifyingProperties qualifyingProperties = aSignature.getQualifyingProperties();
-			global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedSignatureProperties unsignedSignatureProperties = qualifyingProperties.getUnsignedSignatureProperties();
+			global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedSignatureProperties unsignedSignatureProperties = (qualifyingProperties == null) ? null : qualifyingProperties.getUnsignedSignatureProperties();
 			// A signature without unsigned properties, or without CompleteCertificateRefs, is not
 			// judged at all; null means "not applicable", not valid or invalid.
 			if (unsignedSignatureProperties == null)
