@@ -60,6 +60,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				element.decode(buffer, true, i);
 				tempList.add(element);
 			}
+			if (tagExplicit && length_ == -9999)
+			{
+				matchTag(buffer, Asn1Tag.EOC);
+			}
 			
 			elements = new CrlOcspRef[tempList.size()];
 			tempList.toArray(elements);
