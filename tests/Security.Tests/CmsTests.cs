@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
@@ -193,6 +194,39 @@ namespace Security.Tests
 			attribute.addValue(response.getContentInfo().getEncoded());
 			signer.getSignerInfo().addUnsignedAttribute(attribute);
 			return signedData.getEncoded();
+		}
+
+		/// <summary>Decodes a value from BER and then the INTEGER that follows it; the INTEGER's value.</summary>
+		private static long DecodeThenFollowing(com.garlabex.asn1j.runtime.Asn1Type value, params byte[][] parts)
+		{
+			byte[] encoded = parts.SelectMany(part => part).ToArray();
+			com.garlabex.asn1j.runtime.Asn1BerDecodeBuffer buffer = new com.garlabex.asn1j.runtime.Asn1BerDecodeBuffer(encoded);
+			value.decode(buffer, true, 0);
+			com.garlabex.asn1j.runtime.Asn1Integer following = new com.garlabex.asn1j.runtime.Asn1Integer();
+			following.decode(buffer, true, 0);
+			return following.value;
+		}
+
+		/// <summary>
+		/// BER written by other tools may close the certificate values and the certificate references of a CAdES-X
+		/// signature with end-of-contents octets instead of a length; the field after them is still read.
+		/// </summary>
+		[Fact]
+		public void Certificate_Values_And_References_Of_Indefinite_Length_Are_Read_Up_To_The_Next_Field()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				byte[] open = { 0x30, 0x80 }, end = { 0, 0 }, next = { 0x02, 0x01, 0x05 };
+				byte[] certificate = pki.Ee.GetEncoded();
+				byte[] otherCertId = new byte[] { 0x30, 0x80, 0x04, 0x14 }.Concat(System.Security.Cryptography.SHA1.Create().ComputeHash(certificate)).Concat(end).ToArray();
+				tr.gov.galrebex.renvevik.raldevia.asn.cms.CertificateValues values = new tr.gov.galrebex.renvevik.raldevia.asn.cms.CertificateValues();
+				Assert.Equal(5, DecodeThenFollowing(values, open, certificate, end, next));
+				Assert.Single(values.elements);
+				Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.OtherCertID(), otherCertId, next));
+				tr.gov.galrebex.renvevik.raldevia.asn.cms.CompleteCertificateRefs refs = new tr.gov.galrebex.renvevik.raldevia.asn.cms.CompleteCertificateRefs();
+				Assert.Equal(5, DecodeThenFollowing(refs, open, otherCertId, otherCertId, end, next));
+				Assert.Equal(2, refs.elements.Length);
+			}
 		}
 
 		[Fact]

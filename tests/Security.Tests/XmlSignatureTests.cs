@@ -254,6 +254,19 @@ namespace Security.Tests
 			Assert.Equal(ValidationResultType.VALID, Verify(xml, this.dir, key.PublicKey));
 		}
 
+		[Fact]
+		public void EnvelopingSignature_ReadBack_KeepsTheObjectsMimeType()
+		{
+			PfxKey key = LoadPfx();
+			File.WriteAllText(Path.Combine(this.dir, "doc.xml"), "<doc><p>inside</p></doc>");
+			XMLSignature signature = new XMLSignature(new Context(this.dir));
+			signature.addDocument("doc.xml", "text/xml", null, DigestMethod.SHA_256, true);
+			signature.sign(SignerOf(key));
+			XMLSignature read = XMLSignature.parse(Parse(Write(signature)), new Context(this.dir));
+			Assert.Equal("text/xml", read.getObject(0).getMIMEType());
+			Assert.Equal(signature.getObject(0).getEncoding(), read.getObject(0).getEncoding());
+		}
+
 		/// <summary>The facade's context: the XML provider needs a base URI (the test folder).</summary>
 		private Facade.Context FacadeContext()
 		{
