@@ -34,14 +34,14 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
             byte[] datablock97 = null;
             if (commandLen > 5)
             {
-                // command[4] is a single byte, so Le is 0..255 and the 256 branch below never
-                // runs.
+                // command[4] is a single byte, so Le is 0..255; the thresholds test the padded
+                // length, so the headers match createDataBlock87's BER length.
                 int Le = (int)command[4];
-                if (Le >= 256)
+                if (Le >= 240)
                 { // Le: 3bytes  {0x00,xx,xx} 
                     datablock87Len = (16 - (Le % 16)) + Le + 5;
                 }
-                else if (Le >= 128)
+                else if (Le >= 112)
                 { // Le: 2byte 
                     // Padding always adds 1..16 bytes; e.g. Le = 200 gives (16 - 8) + 200 + 4 =
                     // 212, room for 208 bytes of padded ciphertext plus tag, length bytes and
