@@ -1665,7 +1665,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 					{
 						result[i] = decrypted[i + 2];
 					}
-					if ((sbyte)decrypted[i + 2] == -103)
+					if (i + 2 < decrypted.Length && (sbyte)decrypted[i + 2] == -103)
 					{
 						result[i] = decrypted[i + 4];
 						result[i + 1] = decrypted[i + 5];
