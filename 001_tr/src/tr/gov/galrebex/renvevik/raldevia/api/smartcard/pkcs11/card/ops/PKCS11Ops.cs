@@ -118,12 +118,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
             ICardTemplate cardTemplate = cardType.getCardTemplate();
             CK_ATTRIBUTE[] array1 = (CK_ATTRIBUTE[])cardTemplate.getRSAPublicKeyCreateTemplate(label, keysize, bigInteger, forSigning, forEncryption).toArray((object[])new CK_ATTRIBUTE[0]);
             CK_ATTRIBUTE[] array2 = (CK_ATTRIBUTE[])cardTemplate.getRSAPrivateKeyCreateTemplate(label, forSigning, forEncryption).toArray((object[])new CK_ATTRIBUTE[0]);
-            Pkcs11.C_GenerateKeyPair(sessionId, CKMECHANISM, array1, array2);
-            // The lookup is by label alone, so the first handle is taken as the public key and the
-            // second as the private key. Another object on the token with the same label would
-            // shift or break this pairing.
-            CK_ATTRIBUTE[] ctemplate1 = new CK_ATTRIBUTE[] { new CK_ATTRIBUTE(3L, label) };
-            long[] numArray1 = objeAra(sessionId, ctemplate1);
+            // The generated handles hold the public key first and the private key second.
+            long[] numArray1 = Pkcs11.C_GenerateKeyPair(sessionId, CKMECHANISM, array1, array2);
             CK_ATTRIBUTE[] ctemplate2 = new CK_ATTRIBUTE[] { new CK_ATTRIBUTE(288L) };
             // Attribute 288 is read from the first handle and hashed, and that digest becomes the
             // shared identifier.
@@ -169,25 +165,19 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 			    new CK_ATTRIBUTE(264L, forSigning),
 			    new CK_ATTRIBUTE(3L, label)
 		    };
-            Pkcs11.C_GenerateKeyPair(sessionId, CKMECHANISM, array1, array2);
-            // Class 2 is added to the search so that the first handle is the public key, which
-            // holds the encoded point.
-            CK_ATTRIBUTE[] ctemplate1 = new CK_ATTRIBUTE[] { new CK_ATTRIBUTE(3L, label), new CK_ATTRIBUTE(0L, 2L) };
-            long[] numArray1 = objeAra(sessionId, ctemplate1);
+            // The first generated handle is the public key, which holds the encoded point.
+            long[] numArray1 = Pkcs11.C_GenerateKeyPair(sessionId, CKMECHANISM, array1, array2);
             CK_ATTRIBUTE[] ctemplate2 = new CK_ATTRIBUTE[] { new CK_ATTRIBUTE(385L) };
             Pkcs11.C_GetAttributeValue(sessionId, numArray1[0], ctemplate2);
             byte[] objArray = (byte[])ctemplate2[0].pValue;
             // The attribute value is DER-wrapped; only the inner bytes are hashed, not the tag and
             // length.
             byte[] dataBytes = new DerValue(objArray).getDataBytes();
-            CK_ATTRIBUTE[] ctemplate3 = new CK_ATTRIBUTE[] { new CK_ATTRIBUTE(3L, label) };
-            // A second, label-only search finds both keys, and the identifier is written to its
-            // first two handles.
-            long[] numArray2 = objeAra(sessionId, ctemplate3);
+            // The identifier is written to both generated keys.
             byte[] thumbprint = OZET_ALICI.digest(dataBytes);
             CK_ATTRIBUTE[] ctemplate4 = new CK_ATTRIBUTE[] { new CK_ATTRIBUTE(258L, thumbprint) };
-            Pkcs11.C_SetAttributeValue(sessionId, numArray2[0], ctemplate4);
-            Pkcs11.C_SetAttributeValue(sessionId, numArray2[1], ctemplate4);
+            Pkcs11.C_SetAttributeValue(sessionId, numArray1[0], ctemplate4);
+            Pkcs11.C_SetAttributeValue(sessionId, numArray1[1], ctemplate4);
         }
 
         [Throws(new string[] { "sun.security.pkcs11.wrapper.PKCS11Exception", "tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.SmartCardException" })]
