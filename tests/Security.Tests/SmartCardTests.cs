@@ -140,6 +140,89 @@ namespace Security.Tests
             Assert.StartsWith("00A40400", HexOf(sent[1]));
             Assert.Equal("00CA01064D", HexOf(sent[2]));
         }
+
+        [Fact]
+        public void ACardWithFewHistoricalBytesIsReportedAsUnrecognized()
+        {
+            var card = new SimulatedCard(Hex("3B021450"));
+            var reader = new SimulatedCardTerminal("Test Reader 0");
+            reader.insertCard(card);
+
+            Assert.Throws<UnrecognizedCardException>(() => CIFFactory.getAkisCIFInstance(new CommandTransmitterPCSC(reader, false)));
+        }
+
+        /// <summary>The V2.0 command set on a card in a reader, answered by the given function.</summary>
+        private static CommandsV20 ConnectV20(Func<byte[], byte[]> answer, out SimulatedCard card)
+        {
+            card = new SimulatedCard(Atr);
+            card.setResponder(answer);
+            var reader = new SimulatedCardTerminal("Test Reader 0");
+            reader.insertCard(card);
+            return new CommandsV20(new CommandTransmitterPCSC(reader, false), tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures.Version.V2_RENVEVIK_NXP);
+        }
+
+        [Fact]
+        public void V20ReadsAndWritesAtOffsetsFrom0x8000WithTheOffsetTag()
+        {
+            CommandsV20 commands = ConnectV20(apdu => apdu[1] == 0xA4 ? Hex("620F 80029000 820101 83022F01 A1020000 9000")
+                : apdu[1] == 0xB0 || apdu[1] == 0xB1 ? new byte[16].Concat(new byte[] { 0x90, 0x00 }).ToArray() : Hex("9000"), out SimulatedCard card);
+
+            commands.selectEFUnderDF(new byte[] { 0x2F, 0x01 });
+            Assert.Equal(16, commands.readBinaryFile(0x8800, 16).Length);
+            commands.updateBinaryFile(new byte[] { 1, 2, 3, 4 }, 0x8800);
+
+            // Plain READ/UPDATE BINARY would take the offset's high bit in P1 for a short file id.
+            IList<byte[]> sent = card.getCommands();
+            Assert.Equal("00B10000045402880010", HexOf(sent[1]));
+            Assert.Equal("00D700000A540288005304" + "01020304", HexOf(sent[2]));
+        }
+
+        [Fact]
+        public void V20RangedEraseFrom0x8000SendsBothOffsetTags()
+        {
+            CommandsV20 commands = ConnectV20(apdu => Hex("9000"), out SimulatedCard card);
+
+            commands.eraseBinaryFile(0x8800, 0x10);
+
+            Assert.Equal("000F000008540288005402881000", HexOf(card.getCommands().Single()));
+        }
+
+        [Fact]
+        public void V20PutDataSendsDataOfMoreThan127Bytes()
+        {
+            byte[] data = Enumerable.Range(0, 200).Select(i => (byte)i).ToArray();
+            CommandsV20 commands = ConnectV20(apdu => Hex("9000"), out SimulatedCard card);
+
+            commands.putData(new BytePair(1, 9), data);
+
+            Assert.Equal("00DA0109C8" + HexOf(data), HexOf(card.getCommands().Single()));
+        }
+
+        /// <summary>
+        /// The update records of a 2048-bit key: after BF 90/A0, the key id and the record length,
+        /// the 7F 48/7F 49 template's BER length must count the bytes that follow it.
+        /// </summary>
+        [Fact]
+        public void RsaKeyUpdateRecordsOfA2048BitKeyDeclareTheirTemplateLength()
+        {
+            Func<int, byte, byte[]> part = (n, b) => Enumerable.Repeat(b, n).ToArray();
+            var privateKey = new RSAKey(new SDOHeader(), part(128, 1), part(128, 2), part(128, 3), part(128, 4), part(128, 5), part(256, 6));
+            var publicKey = new RSAKey(new SDOHeader(), part(256, 6), new byte[] { 1, 0, 1 });
+
+            var records = new[] { 0x92, 0x93, 0x94, 0x95, 0x96, 0x81 }.Select(tag => privateKey.SDOUpdate(KeyType.PRIVATE_RSA, tag)).ToList();
+            records.Add(publicKey.SDOUpdate(KeyType.PUBLIC_RSA, 0x81));
+
+            foreach (byte[] record in records)
+            {
+                int pos = 3;
+                pos += record[pos] < 0x80 ? 1 : 1 + (record[pos] & 0x7F);
+                Assert.Equal(0x7F, record[pos]);
+                pos += 2;
+                int length = record[pos] < 0x80 ? record[pos] : record[pos] == 0x81 ? record[pos + 1] : (record[pos + 1] << 8) | record[pos + 2];
+                pos += record[pos] < 0x80 ? 1 : 1 + (record[pos] & 0x7F);
+                Assert.Equal(record.Length - pos, length);
+            }
+        }
     }
 
     /// <summary>The AKIS 1.0 PIN changer over the PC/SC stand-in: the APDUs it sends and how it reads the answers.</summary>
@@ -401,6 +484,52 @@ namespace Security.Tests
                 var ec = (java.security.spec.ECPublicKeySpec)ops.readPublicKeySpec(session, "gen-ec");
                 Assert.Equal(256, ec.getParams().getOrder().bitLength());
                 Assert.True(ops.isObjectExist(session, "gen-aes"));
+            }
+            finally
+            {
+                ops.closeSession(session);
+            }
+        }
+
+        /// <summary>
+        /// A second key pair generated under a label that is already on the token: each key
+        /// under the label carries, as CKA_ID, the digest of its own modulus or point.
+        /// </summary>
+        [Fact]
+        public void KeyPairsGeneratedAgainUnderTheSameLabelEachGetTheirOwnId()
+        {
+            PKCS11Ops ops = token.Ops<ATIKHSMOps>(CardType.ATIKHSM);
+            long session = ops.openSession(TokenSlot());
+            ops.login(session, SoftHsmToken.UserPin);
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    ops.createKeyPair(session, "regen-rsa", new java.security.spec.RSAKeyGenParameterSpec(1024, java.security.spec.RSAKeyGenParameterSpec.F4), true, false);
+                    ops.createKeyPair(session, "regen-ec", new java.security.spec.ECGenParameterSpec("secp256r1"), true, false);
+                }
+
+                PKCS11 module = ops.getmPKCS11();
+                var sha1 = System.Security.Cryptography.SHA1.Create();
+                foreach (string label in new[] { "regen-rsa", "regen-ec" })
+                {
+                    var ids = new List<string>();
+                    foreach (long handle in ops.objeAra(session, new[] { new CK_ATTRIBUTE(3L, label) }))
+                    {
+                        var template = new[] { new CK_ATTRIBUTE(258L), new CK_ATTRIBUTE(288L) };
+                        if (label == "regen-ec")
+                            template = new[] { new CK_ATTRIBUTE(258L) };
+                        module.C_GetAttributeValue(session, handle, template);
+                        byte[] id = (byte[])template[0].pValue ?? new byte[0];
+                        Assert.Equal(20, id.Length);
+                        if (label == "regen-rsa")
+                            Assert.Equal(sha1.ComputeHash((byte[])template[1].pValue), id);
+                        ids.Add(BitConverter.ToString(id));
+                    }
+                    // Two pairs, each with its own id on both of its keys.
+                    Assert.Equal(4, ids.Count);
+                    Assert.All(ids.GroupBy(id => id), g => Assert.Equal(2, g.Count()));
+                }
             }
             finally
             {
