@@ -1,6 +1,6 @@
 namespace tr.gov.galrebex.renvevik.raldevia.api.common.bundle {
-	// The message-key fields that the static constructor (GenelDil.2.cs) fills and the
-	// properties (GenelDil.3.cs) return; their values come from the class's own decoder.
+	// The message-key fields that the static constructor (GenelDil.StaticInit.cs) fills and the
+	// properties (GenelDil.Properties.cs) return; their values come from the class's own decoder.
 	public partial class GenelDil : java.lang.Object
 	{
 		internal static string oia;
