@@ -109,7 +109,7 @@ namespace Security.Tests
     }
 
     /// <summary>
-    /// Mobile signatures (issue 15): MobileSigner as a BaseSigner through the operator's MSSP
+    /// Mobile signatures: MobileSigner as a BaseSigner through the operator's MSSP
     /// client (004's SOAP proxy), against the stand-in MSSP.
     /// </summary>
     public class MobileSignatureTests : IClassFixture<MobileSignatureFixture>
