@@ -61,7 +61,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
                 values.Add(element);
             }
         
-            if (_explicit && tlvByteCount == -9999) {
+            if (_explicit && tlvByteCount == INDEFINITE_LENGTH) {
                 matchTag(buffer, Asn1Tag.EOC);
             }
         

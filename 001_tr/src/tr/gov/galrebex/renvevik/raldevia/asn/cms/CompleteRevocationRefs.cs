@@ -60,7 +60,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				element.decode(buffer, true, i);
 				tempList.add(element);
 			}
-			if (tagExplicit && length_ == -9999)
+			if (tagExplicit && length_ == INDEFINITE_LENGTH)
 			{
 				matchTag(buffer, Asn1Tag.EOC);
 			}

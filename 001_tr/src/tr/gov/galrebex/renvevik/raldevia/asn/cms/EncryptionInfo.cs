@@ -85,7 +85,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 					throw new Asn1SeqOrderException();
 				}
 			}
-			if (@explicit && valueLength == -9999)
+			if (@explicit && valueLength == INDEFINITE_LENGTH)
 			{
 				Asn1Type.matchTag(buffer, Asn1Tag.EOC);
 			}

@@ -94,7 +94,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms {
 			}
 
 			// An explicit outer tag with indefinite length ends with an end-of-contents marker.
-			if (@explicit && length == -9999) {
+			if (@explicit && length == INDEFINITE_LENGTH) {
 				matchTag (buffer, Asn1Tag.EOC);
 			}
 		}

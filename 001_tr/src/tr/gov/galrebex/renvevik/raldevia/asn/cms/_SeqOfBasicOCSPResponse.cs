@@ -50,7 +50,7 @@ public class _SeqOfBasicOCSPResponse : com.garlabex.asn1j.runtime.Asn1Type
 			v.Add(element);
 				
 		} while (true);
-		if (@explicit && tagLength == -9999)
+		if (@explicit && tagLength == INDEFINITE_LENGTH)
 			matchTag(buffer, com.garlabex.asn1j.runtime.Asn1Tag.EOC);
 		
 		elements = new tr.gov.galrebex.renvevik.raldevia.asn.ocsp.BasicOCSPResponse[v.Count];

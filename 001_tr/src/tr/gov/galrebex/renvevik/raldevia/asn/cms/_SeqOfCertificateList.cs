@@ -48,7 +48,7 @@ public class _SeqOfCertificateList : com.garlabex.asn1j.runtime.Asn1Type
 			v.Add(element);
 				
 		} while (true);
-		if (@explicit && tagLength == -9999)
+		if (@explicit && tagLength == INDEFINITE_LENGTH)
 			matchTag(buffer, com.garlabex.asn1j.runtime.Asn1Tag.EOC);
 		
 		elements = new tr.gov.galrebex.renvevik.raldevia.asn.x509.CertificateList[v.Count];
