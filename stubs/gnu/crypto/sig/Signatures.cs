@@ -29,7 +29,7 @@ namespace gnu.crypto.sig
 		protected internal java.security.PrivateKey privateKey;
 
 		/// <summary>Empty: calling it only makes sure the class is initialised.</summary>
-		public static void pva() { }
+		public static void InitializeStatics() { }
 
 		protected BaseSignature(string schemeName, gnu.crypto.hash.IMessageDigest md)
 		{

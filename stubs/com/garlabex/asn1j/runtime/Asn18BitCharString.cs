@@ -11,7 +11,7 @@ namespace com.garlabex.asn1j.runtime
 		public const int BITSPERCHAR_U = 7;
 
 		/// <summary>Class-load hooks of the 8-bit string types.</summary>
-		public static void atv()
+		public static void InitializeStatics()
 		{
 		}
 

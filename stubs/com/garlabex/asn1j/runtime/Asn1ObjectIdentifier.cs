@@ -32,7 +32,7 @@ namespace com.garlabex.asn1j.runtime
 		}
 
 		/// <summary>Class-load hooks the generated code calls before building identifiers.</summary>
-		public static void axl()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -8,7 +8,7 @@ namespace gnu.crypto.key.rsa
 		private readonly BigInteger n, e;
 
 		/// <summary>Empty: calling it only makes sure the class is initialised.</summary>
-		public static void prm() { }
+		public static void InitializeStatics() { }
 
 		public GnuRSAPublicKey(BigInteger n, BigInteger e) { this.n = n; this.e = e; }
 
@@ -34,7 +34,7 @@ namespace gnu.crypto.key.rsa
 		private readonly BigInteger n, e, d, p, q, dP, dQ, qInv;
 
 		/// <summary>Empty: calling it only makes sure the class is initialised.</summary>
-		public static void prl() { }
+		public static void InitializeStatics() { }
 
 		public GnuRSAPrivateKey(BigInteger p, BigInteger q, BigInteger e, BigInteger d)
 		{

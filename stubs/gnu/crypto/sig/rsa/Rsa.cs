@@ -261,7 +261,7 @@ namespace gnu.crypto.sig.rsa
 		private readonly int sLen;
 
 		/// <summary>Empty: calling it only makes sure the class is initialised.</summary>
-		public static void pxb() { }
+		public static void InitializeStatics() { }
 
 		public RSAPSSSignature() : this("sha-160", 0) { }
 

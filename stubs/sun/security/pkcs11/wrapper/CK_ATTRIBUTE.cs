@@ -37,7 +37,7 @@ namespace sun.security.pkcs11.wrapper
         }
 
         /// <summary>No-op left by the obfuscator between template entries.</summary>
-        public static void svt()
+        public static void InitializeStatics()
         {
         }
     }

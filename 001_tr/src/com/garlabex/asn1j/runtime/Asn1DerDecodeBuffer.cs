@@ -17,7 +17,7 @@ namespace com.garlabex.asn1j.runtime
 		{
 		}
 
-		public static void avh()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -57,7 +57,7 @@ namespace com.garlabex.asn1j.runtime
 		{
 			// The base type's static setup runs before this type's character set and tag are
 			// assigned.
-			global::com.garlabex.asn1j.runtime.Asn18BitCharString.atv();
+			global::com.garlabex.asn1j.runtime.Asn18BitCharString.InitializeStatics();
 			// One shared ASCII character set serves every instance, and CHARSET returns it.
 			Ia5CharSet = new global::com.garlabex.asn1j.runtime.AsciiCharSet();
 			// Universal tag number 22 is the ASN.1 IA5String tag. Keep it in step with the 22

@@ -629,7 +629,7 @@ namespace com.garlabex.asn1j.runtime
 		{
 		}
 
-		public static void axo()
+		public static void InitializeStatics()
 		{
 		}
 

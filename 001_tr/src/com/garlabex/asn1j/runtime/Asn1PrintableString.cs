@@ -103,7 +103,7 @@ namespace com.garlabex.asn1j.runtime
 		})]
 		static Asn1PrintableString()
 		{
-			Asn18BitCharString.atv();
+			Asn18BitCharString.InitializeStatics();
 			DefaultCharSet = new PrintableStringCharSet();
 			// Tag number 19 here must stay in step with the 19 passed to the base constructors.
 			DefaultTag = new Asn1Tag(0, 0, 19);

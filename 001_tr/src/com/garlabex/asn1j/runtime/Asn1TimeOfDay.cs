@@ -148,7 +148,7 @@ namespace com.garlabex.asn1j.runtime
 		static Asn1TimeOfDay()
 		{
 			// Runs the base type's setup before DefaultTag is assigned; keep this order.
-			Asn18BitCharString.atv();
+			Asn18BitCharString.InitializeStatics();
 			Asn1TimeOfDay.DefaultTag = new Asn1Tag(0, 0, 32);
 		}
 

@@ -98,9 +98,9 @@ namespace gnu.crypto.key.rsa
 				}
 			}
 			BigInteger privateExponent = this.publicExponent.modInverse(phi);
-			GnuRSAPublicKey.prm();
+			GnuRSAPublicKey.InitializeStatics();
 			GnuRSAPublicKey publicKey = new GnuRSAPublicKey(n, this.publicExponent);
-			GnuRSAPrivateKey.prl();
+			GnuRSAPrivateKey.InitializeStatics();
 			GnuRSAPrivateKey privateKey = new GnuRSAPrivateKey(p, q, this.publicExponent, privateExponent);
 			return new KeyPair(publicKey, privateKey);
 		}

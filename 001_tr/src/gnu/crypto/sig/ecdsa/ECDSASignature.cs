@@ -19,7 +19,7 @@ namespace gnu.crypto.sig.ecdsa
 
 		static ECDSASignature()
 		{
-			BaseSignature.pva();
+			BaseSignature.InitializeStatics();
 			string[] array = new string[15];
 			array[0] = Decode("\u0004=\u0012\nj");
 			array[1] = Decode("\u00126\u0017T:Wn");
@@ -37,7 +37,7 @@ namespace gnu.crypto.sig.ecdsa
 			array[13] = ((char)4917^'Q').ToString() + 'i' + ((char)8087^'r').ToString() + ((char)5630^'B').ToString() + 'l' + ((char)18587^'r').ToString() + 'n' + ((char)19255^'C').ToString() + 'y' + ((char)20206^'i').ToString() + 'l' + ((char)18569^'r').ToString() + ((char)16218^'N').ToString() + 46.ToString() + ((char)336^'C').ToString() + ((char)6115^'h').ToString() + ((char)4863^'r').ToString() + 'o' + ((char)12774^'n').ToString() + 'o' + ((char)13948^'m').ToString() + 'e' + ((char)18556^'t').ToString() + ((char)12176^'e').ToString() + 'r';
 			array[14] = ((char)14416^'\x12').ToString() + 54.ToString() + ((char)1587^'\x17').ToString() + 84.ToString() + ((char)14922^':').ToString() + ((char)19957^'W').ToString() + ((char)20877^'n').ToString();
 			STRINGS = array;
-			Chronometer.pek();
+			Chronometer.InitializeStatics();
 			Stopwatch = new Chronometer(STRINGS[14]);
 			ONE = BigInteger.ONE;
 			ZERO = BigInteger.ZERO;

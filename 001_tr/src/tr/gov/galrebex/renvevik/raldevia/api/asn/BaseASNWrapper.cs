@@ -22,7 +22,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn
         protected internal Asn1Type mObject;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void jvl()
+        public static void InitializeStatics()
         {
         }
 

@@ -18,7 +18,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 		// Loop guard the generated cmp types read; never set.
 		public static bool SkipLoopCheck;
 
-		public static void kux()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -19,7 +19,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 		static OOBCert()
 		{
 			// The base class's static setup runs before this type's key is set.
-			CMPCertificate.kux();
+			CMPCertificate.InitializeStatics();
 			Asn1Type.setKey(CmpKeyHolder.Key2);
 		}
 

@@ -242,7 +242,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.x509
 		}
 
 		/// <summary>Runs the static initialisation of the class.</summary>
-		public static void lzp()
+		public static void InitializeStatics()
 		{
 		}
 

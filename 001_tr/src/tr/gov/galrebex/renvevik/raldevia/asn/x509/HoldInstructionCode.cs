@@ -42,7 +42,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.x509
 
         static HoldInstructionCode()
         {
-            Asn1ObjectIdentifier.axl();
+            Asn1ObjectIdentifier.InitializeStatics();
             Asn1Type.setKey(EncodingKeys2.KeyHolder);
         }
 

@@ -158,17 +158,17 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
 		/// </summary>
 		static EAttrCertValues()
 		{
-			// Asn1ObjectIdentifier.axl() is called before every construction in this block; keep
+			// Asn1ObjectIdentifier.InitializeStatics() is called before every construction in this block; keep
 			// each new identifier paired with its own call and in the same order.
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.AuditIdentityOid = new Asn1ObjectIdentifier(_attrcertValues.AuditIdentityArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.AaControlsOid = new Asn1ObjectIdentifier(_attrcertValues.AaControlsArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.AcProxyingOid = new Asn1ObjectIdentifier(_attrcertValues.AcProxyingArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.TargetInformationOid = new Asn1ObjectIdentifier(_attrcertValues.TargetInformationArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.NoRevAvailOid = new Asn1ObjectIdentifier(new int[]
 			{
 				2,
@@ -176,23 +176,23 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
 				29,
 				56
 			});
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.AcaOid = new Asn1ObjectIdentifier(_attrcertValues.AcaArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.AuthenticationInfoOid = new Asn1ObjectIdentifier(_attrcertValues.AuthenticationInfoArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.AccessIdentityOid = new Asn1ObjectIdentifier(_attrcertValues.AccessIdentityArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.ChargingIdentityOid = new Asn1ObjectIdentifier(_attrcertValues.ChargingIdentityArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.GroupOid = new Asn1ObjectIdentifier(_attrcertValues.GroupArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.EncAttrsOid = new Asn1ObjectIdentifier(_attrcertValues.EncAttrsArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.AtRoleOid = new Asn1ObjectIdentifier(_attrcertValues.RoleArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			EAttrCertValues.ClearanceOid = new Asn1ObjectIdentifier(_attrcertValues.ClearanceArc);
-			Asn1ObjectIdentifier.axl();
+			Asn1ObjectIdentifier.InitializeStatics();
 			// The OCSP access identifier takes its arc from _ExplicitValues.mex, not from
 			// _attrcertValues like the others.
 			EAttrCertValues.AdOcspOid = new Asn1ObjectIdentifier(_ExplicitValues.mex);

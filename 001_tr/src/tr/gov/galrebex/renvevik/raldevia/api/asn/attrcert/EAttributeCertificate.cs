@@ -11,7 +11,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
     public class EAttributeCertificate : BaseASNWrapper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void jww()
+        public static void InitializeStatics()
         {
         }
 

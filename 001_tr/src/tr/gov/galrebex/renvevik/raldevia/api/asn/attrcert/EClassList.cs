@@ -87,12 +87,12 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
         }
 
         /// <summary>
-        /// jvl runs before the six instances are created. Each one is built with its own level (0
+        /// BaseASNWrapper.InitializeStatics runs before the six instances are created. Each one is built with its own level (0
         /// for Unmarked up to 5 for TopSecret), and getClassList depends on that pairing.
         /// </summary>
         static EClassList()
         {
-            BaseASNWrapper.jvl();
+            BaseASNWrapper.InitializeStatics();
             UnmarkedClassList = new EClassList(0);
             UnclassifiedClassList = new EClassList(1);
             RestrictedClassList = new EClassList(2);

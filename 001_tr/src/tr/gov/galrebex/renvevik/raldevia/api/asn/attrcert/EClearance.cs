@@ -92,7 +92,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
         /// </summary>
         static EClearance()
         {
-            BaseASNWrapper.jvl();
+            BaseASNWrapper.InitializeStatics();
             char[] array = "\u000C$/8\"\u0003!=?q&;n\u000E<?<7j".ToCharArray();
             for (int num = 0; num < array.Length; num++)
             {

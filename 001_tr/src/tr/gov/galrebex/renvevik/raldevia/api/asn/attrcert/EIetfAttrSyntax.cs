@@ -137,7 +137,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
         [HideFromJava]
         static EIetfAttrSyntax()
         {
-            BaseASNWrapper.jvl();
+            BaseASNWrapper.InitializeStatics();
         }
 
         [HideFromJava]

@@ -40,13 +40,13 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
         }
 
         /// <summary>
-        /// kkp runs first. A new EGeneralNames is then built around the stored roleAuthority on
+        /// EGeneralNames.InitializeStatics runs first. A new EGeneralNames is then built around the stored roleAuthority on
         /// every call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual EGeneralNames getRoleAuthority()
         {
-            EGeneralNames.kkp();
+            EGeneralNames.InitializeStatics();
             return new EGeneralNames(((RoleSyntax)mObject).roleAuthority);
         }
 
@@ -61,13 +61,13 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
         }
 
         /// <summary>
-        /// kko runs first. A new EGeneralName is then built around the stored roleName on every
+        /// EGeneralName.InitializeStatics runs first. A new EGeneralName is then built around the stored roleName on every
         /// call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual EGeneralName getRoleName()
         {
-            EGeneralName.kko();
+            EGeneralName.InitializeStatics();
             return new EGeneralName(((RoleSyntax)mObject).roleName);
         }
 
@@ -83,7 +83,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
         [HideFromJava]
         static ERoleSyntax()
         {
-            BaseASNWrapper.jvl();
+            BaseASNWrapper.InitializeStatics();
         }
 
         [HideFromJava]

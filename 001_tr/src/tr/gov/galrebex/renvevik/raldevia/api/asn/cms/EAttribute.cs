@@ -19,7 +19,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
         public static bool b;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void jzt()
+        public static void InitializeStatics()
         {
         }
 

@@ -11,7 +11,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
     public class EClaimedAttributes : BaseASNWrapper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void jzy()
+        public static void InitializeStatics()
         {
         }
 

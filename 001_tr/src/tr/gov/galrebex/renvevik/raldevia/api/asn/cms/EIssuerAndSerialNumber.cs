@@ -14,7 +14,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
     public class EIssuerAndSerialNumber : BaseASNWrapper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void kbo()
+        public static void InitializeStatics()
         {
         }
 

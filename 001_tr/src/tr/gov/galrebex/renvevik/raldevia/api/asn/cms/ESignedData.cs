@@ -14,7 +14,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
     public class ESignedData : BaseASNWrapper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void kbz()
+        public static void InitializeStatics()
         {
         }
 

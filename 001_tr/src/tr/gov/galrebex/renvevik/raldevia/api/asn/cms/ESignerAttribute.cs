@@ -62,7 +62,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms {
 		[HideFromJava]
 		static ESignerAttribute()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 	
  

@@ -42,7 +42,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms {
 			// getAttributeCertificate returns a value. Callers must check for null.
 			if (((SignerAttribute_element)mObject).getChoiceID() == 1)
 			{
-				EClaimedAttributes.jzy();
+				EClaimedAttributes.InitializeStatics();
 				return new EClaimedAttributes((ClaimedAttributes)((SignerAttribute_element)mObject).getElement());
 			}
 			return null;
@@ -55,7 +55,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms {
 			// Null unless the element holds choice 2.
 			if (((SignerAttribute_element)mObject).getChoiceID() == 2)
 			{
-				EAttributeCertificate.jww();
+				EAttributeCertificate.InitializeStatics();
 				return new EAttributeCertificate((AttributeCertificate)((SignerAttribute_element)mObject).getElement());
 			}
 			return null;
@@ -65,7 +65,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms {
 		[HideFromJava]
 		static ESignerAttribute_element()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 	
  

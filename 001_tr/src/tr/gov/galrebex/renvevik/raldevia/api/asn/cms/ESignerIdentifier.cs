@@ -25,7 +25,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms {
 		{
 			if (((SignerIdentifier)mObject).getChoiceID() == 1)
 			{
-				EIssuerAndSerialNumber.kbo();
+				EIssuerAndSerialNumber.InitializeStatics();
 				return new EIssuerAndSerialNumber((IssuerAndSerialNumber)((SignerIdentifier)mObject).getElement());
 			}
 			return null;
@@ -150,7 +150,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms {
 		[HideFromJava]
 		static ESignerIdentifier()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 	
  

@@ -81,7 +81,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		[HideFromJava]
 		static ESignerLocation()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

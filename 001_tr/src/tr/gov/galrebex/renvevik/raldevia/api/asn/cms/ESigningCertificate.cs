@@ -40,7 +40,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		[HideFromJava]
 		static ESigningCertificate()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

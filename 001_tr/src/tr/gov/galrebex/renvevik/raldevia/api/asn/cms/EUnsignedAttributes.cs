@@ -53,7 +53,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
             {
                 return null;
             }
-            EAttribute.jzt();
+            EAttribute.InitializeStatics();
             return new EAttribute(((tr.gov.galrebex.renvevik.raldevia.asn.cms.UnsignedAttributes)mObject).elements[aIndex]);
 		}
 
@@ -71,7 +71,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		[HideFromJava]
 		static EUnsignedAttributes()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

@@ -94,7 +94,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		{
 			// This call runs before the six instances are built, so whatever it prepares is in
 			// place when their constructors run.
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 			Version0Instance = new ECmsVersion(0L);
 			Version1Instance = new ECmsVersion(1L);
 			Version2Instance = new ECmsVersion(2L);

@@ -37,7 +37,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		[HideFromJava]
 		static ECommitmentTypeIndication()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

@@ -91,7 +91,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		[HideFromJava]
 		static ECompleteRevocationReferences()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

@@ -40,7 +40,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		[HideFromJava]
 		static EContentHints()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

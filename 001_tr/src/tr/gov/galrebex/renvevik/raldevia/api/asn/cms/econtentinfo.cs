@@ -19,7 +19,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		"tInfo;>;")]
 	public class EContentInfo : BaseASNWrapper
 	{
-		public static void kbe()
+		public static void InitializeStatics()
 		{
 		}
 
@@ -84,7 +84,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		[HideFromJava]
 		static EContentInfo()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

@@ -69,53 +69,53 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.cms
 		/// </summary>
 		static ECmsValues()
 		{
-			// Asn1ObjectIdentifier.axl() runs before every construction, not just the first one.
+			// Asn1ObjectIdentifier.InitializeStatics() runs before every construction, not just the first one.
 			// Keep each call directly before its assignment so that reordering or removing
 			// assignments never leaves a construction without its preceding call.
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			// Each field gets its own new Asn1ObjectIdentifier, built from the matching value in
 			// _cmsValues. Callers therefore share one instance per identifier for the life of the
 			// process. Any change a caller makes to a returned object is seen by every later
 			// reader.
 			ContentInfoOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.ContentInfoContentTypeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			DataOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.DataContentTypeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			SignedDataOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.SignedDataContentTypeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			EnvelopedDataOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.EnvelopedDataContentTypeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			DigestedDataOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.DigestedDataContentTypeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			EncryptedDataOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.EncryptedDataContentTypeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			AuthDataOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.AuthDataContentTypeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			ContentTypeOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.ContentTypeAttributeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			MessageDigestOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.MessageDigestAttributeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			SigningTimeOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.SigningTimeAttributeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			CounterSignatureOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.CountersignatureAttributeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			TimestampOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.TimeStampAttributeOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			// AaOid comes from the authenticated-attribute arc value, not from a single attribute.
 			// Code that builds child identifiers under this arc depends on it staying the arc
 			// itself.
 			AaOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.AuthenticatedAttributeArcOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			SmimeCapabilitiesOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.SmimeCapabilitiesOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			AaEncryptKeyPrefOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.EncryptionKeyPreferenceOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			// Two signing-certificate identifiers are kept: the first version and V2. Both are
 			// needed to recognise either form of the attribute when checking signatures.
 			AaSigningCertificateOid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.SigningCertificateOid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			AaSigningCertificateV2Oid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.SigningCertificateV2Oid));
-			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.axl();
+			global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier.InitializeStatics();
 			// Sha256Oid is the last field set. Anything added after it is also guaranteed to be
 			// assigned before the first property read.
 			Sha256Oid = (new global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier(global::tr.gov.galrebex.renvevik.raldevia.asn.cms._cmsValues.Sha256Oid));

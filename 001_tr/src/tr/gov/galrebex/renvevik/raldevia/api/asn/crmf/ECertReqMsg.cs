@@ -63,7 +63,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 		[HideFromJava]
 		static ECertReqMsg()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

@@ -65,7 +65,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 		[HideFromJava]
 		static ECertRequest()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

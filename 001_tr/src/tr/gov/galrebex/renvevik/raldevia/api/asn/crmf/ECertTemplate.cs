@@ -58,7 +58,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EVersion getVersion()
 		{
-			tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EVersion.kmf();
+			tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EVersion.InitializeStatics();
 			return new tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EVersion(((tr.gov.galrebex.renvevik.raldevia.asn.crmf.CertTemplate)mObject).version.value);
 		}
 
@@ -126,7 +126,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EAlgorithmIdentifier getSigningAlg()
 		{
-            tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EAlgorithmIdentifier.kik();
+            tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EAlgorithmIdentifier.InitializeStatics();
             return new tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EAlgorithmIdentifier(((tr.gov.galrebex.renvevik.raldevia.asn.crmf.CertTemplate)mObject).signingAlg);
 		}
 
@@ -143,7 +143,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 		public virtual tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EName getIssuer()
 		{
             // Unlike getSubject, an absent issuer still yields a wrapper, not null.
-            tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EName.kku();
+            tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EName.InitializeStatics();
             return new tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EName(((tr.gov.galrebex.renvevik.raldevia.asn.crmf.CertTemplate)mObject).issuer);
 		}
 
@@ -163,7 +163,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 			{
 				return null;
 			}
-			tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EName.kku();
+			tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EName.InitializeStatics();
 			return new tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EName(((tr.gov.galrebex.renvevik.raldevia.asn.crmf.CertTemplate)mObject).subject);
 		}
 
@@ -208,7 +208,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 		public virtual tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EExtensions getExtensions()
 		{
             // extensions is wrapped without a check, so the result is never null.
-            tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EExtensions.kkl();
+            tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EExtensions.InitializeStatics();
             return new tr.gov.galrebex.renvevik.raldevia.api.asn.x509.EExtensions(((tr.gov.galrebex.renvevik.raldevia.asn.crmf.CertTemplate)(mObject)).extensions);
 		}
 
@@ -248,7 +248,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 		[HideFromJava]
 		static ECertTemplate()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

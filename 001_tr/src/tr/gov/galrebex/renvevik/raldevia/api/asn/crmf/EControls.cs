@@ -34,7 +34,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 		[HideFromJava]
 		static EControls()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

@@ -40,7 +40,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.crmf
 		[HideFromJava]
 		static EEncryptedValue()
 		{
-			BaseASNWrapper.jvl();
+			BaseASNWrapper.InitializeStatics();
 		}
 
 		[HideFromJava]

@@ -5,55 +5,55 @@ using tr.gov.galrebex.renvevik.raldevia.asn.pkcs12;
 using Asn1Oid = global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier;
 namespace tr.gov.galrebex.renvevik.raldevia.api.asn.pkcs12{public class EPkcs12Values{[MethodImpl(MethodImplOptions.NoInlining)]public static void ReservedSlot(){
 }static EPkcs12Values(){
-// Each Asn1Oid.axl() call runs immediately before an Asn1Oid is constructed, and every assignment
+// Each Asn1Oid.InitializeStatics() call runs immediately before an Asn1Oid is constructed, and every assignment
 // in this constructor keeps that pairing. Keep the pairing when adding or reordering identifiers.
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 // Each static field is built once from an arc held in _pkcs12Values. The public getters hand out
 // this same shared instance on every call.
 RsadsiOid=new Asn1Oid(_pkcs12Values.RsadsiArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 PkcsOid=new Asn1Oid(_pkcs12Values.PkcsArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 Pkcs12Oid=new Asn1Oid(_pkcs12Values.Pkcs12Arc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 Pkcs12PbeIdsOid=new Asn1Oid(_pkcs12Values.Pkcs12PbeIdsArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 // The six password-based encryption identifiers from here to OID_PBEWITHSHAAND40BITRC2_CBC are
 // built in the same way. They differ only in the source arc.
 PbeWithShaAnd128BitRc4Oid=new Asn1Oid(_pkcs12Values.PbeWithSha128BitRc4Arc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 PbeWithShaAnd40BitRc4Oid=new Asn1Oid(_pkcs12Values.PbeWithSha40BitRc4Arc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 PbeWithShaAnd3KeyTripleDesCbcOid=new Asn1Oid(_pkcs12Values.PbeWithSha3KeyTripleDesArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 PbeWithShaAnd2KeyTripleDesCbcOid=new Asn1Oid(_pkcs12Values.PbeWithSha2KeyTripleDesArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 PbeWithShaAnd128BitRc2CbcOid=new Asn1Oid(_pkcs12Values.PbeWithSha128BitRc2Arc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 // The source arc here is named Pbe40BitRc2CbcArc, which breaks the PbeWithSha prefix the others
 // use. Check the name against _pkcs12Values when you rename anything.
 PbeWithShaAnd40BitRc2CbcOid=new Asn1Oid(_pkcs12Values.Pbe40BitRc2CbcArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 // The bag-type and certificate-type parents are built before their children. Each child is still
 // constructed from its own full arc, so it does not depend on its parent.
 BagTypesOid=new Asn1Oid(_pkcs12Values.BagTypesArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 CertTypesOid=new Asn1Oid(_pkcs12Values.CertTypesArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 BagTypesKeyBagOid=new Asn1Oid(_pkcs12Values.BagTypesKeyBagArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 BagTypesShroudedKeyBagOid=new Asn1Oid(_pkcs12Values.BagTypesShroudedKeyBagArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 BagTypesCertBagOid=new Asn1Oid(_pkcs12Values.BagTypesCertBagArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 BagTypesCrlBagOid=new Asn1Oid(_pkcs12Values.BagTypesCrlBagArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 BagTypesSecretBagOid=new Asn1Oid(_pkcs12Values.BagTypesSecretBagArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 BagTypesSafeContentsBagOid=new Asn1Oid(_pkcs12Values.BagTypesSafeContentsBagArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 CertTypesX509CertificateOid=new Asn1Oid(_pkcs12Values.CertTypesX509CertificateArc);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 CertTypesSdsiCertificateOid=new Asn1Oid(_pkcs12Values.CertTypesSdsiCertificateArc);
 }
 /// <summary>

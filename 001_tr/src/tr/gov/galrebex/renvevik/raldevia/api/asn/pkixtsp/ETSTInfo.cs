@@ -13,7 +13,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp
     public class ETSTInfo : BaseASNWrapper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void khx()
+        public static void InitializeStatics()
         {
         }
 

@@ -5,12 +5,12 @@ using tr.gov.galrebex.renvevik.raldevia.asn.pkixtsp;
 using Asn1Oid = global::com.garlabex.asn1j.runtime.Asn1ObjectIdentifier;
 namespace tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp{public class EPKIXTSPValues{[MethodImpl(MethodImplOptions.NoInlining)]public static void ReservedSlot(){
 }static EPKIXTSPValues(){
-// Like the PKCS #12 table, each identifier is built once after its own Asn1Oid.axl() call.
-Asn1Oid.axl();
+// Like the PKCS #12 table, each identifier is built once after its own Asn1Oid.InitializeStatics() call.
+Asn1Oid.InitializeStatics();
 CtTstInfoOid=new Asn1Oid(_pkixtspValues.TstInfoOid);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 RaldeviaTsReqexOid=new Asn1Oid(_pkixtspValues.RaldeviaReqExOid);
-Asn1Oid.axl();
+Asn1Oid.InitializeStatics();
 TsPolicyOid=new Asn1Oid(_pkixtspValues.TsPolicyOid);
 }
 /// <summary>

@@ -17,7 +17,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void kik()
+        public static void InitializeStatics()
         {
         }
 

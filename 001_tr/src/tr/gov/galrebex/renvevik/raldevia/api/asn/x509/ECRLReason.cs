@@ -38,7 +38,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
 		{
 			// Called first, so it runs before any of the base constructor calls made for the
 			// shared values below.
-			global::tr.gov.galrebex.renvevik.raldevia.api.asn.BaseASNWrapper.jvl();
+			global::tr.gov.galrebex.renvevik.raldevia.api.asn.BaseASNWrapper.InitializeStatics();
 			UnspecifiedReason = new ECRLReason(tr.gov.galrebex.renvevik.raldevia.asn.x509.CRLReason.unspecified());
 			KeyCompromiseReason = new ECRLReason(tr.gov.galrebex.renvevik.raldevia.asn.x509.CRLReason.keyCompromise());
 			CACompromiseReason = new ECRLReason(tr.gov.galrebex.renvevik.raldevia.asn.x509.CRLReason.cACompromise());

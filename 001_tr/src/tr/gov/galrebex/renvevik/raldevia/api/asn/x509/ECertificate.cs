@@ -22,7 +22,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
         private static readonly int[] ID_KP_OCSPSIGNING = { 1, 3, 6, 1, 5, 5, 7, 3, 9 };
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void kje()
+        public static void InitializeStatics()
         {
         }
 

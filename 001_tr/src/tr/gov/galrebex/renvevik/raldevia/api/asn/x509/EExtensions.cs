@@ -40,7 +40,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
         public static readonly Asn1ObjectIdentifier kjx = new Asn1ObjectIdentifier(new int[] { 2, 5, 29, 28 });
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void kkl()
+        public static void InitializeStatics()
         {
         }
 

@@ -35,7 +35,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void kko()
+        public static void InitializeStatics()
         {
         }
 

@@ -13,7 +13,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
     public class EGeneralNames : BaseASNWrapper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void kkp()
+        public static void InitializeStatics()
         {
         }
 

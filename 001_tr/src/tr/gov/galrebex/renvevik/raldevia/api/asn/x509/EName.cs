@@ -20,7 +20,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
         private static readonly int[] ID_AT_SERIALNUMBER = { 2, 5, 4, 5 };
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void kku()
+        public static void InitializeStatics()
         {
         }
 

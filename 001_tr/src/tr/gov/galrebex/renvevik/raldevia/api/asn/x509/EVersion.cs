@@ -16,7 +16,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
         public const int V3 = 2;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void kmf()
+        public static void InitializeStatics()
         {
         }
 

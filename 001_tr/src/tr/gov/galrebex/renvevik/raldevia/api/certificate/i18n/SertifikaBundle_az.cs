@@ -98,7 +98,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.i18n
   
         static SertifikaBundle_az()
         {
-            GenelBundle_az.ofd();
+            GenelBundle_az.InitializeStatics();
             object[][] contents = new object[EncodedContents.Length][];
             for (int index = 0; index < EncodedContents.Length; index++)
             {

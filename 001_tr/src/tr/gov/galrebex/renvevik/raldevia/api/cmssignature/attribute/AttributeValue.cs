@@ -22,7 +22,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
 		public const string GENERIC_SIGNING_CERTIFICATE_V2 = "GENERIC_SIGNING_CERTIFICATE_V2";
 
 		/// <summary>Called from the builders' static initialisers; nothing to set up.</summary>
-		public static void nqf()
+		public static void InitializeStatics()
 		{
 		}
 

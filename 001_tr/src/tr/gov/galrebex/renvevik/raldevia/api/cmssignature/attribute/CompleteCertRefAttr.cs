@@ -21,7 +21,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
 
 		static CompleteCertRefAttr()
 		{
-			global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeValue.nqf();
+			global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeValue.InitializeStatics();
 			global::tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.CompleteCertRefAttr.strings = new string[]
 			{
 				Decode("\u0012n*YA\u0007c=RD\u0007n<U@\u0007b,CF\u000EvXlf0P\u0015ys'CXutb_\u0017h'-WXh~2TXXn%T\u000BhF.V"),

@@ -88,7 +88,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.provider
 		static SDValidationData()
 		{
 			// Runs the base class static setup before this type is first used.
-			tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignedDataValidation.ocl();
+			tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.SignedDataValidation.InitializeStatics();
 		}
 	}
 }

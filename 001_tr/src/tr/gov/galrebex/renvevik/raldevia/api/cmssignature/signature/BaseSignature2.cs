@@ -31,7 +31,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 		protected internal ESignerInfo mParentSignerInfo;
 
 		/// <summary>Called from the level classes' static initialisers; nothing to set up.</summary>
-		public static void oam()
+		public static void InitializeStatics()
 		{
 		}
 

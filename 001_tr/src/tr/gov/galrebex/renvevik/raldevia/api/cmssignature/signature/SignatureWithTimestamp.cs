@@ -95,7 +95,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 
 		static SignatureWithTimestamp()
 		{
-			BaseSignature2.oam();
+			BaseSignature2.InitializeStatics();
 			Texts = new string[]
 			{
 				Decode(""),

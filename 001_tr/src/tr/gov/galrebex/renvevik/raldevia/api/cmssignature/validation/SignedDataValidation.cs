@@ -20,7 +20,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation
 		protected internal java.util.List mOCSPs = new java.util.ArrayList();
 
 		/// <summary>Called from subclasses' static initialisers; nothing to set up.</summary>
-		public static void ocl()
+		public static void InitializeStatics()
 		{
 		}
 

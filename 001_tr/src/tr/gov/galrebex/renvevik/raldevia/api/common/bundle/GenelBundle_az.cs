@@ -7,7 +7,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.bundle
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public static void ofd()
+        public static void InitializeStatics()
         {
         }
 

@@ -11,7 +11,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.tools
 		private long runs;
 
 		/// <summary>Class-initialisation trigger that callers invoke before first use.</summary>
-		public static void pek()
+		public static void InitializeStatics()
 		{
 		}
 

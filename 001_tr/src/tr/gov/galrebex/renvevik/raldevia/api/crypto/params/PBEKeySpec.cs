@@ -18,7 +18,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.@params
 		private readonly DigestAlg digestAlg;
 
 		/// <summary>Empty: calling it only makes sure the class is initialised.</summary>
-		public static void pkv() { }
+		public static void InitializeStatics() { }
 
 		public PBEKeySpec(char[] aPassword, byte[] aSalt, int aIterationCount)
 			: this(aPassword, aSalt, aIterationCount, DEFAULT_KEY_LENGTH, null) { }

@@ -81,17 +81,17 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.certstore
 
 		private global::tr.gov.galrebex.renvevik.raldevia.api.crypto.@params.PBEKeySpec CreateKeySpec()
 		{
-			global::tr.gov.galrebex.renvevik.raldevia.api.crypto.@params.PBEKeySpec.pkv();
+			global::tr.gov.galrebex.renvevik.raldevia.api.crypto.@params.PBEKeySpec.InitializeStatics();
 			// The key comes from the password and this entry's salt with an iteration count of
 			// 2000, so the same salt must be kept for decryption.
 			global::tr.gov.galrebex.renvevik.raldevia.api.crypto.@params.PBEKeySpec keySpec = new global::tr.gov.galrebex.renvevik.raldevia.api.crypto.@params.PBEKeySpec(global::java.lang.String.instancehelper_toCharArray(this.password), this.salt, 2000);
-			global::com.garlabex.asn1j.runtime.Asn1OctetString.axo();
+			global::com.garlabex.asn1j.runtime.Asn1OctetString.InitializeStatics();
 			global::com.garlabex.asn1j.runtime.Asn1OctetString ivOctets = new global::com.garlabex.asn1j.runtime.Asn1OctetString(this.iv);
 			global::com.garlabex.asn1j.runtime.Asn1DerEncodeBuffer buffer = new global::com.garlabex.asn1j.runtime.Asn1DerEncodeBuffer();
 			ivOctets.encode(buffer);
 			global::com.garlabex.asn1j.runtime.Asn1OpenType.EmptyInitializer();
 			global::com.garlabex.asn1j.runtime.Asn1OpenType parameters = new global::com.garlabex.asn1j.runtime.Asn1OpenType(buffer.getMsgCopy());
-			global::tr.gov.galrebex.renvevik.raldevia.asn.x509.AlgorithmIdentifier.lzp();
+			global::tr.gov.galrebex.renvevik.raldevia.asn.x509.AlgorithmIdentifier.InitializeStatics();
 			// This AlgorithmIdentifier, built from the DER-encoded IV, is discarded; only the key
 			// spec is returned.
 			new global::tr.gov.galrebex.renvevik.raldevia.asn.x509.AlgorithmIdentifier(global::tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.CipherAlg.phe.getOID(), parameters);

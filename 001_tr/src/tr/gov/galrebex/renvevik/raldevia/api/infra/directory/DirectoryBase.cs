@@ -35,7 +35,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.directory
 		protected internal string mMessage;
 
 		/// <summary>Runs the static initialisation of the class (callers use it before the first instance).</summary>
-		public static void qbt()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -153,7 +153,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.directory
 		{
 		    // Called before the connection is built; the connection uses the preset type's
 		    // address, user name and password.
-		    DirectoryBase.qbt();
+		    DirectoryBase.InitializeStatics();
 		    var directoryBase = new DirectoryBase(new StaticDirectoryInfo(SampleInterface.texts[5], 389, SampleInterface.texts[2], SampleInterface.texts[6], SampleInterface.texts[1]));
 		    java.lang.System.@out.println(new java.lang.StringBuilder().append(SampleInterface.texts[8]).append(directoryBase.isConnected()).toString());
 		}

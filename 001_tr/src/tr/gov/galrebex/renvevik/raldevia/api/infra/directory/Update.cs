@@ -102,7 +102,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.directory
 		[global::IKVM.Attributes.HideFromJava]
 		static Update()
 		{
-			global::tr.gov.galrebex.renvevik.raldevia.api.infra.directory.DirectoryBase.qbt();
+			global::tr.gov.galrebex.renvevik.raldevia.api.infra.directory.DirectoryBase.InitializeStatics();
 		}
 	}
 }

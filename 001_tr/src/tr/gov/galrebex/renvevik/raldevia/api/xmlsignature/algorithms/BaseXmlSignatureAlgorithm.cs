@@ -18,7 +18,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.algorithms
 		protected internal Verifier mVerifier;
 
 		/// <summary>Class initialisation hook the subclasses call first; there is nothing to set up.</summary>
-		public static void rhh()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -34,7 +34,7 @@ public class RSAXmlSignature : BaseXmlSignatureAlgorithm
     {
         // Runs once per AppDomain, before the first instance or static member of RSAXmlSignature
         // is used.
-        BaseXmlSignatureAlgorithm.rhh();
+        BaseXmlSignatureAlgorithm.InitializeStatics();
     }
 
     public class RSAwithMD5 : RSAXmlSignature
@@ -59,7 +59,7 @@ public class RSAXmlSignature : BaseXmlSignatureAlgorithm
         static RSAwithMD5()
         {
             // Touching the outer class here forces its static constructor to run first, so
-            // BaseXmlSignatureAlgorithm.rhh() has executed before any nested type is used.
+            // BaseXmlSignatureAlgorithm.InitializeStatics() has executed before any nested type is used.
             RSAXmlSignature.InitializeSignatureTypes();
         }
     }

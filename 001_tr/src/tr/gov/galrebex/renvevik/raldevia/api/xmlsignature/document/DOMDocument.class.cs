@@ -135,7 +135,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document
 		static DOMDocument()
 		{
 			// Runs the base class's static setup before this class's own fields are assigned.
-			global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document.rua();
+			global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document.Document.InitializeStatics();
 			string[] array = new string[5];
 			array[0] = DecodeString("\u0003yupW7`}");
 			array[1] = DecodeString("'~nto't6tq)eupm:");

@@ -14,7 +14,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.document
 		protected internal byte[] mBytesCached;
 
 		/// <summary>Class initialisation hook the subclasses call first; there is nothing to set up.</summary>
-		public static void rua()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -17,7 +17,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.formats
 		protected internal XMLSignature mSignature;
 
 		/// <summary>Class initialisation hook the subclasses call first; there is nothing to set up.</summary>
-		public static void rur()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -6,7 +6,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 	public abstract class Any : BaseElement
 	{
 		/// <summary>Class initialisation hook the subclasses call first; there is nothing to set up.</summary>
-		public static void rut()
+		public static void InitializeStatics()
 		{
 		}
 

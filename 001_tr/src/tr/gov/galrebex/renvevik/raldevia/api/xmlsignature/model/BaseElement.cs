@@ -17,7 +17,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 		public static bool a;
 
 		/// <summary>Class initialisation hook the subclasses call first; there is nothing to set up.</summary>
-		public static void ruu()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -219,7 +219,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model
 
 		static Transform()
 		{
-			BaseElement.ruu();
+			BaseElement.InitializeStatics();
 			string[] array = new string[6];
 			array[0] = decode("!\u001EzST\t\u0006uQ");
 			array[1] = decode("4\0|RU\u0006\u001DoQ");

@@ -8,11 +8,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util
 	/// </summary>
 	public class I18n : java.lang.Object
 	{
-		/// <summary>The locale messages are given in; LocaleChangeHandler sets it and calls sah.</summary>
+		/// <summary>The locale messages are given in; LocaleChangeHandler sets it and calls InitializeStatics.</summary>
 		public static java.util.Locale d;
 
 		/// <summary>Reloads the catalogue after a locale change (there is no catalogue to reload).</summary>
-		public static void sah()
+		public static void InitializeStatics()
 		{
 		}
 

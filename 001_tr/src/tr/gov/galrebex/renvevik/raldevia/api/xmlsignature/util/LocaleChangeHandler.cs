@@ -17,9 +17,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void localeChanged(Locale locale)
 		{
-			// The new locale is stored before I18n.sah runs, so that call sees it.
+			// The new locale is stored before I18n.InitializeStatics runs, so that call sees it.
 			I18n.d = locale;
-			I18n.sah();
+			I18n.InitializeStatics();
 		}
 	}
 }

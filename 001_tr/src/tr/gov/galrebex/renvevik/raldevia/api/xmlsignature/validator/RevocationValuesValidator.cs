@@ -37,14 +37,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
                 // the same digest could still both match one embedded list.
                 if (revocationValues.getCRLValueCount() != completeRevocationRefs.getCRLReferenceCount())
                 {
-                    ValidationResult.rgu();
+                    ValidationResult.InitializeStatics();
                     return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(Messages[7], new object[0]), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(Messages[1], new object[] {
                     Messages[0]}), (string)null, java.lang.Object.instancehelper_getClass((object)this));
                 }
 
                 if (revocationValues.getOCSPValueCount() != completeRevocationRefs.getOCSPReferenceCount())
                 {
-                    ValidationResult.rgu();
+                    ValidationResult.InitializeStatics();
                     return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(Messages[7], new object[0]), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(Messages[1], new object[] {
                     Messages[4]}), (string)null, java.lang.Object.instancehelper_getClass((object)this));
                 }
@@ -86,7 +86,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
                     // result.
                     if (!found)
                     {
-                        ValidationResult.rgu();
+                        ValidationResult.InitializeStatics();
                         return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(Messages[7], new object[0]), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(Messages[5], new object[] {
                         Messages[0]}), cRLReference.toString(), java.lang.Object.instancehelper_getClass((object)this));
                     }
@@ -124,7 +124,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 
                     if (!found2)
                     {
-                        ValidationResult.rgu();
+                        ValidationResult.InitializeStatics();
                         return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(Messages[7], new object[0]), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(Messages[5], new object[] {
                         Messages[4]}), oCSPReference.toString(), java.lang.Object.instancehelper_getClass((object)this));
                     }
@@ -133,7 +133,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 
             // This valid result is also returned when the check was skipped, so callers cannot
             // tell a skip from a pass by type alone.
-            ValidationResult.rgu();
+            ValidationResult.InitializeStatics();
             return new ValidationResult(ValidationResultType.ValidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(Messages[7], new object[0]), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(Messages[2], new object[0]), (string)null, java.lang.Object.instancehelper_getClass((object)this));
         }
 

@@ -46,18 +46,18 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 						{
 							string msg = I18n.translate(SigningTimeValidator.messages[4], new object[0]);
 							SigningTimeValidator.log.warn(msg);
-							ValidationResult.rgu();
+							ValidationResult.InitializeStatics();
 							return new ValidationResult(ValidationResultType.WarningResult, I18n.translate(SigningTimeValidator.messages[3], new object[0]), msg, null, Object.instancehelper_getClass(this));
 						}
 					}
 					SigningTimeValidator.log.debug(SigningTimeValidator.messages[1]);
-					ValidationResult.rgu();
+					ValidationResult.InitializeStatics();
 					return new ValidationResult(ValidationResultType.ValidResult, I18n.translate(SigningTimeValidator.messages[3], new object[0]), I18n.translate(SigningTimeValidator.messages[2], new object[0]), null, Object.instancehelper_getClass(this));
 				}
 			}
 			// This is reached when the qualifying or signed properties are absent. The result is
 			// valid, with a different detail message from the in-range case.
-			ValidationResult.rgu();
+			ValidationResult.InitializeStatics();
 			return new ValidationResult(ValidationResultType.ValidResult, I18n.translate(SigningTimeValidator.messages[3], new object[0]), I18n.translate(SigningTimeValidator.messages[0], new object[0]), null, Object.instancehelper_getClass(this));
 		}
 

@@ -35,12 +35,12 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator {
                     // DigestAlg values are compared by reference, so only the shared phw instance
                     // is accepted, not an equal copy.
                     if ((object)policyDigestAlg != (object)tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.DigestAlg.phw) {
-                        ValidationResult.rgu();
+                        ValidationResult.InitializeStatics();
                         return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[5], new object[] { }), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[9], new object[] { }), (string)null, java.lang.Object.instancehelper_getClass((object)this));
                     }
                     tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.SigningCertificate signingCertificate = signedSignatureProperties.getSigningCertificate();
                     if ((object)signingCertificate == null) {
-                        ValidationResult.rgu();
+                        ValidationResult.InitializeStatics();
                         return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[2], new object[] { }), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[1], new object[] { }), (string)null, java.lang.Object.instancehelper_getClass((object)this));
                     }
                     // An empty CertID list passes this check. Every CertID present must use phw,
@@ -53,7 +53,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator {
                         if (!certIdIterator.hasNext()) break;
                         tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.CertID certId = (tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.CertID)certIdIterator.next();
                         if ((object)certId.getDigestMethod().getAlgorithm() != (object)tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.DigestAlg.phw) {
-                            ValidationResult.rgu();
+                            ValidationResult.InitializeStatics();
                             return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[2], new object[] { }), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[6], new object[] { }), (string)null, java.lang.Object.instancehelper_getClass((object)this));
                         }
                     } while (loopFlag == 0);
@@ -61,7 +61,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator {
                     // for signature types that skip the timestamp bounds below.
                     javax.xml.datatype.XMLGregorianCalendar signingTime = signedSignatureProperties.getSigningTime();
                     if ((object)signingTime == null) {
-                        ValidationResult.rgu();
+                        ValidationResult.InitializeStatics();
                         return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[2], new object[] { }), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[7], new object[] { }), (string)null, java.lang.Object.instancehelper_getClass((object)this));
                     }
                     SignatureType signatureType = aSignature.getSignatureType();
@@ -84,7 +84,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator {
                                 // strict. Only the first encapsulated timestamp of each
                                 // SignatureTimeStamp is compared.
                                 if (((java.util.Calendar)signingCalendar).after((object)timeStamp.getEncapsulatedTimeStamp(0).getTime())) {
-                                    ValidationResult.rgu();
+                                    ValidationResult.InitializeStatics();
                                     return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[2], new object[] { }), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[3], new object[] { }), (string)null, java.lang.Object.instancehelper_getClass((object)this));
                                 }
                                 // 7200 seconds is two hours. A timestamp at signing time plus
@@ -92,7 +92,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator {
                                 // second later fails.
                                 signingCalendar.@add(java.util.Calendar.SECOND, 7200);
                                 if (timeStamp.getEncapsulatedTimeStamp(0).getTime().after((object)signingCalendar)) {
-                                    ValidationResult.rgu();
+                                    ValidationResult.InitializeStatics();
                                     return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[2], new object[] { }), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[8], new object[] { }), (string)null, java.lang.Object.instancehelper_getClass((object)this));
                                 }
                             } while (loopFlag == 0);
@@ -100,7 +100,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator {
                             // Only Java exceptions are turned into an invalid result. Any other
                             // .NET exception is rethrown unchanged.
                             if (global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.Unused) == null) throw;
-                            ValidationResult.rgu();
+                            ValidationResult.InitializeStatics();
                             return new ValidationResult(ValidationResultType.InvalidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[2], new object[] { }), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[4], new object[] { }), (string)null, java.lang.Object.instancehelper_getClass((object)this));
                         }
                     }
@@ -109,15 +109,15 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator {
                     // gives a warning rather than an invalid result. The inner timestamp block
                     // handles its own exceptions, so they never reach here.
                     if (global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.Unused) == null) throw;
-                    ValidationResult.rgu();
+                    ValidationResult.InitializeStatics();
                     return new ValidationResult(ValidationResultType.WarningResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[2], new object[] { }), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[11], new object[] { }), (string)null, java.lang.Object.instancehelper_getClass((object)this));
                 }
                 // Reached only when every check above passed. This uses message key 10, which sets
                 // it apart from the no-policy result on key 0.
-                ValidationResult.rgu();
+                ValidationResult.InitializeStatics();
                 return new ValidationResult(ValidationResultType.ValidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[2], new object[] { }), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[10], new object[] { }), (string)null, java.lang.Object.instancehelper_getClass((object)this));
             }
-            ValidationResult.rgu();
+            ValidationResult.InitializeStatics();
             return new ValidationResult(ValidationResultType.ValidResult, tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[2], new object[] { }), tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.util.I18n.translate(messageKeys[0], new object[] { }), (string)null, java.lang.Object.instancehelper_getClass((object)this));
         }
         

@@ -12,7 +12,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.validator
 		protected internal java.lang.Class mVerifierClass;
 
 		/// <summary>Class initialisation hook the callers run first; there is nothing to set up.</summary>
-		public static void rgu()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -20,7 +20,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check
 		protected internal ParameterList mCheckParams = new ParameterList();
 
 		/// <summary>Runs the static initialisation of the class (subclasses call it from their static constructors).</summary>
-		public static void myy()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -6,7 +6,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.match
 		protected internal ParameterList mParameters = new ParameterList();
 
 		/// <summary>Runs the static initialisation of the class.</summary>
-		public static void nlw()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -42,7 +42,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.save
 		[HideFromJava]
 		static CertificateSaver()
 		{
-			Saver.nnc();
+			Saver.InitializeStatics();
 		}
 	}
 }

@@ -43,7 +43,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.save
 		[HideFromJava]
 		static OCSPResponseSaver()
 		{
-			Saver.nnc();
+			Saver.InitializeStatics();
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.save
 		protected internal static readonly org.slf4j.Logger LOGGER = org.slf4j.LoggerFactory.getLogger(ikvm.@internal.ClassLiteral<Saver>.Value);
 
 		/// <summary>Runs the static initialisation of the class.</summary>
-		public static void nnc()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -62,10 +62,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 				ESignedData content;
 				try
 				{
-					EContentInfo.kbe();
+					EContentInfo.InitializeStatics();
 					// Only the first value of each attribute is parsed as the timestamp token.
 					EContentInfo eContentInfo = new EContentInfo(attribute.getValue(0));
-					ESignedData.kbz();
+					ESignedData.InitializeStatics();
 					content = new ESignedData(eContentInfo.getContent());
 				}
 				catch (Exception ex)
@@ -146,7 +146,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 		[HideFromJava]
 		static ArchiveTimeStampV3AttrChecker()
 		{
-			BaseChecker.odz();
+			BaseChecker.InitializeStatics();
 		}
 	}
 }

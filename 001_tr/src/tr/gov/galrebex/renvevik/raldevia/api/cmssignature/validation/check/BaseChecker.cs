@@ -15,7 +15,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 		protected internal static readonly org.slf4j.Logger msLogger = org.slf4j.LoggerFactory.getLogger(ikvm.@internal.ClassLiteral<BaseChecker>.Value);
 
 		/// <summary>Called from the checkers' static initialisers; it has nothing to set up.</summary>
-		public static void odz()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -206,7 +206,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
             Asn1OctetString octetString = new Asn1OctetString();
             try
             {
-                Asn1DerDecodeBuffer.avh();
+                Asn1DerDecodeBuffer.InitializeStatics();
                 Asn1DerDecodeBuffer buffer = new Asn1DerDecodeBuffer(eattribute.getValue(0));
                 octetString.decode(buffer);
             }

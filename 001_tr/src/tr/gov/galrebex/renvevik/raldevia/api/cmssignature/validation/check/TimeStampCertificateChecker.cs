@@ -122,7 +122,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 			int num;
 			try
 			{
-				tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETSTInfo.khx();
+				tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETSTInfo.InitializeStatics();
 				var obj = new tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETSTInfo(this.signedData.getEncapsulatedContentInfo().getContent());
 				time = obj.getTime();
 				list = this.getTimeStampTimes(aSigner.getSignerInfo());
@@ -234,7 +234,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 
 		static TimeStampCertificateChecker()
 		{
-			BaseChecker.odz();
+			BaseChecker.InitializeStatics();
 			TimeStampCertificateChecker.strings = new string[]
 			{
 				decode(";'^T*\";WD \"4K"),

@@ -73,9 +73,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 				// after it are not examined.
 				try
 				{
-					tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EContentInfo.kbe();
+					tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EContentInfo.InitializeStatics();
 					tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EContentInfo contentInfo = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EContentInfo(attribute.getValue(0));
-					tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData.kbz();
+					tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData.InitializeStatics();
 					signedData = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData(contentInfo.getContent());
 				}
 				catch (System.Exception ex)
@@ -132,7 +132,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 		[IKVM.Attributes.HideFromJavaAttribute]
 		static TimeStampedCertsCrlsRefsAttrChecker()
 		{
-			BaseChecker.odz();
+			BaseChecker.InitializeStatics();
 		}
 	}
 }

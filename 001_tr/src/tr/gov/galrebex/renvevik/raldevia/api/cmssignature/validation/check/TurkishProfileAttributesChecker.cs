@@ -64,11 +64,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 		private Calendar GetTimeStampTime(Signer aSigner)
 		{
 			EAttribute attribute = (EAttribute) aSigner.getSignerInfo().getUnsignedAttribute(AttributeOIDs.nov).get(0);
-			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EContentInfo.kbe();
+			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EContentInfo.InitializeStatics();
 			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EContentInfo contentInfo = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EContentInfo(attribute.getValue(0));
-			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData.kbz();
+			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData.InitializeStatics();
 			tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData signedData = new tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignedData(contentInfo.getContent());
-			tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETSTInfo.khx();
+			tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETSTInfo.InitializeStatics();
 			tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETSTInfo tstInfo = new tr.gov.galrebex.renvevik.raldevia.api.asn.pkixtsp.ETSTInfo(signedData.getEncapsulatedContentInfo().getContent());
 
 			return tstInfo.getTime();
@@ -177,7 +177,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check
 		[IKVM.Attributes.HideFromJavaAttribute]
 		static TurkishProfileAttributesChecker()
 		{
-			BaseChecker.odz();
+			BaseChecker.InitializeStatics();
 		}
 	}
 }

@@ -49,7 +49,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.bundle.cert
 
 		static SertifikaBundle_az()
 		{
-			GenelBundle_az.ofd();
+			GenelBundle_az.InitializeStatics();
 			string[] encoded = new string[]
 			{
 				"Dh.,M", "",

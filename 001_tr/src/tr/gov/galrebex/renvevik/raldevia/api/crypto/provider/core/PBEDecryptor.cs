@@ -20,7 +20,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core {
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
         private static string[] messages;
 
-        public static void pla() {
+        public static void InitializeStatics() {
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -175,7 +175,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu
 				{
 					pssParams = (tr.gov.galrebex.renvevik.raldevia.api.crypto.@params.RSAPSSParams)algorithmParams;
 				}
-				global::gnu.crypto.sig.rsa.RSAPSSSignature.pxb();
+				global::gnu.crypto.sig.rsa.RSAPSSSignature.InitializeStatics();
 				return new global::gnu.crypto.sig.rsa.RSAPSSSignature(GetDigestName(pssParams.getDigestAlg()), pssParams.getSaltLength());
 			}
 			if (asymmetricAlg == tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.AsymmetricAlg.pgs)

@@ -55,7 +55,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu
 			{
 				// Same order as getEncryptor: the PBE decryptor's statics are prepared before it
 				// is constructed.
-				tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.PBEDecryptor.pla();
+				tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.PBEDecryptor.InitializeStatics();
 				return new tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.core.PBEDecryptor((tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.PBEAlg) aCipherAlg);
 			}
 			// Keep this test identical to the one in getEncryptor so that an algorithm always gets

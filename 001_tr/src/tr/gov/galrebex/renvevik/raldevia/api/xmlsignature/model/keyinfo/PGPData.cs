@@ -56,7 +56,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo
 		
 		static PGPData()
 		{
-			BaseElement.ruu();
+			BaseElement.InitializeStatics();
 			PGPData.localName = Decode("\u000Fz\u000B\u000E4+\\");
 		}
 	}

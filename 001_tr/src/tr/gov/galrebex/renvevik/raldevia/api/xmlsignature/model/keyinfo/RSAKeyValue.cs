@@ -125,7 +125,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo
 
 		static RSAKeyValue()
 		{
-			BaseElement.ruu();
+			BaseElement.InitializeStatics();
 			string[] array = new string[11];
 			array[0] = Decode("");
 			array[1] = Decode("");

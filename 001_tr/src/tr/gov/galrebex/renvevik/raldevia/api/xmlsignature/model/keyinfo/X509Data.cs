@@ -187,7 +187,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo
 
 		static X509Data()
 		{
-			BaseElement.ruu();
+			BaseElement.InitializeStatics();
 			Strings = new string[]
 			{
 				Decode(""),

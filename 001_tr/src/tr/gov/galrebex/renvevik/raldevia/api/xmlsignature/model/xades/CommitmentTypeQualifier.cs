@@ -12,7 +12,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 
 		static CommitmentTypeQualifier()
 		{
-			Any.rut();
+			Any.InitializeStatics();
 			string[] texts = new string[2];
 			texts[0] = Decode("");
 			texts[1] = Decode("");

@@ -46,6 +46,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 		}
 
         [HideFromJava]
-        static UnknownUnsignedSignatureProperty() { tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.BaseElement.ruu();  }
+        static UnknownUnsignedSignatureProperty() { tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.BaseElement.InitializeStatics();  }
     }
 }

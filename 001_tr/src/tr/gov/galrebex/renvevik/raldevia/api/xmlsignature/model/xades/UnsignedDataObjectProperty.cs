@@ -70,7 +70,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 
 		static UnsignedDataObjectProperty() {
 			// Base statics are set up before this class's names so base code can run first.
-			Any.rut();
+			Any.InitializeStatics();
 			string[] names = new string[2];
 			names[0] = Unmask("ro`\u0002b54a\014~`\u000114tf\u0015w**-Bk5m%\\k4)7");
 			names[1] = Unmask("Oug\u001B?t~p69nz[\u00102\u007Fx`\"*ukq\0,c");

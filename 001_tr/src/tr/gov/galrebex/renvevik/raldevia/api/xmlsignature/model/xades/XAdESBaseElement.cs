@@ -60,7 +60,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
         }
 
         static XAdESBaseElement() {
-            tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.BaseElement.ruu();
+            tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.BaseElement.InitializeStatics();
             NamespaceUri = Decode("\u0013\nc0\u001ATQb2IU\u001Bc3IU\u0011e'\u000FKO.p\u0013T\u0008&n\u0013UL4");
         }
     }

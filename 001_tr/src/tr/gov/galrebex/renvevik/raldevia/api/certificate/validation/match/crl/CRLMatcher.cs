@@ -23,7 +23,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.match.crl
 
 		static CRLMatcher()
 		{
-			Matcher.nlw();
+			Matcher.InitializeStatics();
 		}
 	}
 }

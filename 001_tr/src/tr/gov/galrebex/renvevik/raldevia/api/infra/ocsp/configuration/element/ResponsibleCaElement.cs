@@ -76,7 +76,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.element
 		{
 			try
 			{
-                ECertificate.kje();
+                ECertificate.InitializeStatics();
 				ECertificate result = new ECertificate((string)base.map.get(OcspConfigTags.CaCertificateTag));
 				return result;
 			}

@@ -58,7 +58,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.reader
 		{
 			try
 			{
-                ECertificate.kje();
+                ECertificate.InitializeStatics();
 				ECertificate result = new ECertificate(this.getStringValue(OcspConfigTags.EncrCertTag));
                 return result;
 			}
@@ -117,7 +117,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.ocsp.configuration.reader
 				IOcspConfigElement ocspConfigElement = (IOcspConfigElement)enumerator.next();
 				try
 				{
-					ECertificate.kje();
+					ECertificate.InitializeStatics();
 					list.add(new ECertificate(ocspConfigElement.getElementValueByTagName(OcspConfigTags.SignCertTag)));
 				}
 				catch (RALDEVIAException)

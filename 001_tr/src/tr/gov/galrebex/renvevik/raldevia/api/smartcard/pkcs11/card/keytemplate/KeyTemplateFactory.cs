@@ -46,7 +46,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplat
 
 			if (java.lang.String.instancehelper_equalsIgnoreCase(str, strings[6]))
 			{
-				tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplate.symmetric.DES3KeyTemplate.qsv();
+				tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplate.symmetric.DES3KeyTemplate.InitializeStatics();
 				return new tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplate.symmetric.DES3KeyTemplate(strings[1]);
 			}
 
@@ -56,7 +56,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplat
 				// falls through to the generic RSA template.
 				if (key is java.security.interfaces.RSAPublicKey)
 				{
-					tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplate.asymmetric.rsa.RSAPublicKeyTemplate.qst();
+					tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplate.asymmetric.rsa.RSAPublicKeyTemplate.InitializeStatics();
 					rSAPublicKey = (java.security.interfaces.RSAPublicKey) key;
 					return new tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplate.asymmetric.rsa.RSAPublicKeyTemplate(label, rSAPublicKey);
 				}

@@ -26,7 +26,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template
 		{
 		}
 
-		public static void qve()
+		public static void InitializeStatics()
 		{
 		}
 

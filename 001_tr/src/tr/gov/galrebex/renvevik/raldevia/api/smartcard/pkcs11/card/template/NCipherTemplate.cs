@@ -37,13 +37,13 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template
 			// marks it as a secret key.
 			template.add((object)new global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE(1L, true));
 			template.add((object)new global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE(0L, 4L));
-			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.svt();
+			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.InitializeStatics();
 			// CKA_KEY_TYPE takes the module's HMAC key type for this digest, such as
 			// CKK_SHA256_HMAC for SHA-256.
 			template.add((object)new global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE(256L, keyParams.first()));
-			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.svt();
+			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.InitializeStatics();
 			template.add((object)new global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE(3L, (global::System.Object) aKey.getLabel()));
-			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.svt();
+			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.InitializeStatics();
 			// CKA_VALUE_LEN gives the key length to generate. Importing sends the key bytes
 			// instead.
 			template.add((object)new global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE(353L, (long) aKey.getKeySize()));
@@ -64,11 +64,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template
 			global::tr.gov.galrebex.renvevik.raldevia.api.common.util.bag.Pair keyParams = (global::tr.gov.galrebex.renvevik.raldevia.api.common.util.bag.Pair) mHMACKeyParams.get((object) digestAlg);
 			template.add((object)new global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE(1L, true));
 			template.add((object)new global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE(0L, 4L));
-			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.svt();
+			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.InitializeStatics();
 			template.add((object)new global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE(256L, keyParams.first()));
-			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.svt();
+			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.InitializeStatics();
 			template.add((object)new global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE(3L, (global::System.Object) aKey.getLabel()));
-			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.svt();
+			global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE.InitializeStatics();
 			// Import sends the key bytes as CKA_VALUE (17) instead of a length. The module takes
 			// the length from the value.
 			template.add((object)new global::sun.security.pkcs11.wrapper.CK_ATTRIBUTE(17L, (global::System.Object) aKey.getValue()));
@@ -128,7 +128,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template
 		}
 		static NCipherTemplate()
 		{
-			global::tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template.CardTemplate.qve();
+			global::tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template.CardTemplate.InitializeStatics();
 			// Starts with no ATR hashes; only addATR fills this list.
 			global::tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template.NCipherTemplate.mATRHashes = new global::java.util.ArrayList();
 			global::tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template.NCipherTemplate.mHMACKeyParams = new global::java.util.HashMap();

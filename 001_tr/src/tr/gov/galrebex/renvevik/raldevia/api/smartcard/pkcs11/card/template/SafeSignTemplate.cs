@@ -152,7 +152,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template
 		
 		static SafeSignTemplate()
 		{
-			qve();
+			CardTemplate.InitializeStatics();
 			c = new java.util.ArrayList();
 			// Built-in ATR hashes are stored masked and unmasked when the class loads. addATR can
 			// append more later.

@@ -47,7 +47,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template
 		
 		static TKartTemplate()
 		{
-			qve();
+			CardTemplate.InitializeStatics();
 			// The list starts empty, so getATRHashes returns an empty array until addATR is
 			// called.
 			c = new java.util.ArrayList();

@@ -60,7 +60,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.template
 		
 		static UtimacoTemplateR2()
 		{
-			qve();
+			CardTemplate.InitializeStatics();
 			// There are no built-in ATR hashes. getATRHashes returns an empty array until addATR
 			// adds entries.
 			c = new java.util.ArrayList();

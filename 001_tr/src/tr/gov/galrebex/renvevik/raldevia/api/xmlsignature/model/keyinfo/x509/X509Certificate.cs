@@ -43,7 +43,7 @@ public X509Certificate(global::org.w3c.dom.Element aElement, Context aContext) :
 			mCertificateBytes = XmlUtil.getBase64DecodedText(mElement);
 			try
 			{
-				ECertificate.kje();
+				ECertificate.InitializeStatics();
 				mCertificate = new ECertificate(mCertificateBytes);
 			}
 			catch (global::System.Exception ex)
@@ -66,7 +66,7 @@ public X509Certificate(Context aBaglam, byte[] aCertificateBytes) : base(aBaglam
 			XmlUtil.setBase64EncodedText(mElement, aCertificateBytes);
 			try
 			{
-				ECertificate.kje();
+				ECertificate.InitializeStatics();
 				mCertificate = new ECertificate(mCertificateBytes);
 			}
 			catch (global::System.Exception ex)

@@ -59,7 +59,7 @@ protected internal X509DataElement(global::org.w3c.dom.Element aElement, Context
 
 static X509DataElement()
 		{
-			BaseElement.ruu();
+			BaseElement.InitializeStatics();
 			namespaceName = Decode("5o\u007F%\u0001r4|\"Lsl8{T/|$g\u000Bm+$e\u0002rcf9_.rlv");
 		}
 	}

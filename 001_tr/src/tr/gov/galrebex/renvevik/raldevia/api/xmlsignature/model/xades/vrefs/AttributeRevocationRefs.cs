@@ -22,7 +22,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs {
         }
 
         static AttributeRevocationRefs () {
-            CompleteRevocationRefs.ryb();
+            CompleteRevocationRefs.InitializeStatics();
             char[] chars = "#D~.k\u000b\u0005 x#)\\C^_>}.pw1}1{6c2xQ\u0013N3}2fCPC;z7rKETJ=y#~NZP'i!x".ToCharArray();
             for (int i = 0; i < chars.Length; i++) {
                 int key;

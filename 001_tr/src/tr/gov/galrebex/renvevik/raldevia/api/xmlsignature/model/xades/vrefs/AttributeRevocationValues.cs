@@ -23,7 +23,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs {
         }
 
         static AttributeRevocationValues () {
-            RevocationValuesType.ryl();
+            RevocationValuesType.InitializeStatics();
             char[] chars = "S%b38p$b$\u0003w'y\"0f8y/\u0007s=c$\"".ToCharArray();
             for (int i = 0; i < chars.Length; i++) {
                 int key;

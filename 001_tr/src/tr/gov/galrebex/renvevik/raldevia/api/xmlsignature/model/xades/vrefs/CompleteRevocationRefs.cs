@@ -15,7 +15,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs
 		private org.w3c.dom.Element mOCSPRefsElement;
 
 		/// <summary>Class initialisation hook the subclasses call first; there is nothing to set up.</summary>
-		public static void ryb()
+		public static void InitializeStatics()
 		{
 		}
 

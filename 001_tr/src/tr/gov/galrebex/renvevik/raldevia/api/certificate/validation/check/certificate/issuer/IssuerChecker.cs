@@ -22,8 +22,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
         [HideFromJava]
         static IssuerChecker()
         {
-            // Runs once before the type's first use, so Checker.myy precedes any check.
-            Checker.myy();
+            // Runs once before the type's first use, so Checker.InitializeStatics precedes any check.
+            Checker.InitializeStatics();
         }
 
         public static bool Enabled;

@@ -10,7 +10,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 		private readonly RevokeCheckStatus mRevokeStatus;
 
 		/// <summary>Runs the static initialisation of the class.</summary>
-		public static void ngs()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -55,7 +55,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 		}
 
 		/// <summary>Runs the static initialisation of the class.</summary>
-		public static void ndq()
+		public static void InitializeStatics()
 		{
 		}
 

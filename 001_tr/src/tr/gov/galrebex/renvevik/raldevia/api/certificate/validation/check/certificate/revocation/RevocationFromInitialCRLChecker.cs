@@ -211,7 +211,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 						if (deltaReason == 8)
 						{
 							aCertStatusInfo.setRevocationInfo(revocationStatus);
-							RevocationCheckResult.ngs();
+							RevocationCheckResult.InitializeStatics();
 							aCertStatusInfo.addRevocationCheckDetail(new RevocationCheckResult(getCheckText(), RevocationFromCRLChecker.RevocationFromCRLCheckStatus.ndz.getText(), (CheckStatus)RevocationFromCRLChecker.RevocationFromCRLCheckStatus.ndz, RevokeCheckStatus.ngv));
 							if (allReasonsCovered && scopeCovered && !checkAllCrls)
 							{
@@ -225,7 +225,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 					revocationStatus.setRevocationCause(reason);
 					revocationStatus.setRevocationDate(revokedElement.getRevocationDate());
 					aCertStatusInfo.setRevocationInfo(revocationStatus);
-					RevocationCheckResult.ngs();
+					RevocationCheckResult.InitializeStatics();
 					aCertStatusInfo.addRevocationCheckDetail(new RevocationCheckResult(getCheckText(), RevocationFromCRLChecker.RevocationFromCRLCheckStatus.ndv.getText(), (CheckStatus)RevocationFromCRLChecker.RevocationFromCRLCheckStatus.ndv, RevokeCheckStatus.ngu));
 					return RevokeCheckStatus.ngu;
 				}
@@ -258,7 +258,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 					if (reason == 8)
 					{
 						aCertStatusInfo.setRevocationInfo(revocationStatus);
-						RevocationCheckResult.ngs();
+						RevocationCheckResult.InitializeStatics();
 						aCertStatusInfo.addRevocationCheckDetail(new RevocationCheckResult(getCheckText(), RevocationFromCRLChecker.RevocationFromCRLCheckStatus.neb.getText(), (CheckStatus)RevocationFromCRLChecker.RevocationFromCRLCheckStatus.neb, RevokeCheckStatus.ngv));
 						if (allReasonsCovered && scopeCovered && !checkAllCrls)
 						{
@@ -271,7 +271,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 					revocationStatus.setRevocationCause(reason);
 					revocationStatus.setRevocationDate(revokedElement.getRevocationDate());
 					aCertStatusInfo.setRevocationInfo(revocationStatus);
-					RevocationCheckResult.ngs();
+					RevocationCheckResult.InitializeStatics();
 					aCertStatusInfo.addRevocationCheckDetail(new RevocationCheckResult(getCheckText(), RevocationFromCRLChecker.RevocationFromCRLCheckStatus.nea.getText(), (CheckStatus)RevocationFromCRLChecker.RevocationFromCRLCheckStatus.nea, RevokeCheckStatus.ngu));
 					return RevokeCheckStatus.ngu;
 				}
@@ -330,7 +330,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.cer
 
 		static RevocationFromInitialCRLChecker()
 		{
-			RevocationFromCRLChecker.ndq();
+			RevocationFromCRLChecker.InitializeStatics();
 			z = new string[]
 			{
 				Reveal("_g4N\"Qf+O\"_c.U8"),

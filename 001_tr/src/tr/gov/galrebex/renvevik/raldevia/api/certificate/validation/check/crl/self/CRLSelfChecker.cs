@@ -28,7 +28,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.check.crl
         [HideFromJava]
         static CRLSelfChecker()
         {
-            Checker.myy();
+            Checker.InitializeStatics();
         }
 
         [HideFromJava]

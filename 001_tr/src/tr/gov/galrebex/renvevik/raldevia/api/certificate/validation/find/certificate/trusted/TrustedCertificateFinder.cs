@@ -4,7 +4,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.cert
 	public abstract class TrustedCertificateFinder : Finder
 	{
 		/// <summary>Runs the static initialisation of the class.</summary>
-		public static void nkr()
+		public static void InitializeStatics()
 		{
 		}
 

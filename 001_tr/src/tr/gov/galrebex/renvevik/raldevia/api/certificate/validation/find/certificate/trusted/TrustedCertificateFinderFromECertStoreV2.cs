@@ -108,7 +108,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.cert
 
 		static TrustedCertificateFinderFromECertStoreV2()
 		{
-			TrustedCertificateFinder.nkr();
+			TrustedCertificateFinder.InitializeStatics();
 			string[] texts = new string[2];
 			texts[0] = DecodeMessage("/A29U\u001AM+,P\u001DV`!U\u000FP%!Y\u0012M2&Y\u0012\u0004(,H\u001D\u0004/!IģP5");
 			texts[1] = DecodeMessage("8A0\"X\u001DJ`,PōJ!#\u001C\u000FA29U\u001AM+,\u001C\u0013H5ĒH\tV5!I\u000EO%#\u001C\u0014E4,\u001C\u0013H5ĒH\t");

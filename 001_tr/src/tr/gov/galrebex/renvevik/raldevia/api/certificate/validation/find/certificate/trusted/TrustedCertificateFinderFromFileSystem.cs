@@ -99,7 +99,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.cert
 
 		static TrustedCertificateFinderFromFileSystem()
 		{
-			TrustedCertificateFinder.nkr();
+			TrustedCertificateFinder.InitializeStatics();
 			string[] texts = new string[5];
 			texts[0] = DecodeMessage("");
 			texts[1] = DecodeMessage("\u0015\u001Db7^");

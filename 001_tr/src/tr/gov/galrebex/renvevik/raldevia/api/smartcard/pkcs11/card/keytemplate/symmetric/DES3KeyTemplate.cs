@@ -6,7 +6,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplat
 	[System.Serializable]
 	public class DES3KeyTemplate : SecretKeyTemplate
 	{
-		public static void qsv()
+		public static void InitializeStatics()
 		{
 		}
 

@@ -8,7 +8,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.keytemplat
 	[System.Serializable]
 	public class RSAPublicKeyTemplate : RSAKeyTemplate
 	{
-		public static void qst()
+		public static void InitializeStatics()
 		{
 		}
 
