@@ -480,5 +480,49 @@ namespace Security.Tests
 				Assert.Contains("SigningCertificateAttrChecker", failed);
 			}
 		}
+
+		/// <summary>
+		/// An ES-XL signer whose completeRevocationReferences name the sub-CA's CRL but whose revocationValues carry
+		/// only an OCSP response leaves that reference unmatched; carrying the CRL instead matches it.
+		/// </summary>
+		[Fact]
+		public void Revocation_References_To_A_CRL_The_Revocation_Values_Do_Not_Carry_Fail_The_Refs_Values_Check()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Context context = ValidationContext(pki);
+				byte[] encoded = Sign(pki, true, context);
+				// The check runs only when the configuration asks for strict reference use.
+				context.getConfig().getParameters().setForceStrictReferenceUse(true);
+				ECRL crl;
+				using (System.Net.WebClient client = new System.Net.WebClient())
+				{
+					crl = new ECRL(client.DownloadData(pki.Server.CrlUrl("sub")));
+				}
+				Org.BouncyCastle.Ocsp.BasicOcspRespGenerator generator = new Org.BouncyCastle.Ocsp.BasicOcspRespGenerator(new Org.BouncyCastle.Ocsp.RespID(pki.Sub.SubjectDN));
+				generator.AddResponse(new Org.BouncyCastle.Ocsp.CertificateID(Org.BouncyCastle.Ocsp.CertificateID.HashSha1, pki.Sub, pki.Ee.SerialNumber), Org.BouncyCastle.Ocsp.CertificateStatus.Good);
+				Org.BouncyCastle.Ocsp.BasicOcspResp basic = generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.SubKey.Private), new[] { pki.Sub }, DateTime.UtcNow);
+				object ocsp = new tr.gov.galrebex.renvevik.raldevia.api.asn.ocsp.EOCSPResponse(new Org.BouncyCastle.Ocsp.OCSPRespGenerator().Generate(Org.BouncyCastle.Ocsp.OCSPRespGenerator.Successful, basic).GetEncoded());
+				// The attribute builders read their validation data list under a parameter name of their own.
+				System.Func<tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeValue, Type, string, int, object, tr.gov.galrebex.renvevik.raldevia.api.asn.cms.EAttribute> build = (attribute, owner, field, index, value) =>
+				{
+					java.util.HashMap parameters = new java.util.HashMap();
+					parameters.put(ValidationTests.HiddenKey(owner, field, index), java.util.Collections.singletonList(value));
+					attribute.setParameters(parameters);
+					attribute.setValue();
+					return attribute.getAttribute();
+				};
+				System.Func<object, System.Collections.Generic.List<string>> check = value =>
+				{
+					BaseSignedData signedData = new BaseSignedData(encoded);
+					tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignerInfo info = signedData.getSigner(0).getSignerInfo();
+					info.addUnsignedAttribute(build(new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.CompleteRevRefAttr(), typeof(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.CompleteCertRefAttr), "strings", 2, crl));
+					info.addUnsignedAttribute(build(new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.RevocationValuesAttr(), typeof(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.CertValuesAttr), "Texts", 0, value));
+					return FailedCheckers(signedData.getEncoded(), context, new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.validation.check.RevocationRefsValuesMatchChecker());
+				};
+				Assert.Empty(check(crl));
+				Assert.Equal(new[] { "RevocationRefsValuesMatchChecker" }, check(ocsp));
+			}
+		}
 	}
 }
