@@ -45,7 +45,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver
                     java.lang.System.setProperty(Texts[8], proxyHost);
                     java.lang.System.setProperty(Texts[4], proxyPort);
                 }
-                bool restoreProperties = proxyEnabled;
 
                 URI absolute = CreateAbsoluteUri(uri, baseURI);
                 URI withoutFragment = new URI(absolute);
@@ -87,27 +86,25 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.resolver
                 java.io.InputStream inputStream = urlConnection.getInputStream();
                 document.StreamingDocument streamingDocument = new document.StreamingDocument(inputStream, absolute.toString(), contentType, null);
 
-                if (proxyEnabled && restoreProperties)
-                {
-                    RestoreProperty(Texts[1], systemProperty1);
-                    RestoreProperty(Texts[8], systemProperty2);
-                    RestoreProperty(Texts[4], systemProperty3);
-                }
                 return streamingDocument;
             }
             catch (Exception ex)
             {
+                java.lang.Exception exception = ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.None);
+                if (exception == null)
+                    throw;
+                Logger.error(util.I18n.translate(Texts[6], new object[] { uri }), exception);
+                throw new java.io.IOException(util.I18n.translate(Texts[6], new object[] { uri }));
+            }
+            finally
+            {
+                // The proxy properties set above are put back, or cleared if they were unset.
                 if (proxyEnabled)
                 {
                     RestoreProperty(Texts[1], systemProperty1);
                     RestoreProperty(Texts[8], systemProperty2);
                     RestoreProperty(Texts[4], systemProperty3);
                 }
-                java.lang.Exception exception = ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.None);
-                if (exception == null)
-                    throw;
-                Logger.error(util.I18n.translate(Texts[6], new object[] { uri }), exception);
-                throw new java.io.IOException(util.I18n.translate(Texts[6], new object[] { uri }));
             }
         }
 

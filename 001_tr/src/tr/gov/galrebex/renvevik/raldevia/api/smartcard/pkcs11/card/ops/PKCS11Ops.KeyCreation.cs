@@ -185,13 +185,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 			CKA[] aTemplate = ((RSAPublicKeyTemplate)template.getPublicKeyTemplate()).getAttributesAsArr();
 			CKA[] aTemplate2 = ((RSAPrivateKeyTemplate)template.getPrivateKeyTemplate()).getAttributesAsArr();
 			long[] keyHandles = Pkcs11.C_GenerateKeyPair(aSessionID, mechanism, aTemplate, aTemplate2);
-			CKA[] aTemplate3 = new CKA[]
-			{
-				new CKA(3L, ((RSAPublicKeyTemplate)template.getPublicKeyTemplate()).getLabel())
-			};
 			// The generated handles hold the public key at index 0, since the modulus is read from
 			// it, and the private key at index 1.
-			long[] labelHandles = objeAra(aSessionID, aTemplate3);
 			CKA[] modulusTemplate = new CKA[]
 			{
 				new CKA(288L)
@@ -228,14 +223,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 			ECPrivateKeyTemplate eCPrivateKeyTemplate = (ECPrivateKeyTemplate)template.getPrivateKeyTemplate();
 			CKA[] privateAttributes = eCPrivateKeyTemplate.getAttributesAsArr();
 			long[] keyHandles = Pkcs11.C_GenerateKeyPair(sessionId, mechanism, publicAttributes, privateAttributes);
-			string label = eCPublicKeyTemplate.getLabel();
-			CKA[] aTemplate = new CKA[]
-			{
-				new CKA(3L, label),
-				new CKA(0L, 2L)
-			};
 			// The EC point is read from the generated public key object.
-			long[] publicHandles = objeAra(sessionId, aTemplate);
 			CKA[] pointTemplate = new CKA[]
 			{
 				new CKA(385L)
@@ -245,13 +233,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.card.ops
 			// CKA_EC_POINT comes back DER-wrapped, so the OCTET STRING is unwrapped to get the
 			// same bytes that CreateEcKeyObjects digests.
 			byte[] dataBytes = new sun.security.util.DerValue(buffer).getDataBytes();
-			CKA[] aTemplate2 = new CKA[]
-			{
-				new CKA(3L, label)
-			};
 			// The ID is written to both generated objects, and the public key spec is read from
 			// the public one.
-			long[] labelHandles = objeAra(sessionId, aTemplate2);
 			byte[] keyId = OZET_ALICI.digest(dataBytes);
 			CKA[] aTemplate3 = new CKA[]
 			{
