@@ -438,6 +438,47 @@ namespace Security.Tests
 		}
 
 		/// <summary>
+		/// The cipher-seeded generator hands out neither its seed nor the four-block chain that keys
+		/// its cipher, so no block follows from the four handed out before it.
+		/// </summary>
+		[Fact]
+		public void CipherSeededPrng_DoesNotHandOutItsSeedOrItsChain()
+		{
+			var prng = (global::gnu.crypto.prng.CipherSeededPrng)Activator.CreateInstance(typeof(global::gnu.crypto.prng.CipherSeededPrng), true);
+			var seed = new byte[64];
+			new Random(7).NextBytes(seed);
+			var attributes = new java.util.HashMap();
+			attributes.put(global::gnu.crypto.prng.CipherSeededPrng.SEED_GENERATOR, new FixedSeed(seed));
+			prng.init(attributes);
+			var output = new byte[80];
+			prng.nextBytes(output);
+			Assert.NotEqual(seed, Arrays(output, 0, 64));
+
+			// The chain step: the block is the cipher, keyed by blocks 1 and 2, of block 3, xor block 0.
+			System.Reflection.MethodInfo encryptBlock = typeof(global::gnu.crypto.prng.CipherSeededPrng).GetMethod("EncryptBlock", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+			var next = (byte[])encryptBlock.Invoke(prng, new object[] { Arrays(output, 16, 16), Arrays(output, 32, 16), Arrays(output, 48, 16) });
+			for (int i = 0; i < 16; i++)
+				next[i] ^= output[i];
+			Assert.NotEqual(next, Arrays(output, 64, 16));
+		}
+
+		private static byte[] Arrays(byte[] a, int offset, int length)
+		{
+			var r = new byte[length];
+			Array.Copy(a, offset, r, 0, length);
+			return r;
+		}
+
+		private sealed class FixedSeed : java.lang.Object, tr.gov.galrebex.renvevik.raldevia.api.common.crypto.ISeed
+		{
+			private readonly byte[] seed;
+
+			public FixedSeed(byte[] seed) { this.seed = seed; }
+
+			public byte[] getSeed(int length) { return (byte[])seed.Clone(); }
+		}
+
+		/// <summary>
 		/// TRSUYardimci (the counter generator behind GNU's PRNG): each whole 32-byte block reseeds
 		/// the key (SHA-256 twice over the old key and the block) and yields AES-256-ECB output of
 		/// the counter under it through the GNU encryptor; the tail comes back as the remainder.

@@ -94,21 +94,17 @@ namespace gnu.crypto.prng
                 ByteCodeHelper.arraycopy_primitive_1(seedBytes, 16, array2, 0, 16);
                 ByteCodeHelper.arraycopy_primitive_1(seedBytes, 32, array3, 0, 16);
                 ByteCodeHelper.arraycopy_primitive_1(seedBytes, 48, array4, 0, 16);
-                for (int i = 0; i < SeedLength; i++)
-                {
-                    ByteCodeHelper.arraycopy_primitive_1(seedBytes, 0, output, 0, SeedLength);
-                }
-                int offset = SeedLength;
-                for (int block = 0; block < blockCount - 4; block++)
+                int offset = 0;
+                for (int block = 0; block < blockCount; block++)
                 {
                     byte[] array5 = EncryptBlock(array2, array3, array4);
-                    for (int i = 0; i < array5.Length; i++)
-                    {
-                        array5[i] = (byte)(array5[i] ^ array[i]);
-                    }
                     for (int i = 0; i < 16; i++)
                     {
                         ByteCodeHelper.arraycopy_primitive_1(array5, 0, output, offset, 16);
+                    }
+                    for (int i = 0; i < array5.Length; i++)
+                    {
+                        array5[i] = (byte)(array5[i] ^ array[i]);
                     }
                     offset += 16;
                     array = array2;
