@@ -128,6 +128,19 @@ namespace Security.Tests
 			byte[] first = dec.process(cipherText, 0, 21);
 			byte[] rest = dec.doFinal(Arrays(cipherText, 21));
 			Assert.Equal(Data, Concat(first, rest));
+
+			// With the fallback switch on, the encryptor still encrypts.
+			SUNWrapper.useFallback = true;
+			try
+			{
+				BufferedCipher fallback = Crypto.getEncryptor(CipherAlg.AES256_CBC);
+				fallback.init(key, new ParamsWithIV(iv));
+				Assert.Equal(cipherText, fallback.doFinal(Data));
+			}
+			finally
+			{
+				SUNWrapper.useFallback = false;
+			}
 		}
 
 		[Fact]

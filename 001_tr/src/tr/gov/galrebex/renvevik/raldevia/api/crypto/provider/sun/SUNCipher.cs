@@ -76,10 +76,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun
 				{
 					int opmode = 1;
 					this.cipher.init(opmode, key, spec);
-					if (!tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.sun.SUNWrapper.useFallback)
-					{
-						return;
-					}
+					return;
 				}
 				int opmode2 = 2;
 				this.cipher.init(opmode2, key, spec);
