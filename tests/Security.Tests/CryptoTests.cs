@@ -47,6 +47,16 @@ namespace Security.Tests
 			Assert.Equal(BcDigest("SHA-512", Data), Hex(DigestUtil.digest(DigestAlg.SHA512, Data)));
 			// The stream form reads in blocks; a block size that does not divide the length takes the tail path.
 			Assert.Equal(BcDigest("SHA-256", Data), Hex(DigestUtil.digestStream(DigestAlg.SHA256, new java.io.ByteArrayInputStream(Data), 7)));
+			// A stream that hands out fewer bytes than asked before its end is still read to the end.
+			Assert.Equal(BcDigest("SHA-256", Data), Hex(DigestUtil.digestStream(DigestAlg.SHA256, new TrickleStream(Data), 7)));
+		}
+
+		/// <summary>Hands out at most three bytes a read, as pipes and sockets may.</summary>
+		private sealed class TrickleStream : java.io.ByteArrayInputStream
+		{
+			public TrickleStream(byte[] data) : base(data) { }
+
+			public override int read(byte[] b, int off, int len) { return base.read(b, off, Math.Min(len, 3)); }
 		}
 
 		[Fact]

@@ -16,7 +16,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.util
 			do
 			{
 				length = aInputStream.read(buf);
-				if (length == aBlockSize)
+				if (length > 0)
 				{
 					digester.update(buf, 0, length);
 				}
