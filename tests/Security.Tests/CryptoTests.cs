@@ -385,6 +385,7 @@ namespace Security.Tests
 			BufferedCipher dec = new BufferedCipher(gnu.getDecryptor(CipherAlg.RSA_PKCS1));
 			dec.init(kp.getPrivate(), null);
 			Assert.Equal(Data, dec.doFinal(cipherText));
+			Assert.False(dec.getInternalCipher().isEncryptor());
 		}
 
 		[Fact]

@@ -143,7 +143,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu
 
 		public override bool isEncryptor()
 		{
-			return true;
+			return false;
 		}
 
 		public override global::tr.gov.galrebex.renvevik.raldevia.api.crypto.alg.CipherAlg getCipherAlgorithm()
