@@ -137,6 +137,13 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void PathUtil_PutsInSetVariablesAndKeepsUnsetOnes()
+		{
+			Environment.SetEnvironmentVariable("PATHUTIL_TEST_BASE", "/data");
+			Assert.Equal("/data/%PATHUTIL_TEST_UNSET%/crl", PathUtil.getRawPath("%PATHUTIL_TEST_BASE%/%PATHUTIL_TEST_UNSET%/crl"));
+		}
+
+		[Fact]
 		public void MultiMap_CollectsValuesPerKey()
 		{
 			var map = new MultiMap();

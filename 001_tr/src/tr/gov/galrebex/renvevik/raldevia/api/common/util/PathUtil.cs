@@ -23,6 +23,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.common.util
 				string name = global::java.lang.String.instancehelper_substring(text, start + 1, end);
 				string value = global::java.lang.System.getenv(name);
 				string token = global::java.lang.String.instancehelper_substring(text, start, end + 1);
+				if (value == null)
+				{
+					value = token;
+				}
 				text = global::java.lang.String.instancehelper_replace(text, global::java.lang.CharSequence.Cast(token), global::java.lang.CharSequence.Cast(value));
 				start = global::java.lang.String.instancehelper_indexOf(text, "%", start + global::java.lang.String.instancehelper_length(value));
 			}
