@@ -327,6 +327,18 @@ namespace Security.Tests
             }
         }
 
+        /// <summary>A visible signature's location is its location text, not its field's name (a name holds no dot).</summary>
+        [Fact]
+        public void VisibleSignatureWithALocationGetsAFieldNameOfItsOwn()
+        {
+            tr.gov.galrebex.renvevik.raldevia.api.pades.VisibleSignature visible = new tr.gov.galrebex.renvevik.raldevia.api.pades.VisibleSignature();
+            visible.setPosition(new tr.gov.galrebex.renvevik.raldevia.api.pades.Position(1, 36, 700, 200, 60));
+            visible.setLocation("Ankara, T.C.");
+            PdfSignatureAppearance appearance = PAdESUtil.createAppearence(new PdfReader(MakePdf()), visible);
+            Assert.NotNull(appearance.getFieldName());
+            Assert.NotEqual(visible.getLocation(), appearance.getFieldName());
+        }
+
         [Fact]
         public void SignatureTimestampOfAPdfSignatureIsReadBack()
         {

@@ -101,7 +101,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.pades.util
 				Position position = visibleSignature.getPosition();
 				if (position != null)
 				{
-					signatureAppearance.setVisibleSignature(new Rectangle(position.getX(), position.getY(), position.getWidth(), position.getHeight()), position.getPage(), visibleSignature.getLocation());
+					signatureAppearance.setVisibleSignature(new Rectangle(position.getX(), position.getY(), position.getWidth(), position.getHeight()), position.getPage(), null);
 				}
 				signatureAppearance.setLocation(visibleSignature.getLocation());
 				signatureAppearance.setLayer2Text(visibleSignature.getText());
