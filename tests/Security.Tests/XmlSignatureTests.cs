@@ -332,6 +332,13 @@ namespace Security.Tests
 		{
 			Context context = this.NewContext("<r xmlns:p='urn:p'><a Id='x1'>one<!-- c --></a><b/></r>");
 			Assert.Equal("<a xmlns:p=\"urn:p\" Id=\"x1\">one</a>", Text(Resolver.resolve("#x1", context)));
+			// The id moved to b stays b's when a takes a new id.
+			org.w3c.dom.Element a = (org.w3c.dom.Element)context.getDocument().getElementsByTagName("a").item(0);
+			org.w3c.dom.Element b = (org.w3c.dom.Element)context.getDocument().getElementsByTagName("b").item(0);
+			context.getIdRegistry().Register("x1", b);
+			context.getIdRegistry().Register("a1", a);
+			Assert.Same(b, context.getIdRegistry().get("x1"));
+			Assert.Same(a, context.getIdRegistry().get("a1"));
 		}
 
 		[Fact]

@@ -32,7 +32,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.core
 			if (elementToId.containsKey(aElement))
 			{
 				string text = (string)elementToId.get(aElement);
-				idToElement.remove(text);
+				if (idToElement.get(text) == aElement)
+				{
+					idToElement.remove(text);
+				}
 				elementToId.remove(aElement);
 			}
 			idToElement.put(aId, aElement);
