@@ -202,6 +202,18 @@ namespace Security.Tests
 			Assert.Equal(ValidationResultType.INVALID, counter.verify(key.PublicKey).getType());
 		}
 
+		/// <summary>A KeyInfo naming its certificate only by subject, which no source holds: the collection goes on without it.</summary>
+		[Fact]
+		public void ValidationDataCollector_KeyInfoWithOnlyAnUnknownSubjectName_IsNotIncomplete()
+		{
+			Context context = this.NewContext("<invoice><id>42</id></invoice>");
+			XMLSignature signature = Enveloped(context);
+			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.X509Data data = new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.X509Data(context);
+			data.add(new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.x509.X509SubjectName(context, "CN=Nobody, O=Test, C=TR"));
+			signature.createOrGetKeyInfo().add(data);
+			Assert.Null(new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.core.ValidationDataCollector().collect(signature, false));
+		}
+
 		[Fact]
 		public void EnvelopedSignature_DetectsAChangedDocument()
 		{

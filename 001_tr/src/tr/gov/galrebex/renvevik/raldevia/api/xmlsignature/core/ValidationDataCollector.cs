@@ -148,7 +148,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.core
                         {
                             java.util.List list = validationInfoResolver.resolve(certificateSearchCriteria);
                             logger.error(messages[1]);
-                            validationData.addCertificate((ECertificate)list.get(0));
+                            if (list != null && list.size() > 0)
+                                validationData.addCertificate((ECertificate)list.get(0));
                         }
                     }
                     else if (element is RetrievalMethod)
