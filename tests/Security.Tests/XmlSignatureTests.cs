@@ -214,6 +214,21 @@ namespace Security.Tests
 			Assert.Null(new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.core.ValidationDataCollector().collect(signature, false));
 		}
 
+		/// <summary>A DSA key value lists P, Q, G and Y in the schema's order and reads back the same key.</summary>
+		[Fact]
+		public void DsaKeyValue_ListsItsParametersInSchemaOrder()
+		{
+			java.security.interfaces.DSAPublicKey key = (java.security.interfaces.DSAPublicKey)java.security.KeyFactory.getInstance("DSA").generatePublic(
+				new java.security.spec.DSAPublicKeySpec(java.math.BigInteger.valueOf(18), java.math.BigInteger.valueOf(23), java.math.BigInteger.valueOf(11), java.math.BigInteger.valueOf(4)));
+			Context context = this.NewContext("<r/>");
+			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.DSAKeyValue value = new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.DSAKeyValue(context, key);
+			System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+			for (org.w3c.dom.Node n = ((org.w3c.dom.Node)value.getElement()).getFirstChild(); n != null; n = n.getNextSibling())
+				if (n.getNodeType() == org.w3c.dom.Node.__Fields.ELEMENT_NODE) names.Add(n.getLocalName());
+			Assert.Equal(new[] { "P", "Q", "G", "Y" }, names);
+			Assert.Equal("4", new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.DSAKeyValue(value.getElement(), context).getG().toString());
+		}
+
 		[Fact]
 		public void EnvelopedSignature_DetectsAChangedDocument()
 		{

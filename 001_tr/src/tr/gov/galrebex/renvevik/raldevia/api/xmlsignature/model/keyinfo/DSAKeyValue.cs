@@ -66,11 +66,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo
 				logger.debug(new StringBuilder().append(texts[5]).append(this.mY).toString());
 			}
 			this.addLineBreak();
-			this.addBigIntegerElement(this.mG, texts[8], "G");
-			this.addLineBreak();
 			this.addBigIntegerElement(this.mP, texts[8], "P");
 			this.addLineBreak();
 			this.addBigIntegerElement(this.mQ, texts[8], "Q");
+			this.addLineBreak();
+			this.addBigIntegerElement(this.mG, texts[8], "G");
 			this.addLineBreak();
 			this.addBigIntegerElement(this.mY, texts[8], "Y");
 			this.addLineBreak();
