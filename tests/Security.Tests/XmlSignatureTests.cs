@@ -229,6 +229,23 @@ namespace Security.Tests
 			Assert.Equal("4", new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.keyinfo.DSAKeyValue(value.getElement(), context).getG().toString());
 		}
 
+		/// <summary>The qualifiers of a commitment type indication are written inside their list element, where the reader looks.</summary>
+		[Fact]
+		public void CommitmentTypeIndication_PutsItsQualifiersInTheirListElement()
+		{
+			Context context = this.NewContext("<r><q>for approval</q></r>");
+			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.CommitmentTypeQualifier qualifier = new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.CommitmentTypeQualifier(
+				(org.w3c.dom.Element)context.getDocument().getElementsByTagName("q").item(0), context);
+			java.util.ArrayList qualifiers = new java.util.ArrayList();
+			qualifiers.add(qualifier);
+			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.CommitmentTypeIndication indication = new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.CommitmentTypeIndication(context,
+				new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.CommitmentTypeId(context, new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.Identifier(context, new[] { 1, 2, 840, 113549, 1, 9, 16, 6, 1 }), null, null),
+				null, true, qualifiers);
+			org.w3c.dom.Node list = ((org.w3c.dom.Node)qualifier.getElement()).getParentNode();
+			Assert.NotSame(indication.getElement(), list);
+			Assert.Same(indication.getElement(), list.getParentNode());
+		}
+
 		[Fact]
 		public void EnvelopedSignature_DetectsAChangedDocument()
 		{

@@ -55,13 +55,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
             {
                 insertElement(CommitmentTypeIndication.Texts[4], CommitmentTypeIndication.Texts[0]);
             }
-            if (this.mCommitmentTypeQualifiers != null)
+            if (this.mCommitmentTypeQualifiers != null && this.mCommitmentTypeQualifiers.size() > 0)
             {
+                Element qualifiersElement = insertElement(CommitmentTypeIndication.Texts[4], CommitmentTypeIndication.Texts[7]);
                 for (int num = 0; num < this.mCommitmentTypeQualifiers.size(); num++)
                 {
                     CommitmentTypeQualifier commitmentTypeQualifier = (CommitmentTypeQualifier)this.mCommitmentTypeQualifiers.get(num);
-                    this.mElement.appendChild((Node)commitmentTypeQualifier.getElement());
-                    addLineBreak();
+                    ((Node)qualifiersElement).appendChild((Node)commitmentTypeQualifier.getElement());
+                    addLineBreak(qualifiersElement);
                 }
             }
         }
