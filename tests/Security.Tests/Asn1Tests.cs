@@ -334,6 +334,23 @@ namespace Security.Tests
 			Assert.Equal(20, bits.numbits);
 			Assert.Equal(new byte[] { 0xAA, 0xBB, 0xC0 }, new ArraySegment<byte>(bits.value, 0, 3));
 			Assert.True(new Asn1BitString(0, new byte[0]).Equals(new Asn1BitString(0, new byte[0])));
+
+			// CER splits a long bit string into segments that each start with their own unused-bits octet.
+			byte[] data = new byte[2001];
+			for (int i = 0; i < data.Length; i++)
+			{
+				data[i] = (byte)(i * 7 + 1);
+			}
+			java.io.ByteArrayOutputStream cer = new java.io.ByteArrayOutputStream();
+			Asn1CerOutputStream stream = new Asn1CerOutputStream(cer);
+			new Asn1BitString(data.Length * 8 - 3, data).encode(stream, true);
+			stream.flush();
+			buffer = new Asn1BerDecodeBuffer(cer.toByteArray());
+			length = Asn1Type.matchTag(buffer, new Asn1Tag(0, 32, 3));
+			Asn1BitString segmented = new Asn1BitString();
+			segmented.decode(buffer, false, length);
+			Assert.Equal(data.Length * 8 - 3, segmented.numbits);
+			Assert.Equal(data, new ArraySegment<byte>(segmented.value, 0, data.Length));
 		}
 
 		[Fact]

@@ -166,15 +166,16 @@ namespace com.garlabex.asn1j.runtime
 					// copy.
 					array[num8] = (byte)((sbyte)array[num8] & ((1 << num6) - 1 ^ -1));
 				}
-				for (int j = 0; j < num2; j += 1000)
+				for (int j = 0; j < num2; j += 999)
 				{
 					int num9 = num2 - j;
-					// Full segments carry no unused-bits octet; only the last segment carries it,
-					// so the trailing pad count appears once.
-					if (num9 > 1000)
+					// Every segment starts with its own unused-bits octet: 0 in the full segments of
+					// 999 data bytes (1000 content octets), the trailing pad count in the last one.
+					if (num9 > 999)
 					{
-						num9 = 1000;
-						encodeTagAndLength(Asn1BitString.TAG, num9);
+						num9 = 999;
+						encodeTagAndLength(Asn1BitString.TAG, num9 + 1);
+						UnderlyingStream.write(0);
 					}
 					else
 					{
