@@ -538,6 +538,20 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void XmlCharacterStringSyntaxesEncodesAndDecodes()
+		{
+			Asn1XmlCHARACTER_STRING_identification_syntaxes syntaxes = new Asn1XmlCHARACTER_STRING_identification_syntaxes(new[] { 2, 1, 1 }, new[] { 2, 1, 2, 1 });
+			Asn1XmlEncodeBuffer encoder = new Asn1XmlEncodeBuffer();
+			syntaxes.encode(encoder, "syntaxes", null);
+			byte[] xml = encoder.getMsgCopy();
+
+			Asn1XmlCHARACTER_STRING_identification_syntaxes read = new Asn1XmlCHARACTER_STRING_identification_syntaxes();
+			read.decode(org.xml.sax.helpers.XMLReaderFactory.createXMLReader(), new java.io.ByteArrayInputStream(xml));
+			Assert.Equal(new[] { 2, 1, 1 }, read.abstract_.value);
+			Assert.Equal(new[] { 2, 1, 2, 1 }, read.transfer.value);
+		}
+
+		[Fact]
 		public void XmlEmbeddedPdvIdentificationEncodesAndDecodes()
 		{
 			Asn1XmlEmbeddedPDV_identification identification = new Asn1XmlEmbeddedPDV_identification();

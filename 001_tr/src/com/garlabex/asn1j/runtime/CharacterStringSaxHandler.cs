@@ -182,7 +182,7 @@ namespace com.garlabex.asn1j.runtime
 			{
 				new Asn1XerElemInfo(new string[]
 				{
-					CharacterStringSaxHandler.ElementNames[2]
+					CharacterStringSaxHandler.ElementNames[0]
 				}, false, 1),
 				new Asn1XerElemInfo(new string[]
 				{
