@@ -484,6 +484,15 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void ClearanceGivesBackItsClassList()
+		{
+			tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert.EClassList confidential = tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert.EClassList.CONFIDENTIAL;
+			tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert.EClearance clearance = new tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert.EClearance(new Asn1ObjectIdentifier(new[] { 2, 5, 1, 5, 55 }), confidential);
+			Assert.Same(confidential, clearance.getClearance());
+			Assert.Same(confidential, new tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert.EClearance(clearance.getEncoded()).getClearance());
+		}
+
+		[Fact]
 		public void Base64InputStreamDecodesAndEncodes()
 		{
 			byte[] data = System.Text.Encoding.ASCII.GetBytes("ASN.1 runtime");

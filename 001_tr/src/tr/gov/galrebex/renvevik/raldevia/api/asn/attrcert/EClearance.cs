@@ -56,9 +56,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
         }
 
         /// <summary>
-        /// Only the first byte of the class list value is used, read as a signed byte. Example:
-        /// 0x03 gives level 3, the shared Confidential instance. 0x80 gives -128, which falls to a
-        /// new EClassList(-128).
+        /// Only the first byte of the class list value is used: the level is the index of its first
+        /// set bit, counted from the high bit. Example: 0x10 gives level 3, the shared Confidential
+        /// instance. A first byte with no bit set gives 8, which falls to a new EClassList(8).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual EClassList getClearance()
@@ -69,7 +69,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.attrcert
                 {
                     if (((Clearance)mObject).classList.value.Length >= 1)
                     {
-                        return EClassList.getClassList((sbyte)((Clearance)mObject).classList.value[0]);
+                        return EClassList.getClassList(Integer.numberOfLeadingZeros(((Clearance)mObject).classList.value[0]) - 24);
                     }
                 }
             }
