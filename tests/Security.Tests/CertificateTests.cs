@@ -439,6 +439,15 @@ namespace Security.Tests
             Assert.Equal(Millis(revoked), crl.getRevokedCerticateElement(1500).getRevocationDate().getTimeInMillis());
             Assert.True(crl.getIssuer().equals(ca.getSubject()));
             Assert.Equal("5", crl.getCRLNumber().ToString());
+
+            // With nothing revoked the list's body is under 128 bytes and takes the short length form.
+            EStreamedCRL empty = new EStreamedCRL(new EVersion(1), ca.getSubject(),
+                Calendar(new DateTime(2025, 1, 1, 0, 0, 0, DateTimeKind.Utc)), Calendar(new DateTime(2025, 1, 2, 0, 0, 0, DateTimeKind.Utc)),
+                new EExtensions(crlNumber.Generate().GetEncoded()),
+                new SerialRangeFetcher(0, Calendar(revoked)), new RsaDigestInfoSigner(pki.CaKeys.Private), "SHA-256", sha256, sha256WithRsa);
+            output = new java.io.ByteArrayOutputStream();
+            empty.streameYaz(output);
+            new X509CrlParser().ReadCrl(output.toByteArray()).Verify(pki.CaKeys.Public);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
 		private void writeTbsCertList()
 		{
 			this.outputStream.encodeTag(Asn1Tag.azl);
-			if (this.tbsLength <= 255)
+			if (this.tbsLength > 127 && this.tbsLength <= 255)
 			{
 				((Asn1OutputStream)this.outputStream).write(129);
 				((Asn1OutputStream)this.outputStream).write(this.tbsLength);
