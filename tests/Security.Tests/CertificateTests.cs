@@ -128,6 +128,18 @@ namespace Security.Tests
             Assert.Equal(pki.UserCert.GetEncoded(), certificate.getEncoded());
         }
 
+        [Fact]
+        public void SubjectInfoAccessBecomesItsOwnExtension()
+        {
+            tr.gov.galrebex.renvevik.raldevia.asn.x509.GeneralName location = new tr.gov.galrebex.renvevik.raldevia.asn.x509.GeneralName();
+            location.set_uniformResourceIdentifier(new com.garlabex.asn1j.runtime.Asn1IA5String("http://127.0.0.1:8080/repository/"));
+            ESubjectInfoAccessSyntax sia = new ESubjectInfoAccessSyntax(new tr.gov.galrebex.renvevik.raldevia.asn.x509.SubjectInfoAccessSyntax(
+                new[] { new tr.gov.galrebex.renvevik.raldevia.asn.x509.AccessDescription(new int[] { 1, 3, 6, 1, 5, 5, 7, 48, 5 }, location) }));
+            EExtension extension = sia.toExtension(false);
+            Assert.Equal(new int[] { 1, 3, 6, 1, 5, 5, 7, 1, 11 }, extension.getIdentifier().value);
+            Assert.Equal(sia.getEncoded(), extension.getValue());
+        }
+
                 [Fact]
         public void CaCertificateIsSelfIssuedCaWithoutAia()
         {

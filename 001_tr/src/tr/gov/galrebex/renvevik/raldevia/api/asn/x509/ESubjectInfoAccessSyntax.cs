@@ -19,7 +19,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.asn.x509
 
     public virtual EExtension toExtension(bool aCritic)
     {
-      return new EExtension(EExtensions.ID_AD_CAIssuers, aCritic, (BaseASNWrapper) this);
+      return new EExtension(new Asn1ObjectIdentifier(_ImplicitValues.SubjectInfoAccessOid), aCritic, (BaseASNWrapper) this);
     }
 
     protected ESubjectInfoAccessSyntax(SerializationInfo info, StreamingContext context)
