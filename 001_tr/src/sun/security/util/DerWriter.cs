@@ -62,7 +62,7 @@ namespace sun.security.util
 			{
 				this.readIndex++;
 				this.CopyNextByte();
-				throw new java.lang.NoSuchFieldError("sun.security.util.DerOutputStream.c");
+				return;
 			}
 			this.target[this.writeIndex++] = (byte)(sbyte)q;
 		}
