@@ -384,6 +384,17 @@ namespace Security.Tests
 				string path = SavedCrl(pki, DateTime.UtcNow.AddHours(-1));
 				tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate signer = (tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate)TestPki.E(pki.Sub).getObject();
 				tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache.CrlInCache cache = new tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache.CrlInCache(new java.io.FileInputStream(path), signer);
+				// A list of the same issuer signed with another key is refused and leaves the cache as it was.
+				Org.BouncyCastle.X509.X509V2CrlGenerator generator = new Org.BouncyCastle.X509.X509V2CrlGenerator();
+				generator.SetIssuerDN(pki.Sub.SubjectDN);
+				generator.SetThisUpdate(DateTime.UtcNow);
+				generator.SetNextUpdate(DateTime.UtcNow.AddDays(1));
+				generator.AddCrlEntry(pki.Sub.SerialNumber, DateTime.UtcNow, 1);
+				string forged = Path.Combine(pki.Folder, "forged.crl");
+				File.WriteAllBytes(forged, generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.RootKey.Private)).GetEncoded());
+				tr.gov.galrebex.renvevik.raldevia.asn.x509.Time before = cache.getThisUpdate();
+				Assert.ThrowsAny<Exception>(() => cache.feedCrlCache(new java.io.FileInputStream(forged)));
+				Assert.Same(before, cache.getThisUpdate());
 				Assert.Equal(1, cache.getCacheSize());
 				Assert.NotNull(cache.checkCertificate((tr.gov.galrebex.renvevik.raldevia.asn.x509.Certificate)TestPki.E(pki.Ee).getObject()));
 				Assert.Null(cache.checkCertificate(pki.Sub.SerialNumber.ToByteArray()));

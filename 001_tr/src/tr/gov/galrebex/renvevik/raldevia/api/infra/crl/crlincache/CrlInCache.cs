@@ -42,6 +42,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache
 		{
 			ISignedCrl signedCrl = ReadSignature(fis, publicKey);
 			CertificateList crl = DecodeCrl(fis, signedCrl);
+			VerifySignature(signedCrl);
 			issuer = crl.getTbsCertList().issuer;
 			EExtensions extensions = new EExtensions(crl.getTbsCertList().crlExtensions);
 			crlNumber = extensions.getCRLNumber();
@@ -50,7 +51,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.crl.crlincache
 			version = crl.getTbsCertList().version;
 			map.clear();
 			map.PutAllEntries(crl.getRevokedList());
-			VerifySignature(signedCrl);
 		}
 
 		private ISignedCrl ReadSignature(FileInputStream fis, java.security.PublicKey key)
