@@ -39,17 +39,6 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
             {
                 signerInfo.setSignatureAlgorithm(signatureAlg.toAlgorithmIdentifier(null));
             }
-            byte[] signature;
-            try
-            {
-                signature = signer.sign(content);
-            }
-            catch (tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException ex)
-            {
-                throw new tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException(Strings[0], (Exception)ex);
-            }
-            signerInfo.setSignature(signature);
-
             java.util.HashMap parameters = new java.util.HashMap();
             parameters.put((object)Strings[3], (object)new SignableByteArray(content));
             parameters.put((object)Strings[1], (object) digestAlg);
@@ -74,6 +63,17 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute
 
             signerInfo.addSignedAttribute(messageDigestAttr.getAttribute());
             signerInfo.addSignedAttribute(signingCertificateAttr.getAttribute());
+
+            byte[] signature;
+            try
+            {
+                signature = signer.sign(signerInfo.getSignedAttributesBytes());
+            }
+            catch (tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException ex)
+            {
+                throw new tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException(Strings[0], (Exception)ex);
+            }
+            signerInfo.setSignature(signature);
 
             return signerInfo;
         }
