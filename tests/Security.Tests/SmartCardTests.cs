@@ -463,6 +463,19 @@ namespace Security.Tests
         }
 
         /// <summary>
+        /// PSS and OAEP parameters whose MGF1 digest differs from the message digest: the card
+        /// mechanism names the generator of the MGF1 digest. (No MGF name is given: the schemes take MGF1.)
+        /// </summary>
+        [Fact]
+        public void PssAndOaepMechanismsCarryTheMgf1DigestOfTheParameters()
+        {
+            var pss = new RSAPSS_SS(new java.security.spec.PSSParameterSpec("SHA-256", null, java.security.spec.MGF1ParameterSpec.SHA1, 32, 1), 2048, new[] { 13L });
+            Assert.Equal(1L, ((CK_RSA_PKCS_PSS_PARAMS)pss.getMechanism().pParameter).mgf);
+            var oaep = new RSAOAEP_ES(new javax.crypto.spec.OAEPParameterSpec("SHA-256", null, java.security.spec.MGF1ParameterSpec.SHA1, javax.crypto.spec.PSource.PSpecified.DEFAULT), 2048, new[] { 9L });
+            Assert.Equal(1L, ((CK_RSA_PKCS_OAEP_PARAMS)oaep.getMechanism().pParameter).mgf);
+        }
+
+        /// <summary>
         /// Generation on an HSM card type: SAFENET's operations ask for X9.31 RSA key generation,
         /// which SoftHSM does not offer, while the HSM types use plain PKCS#1 generation.
         /// </summary>

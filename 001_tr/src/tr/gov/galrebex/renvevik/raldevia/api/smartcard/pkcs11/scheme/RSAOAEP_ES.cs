@@ -152,7 +152,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.scheme
 				try
 				{
 					parameters.hashAlg = ConstantsUtil.convertHashAlgToPKCS11Constant(OaepParameters.getDigestAlgorithm());
-					parameters.mgf = ConstantsUtil.getMGFAlgorithm(parameters.hashAlg);
+					parameters.mgf = ConstantsUtil.getMGFAlgorithm(ConstantsUtil.convertHashAlgToPKCS11Constant(MgfDigestAlgorithm));
 					parameters.source = 1L;
 					parameters.pSourceData = null;
 				}

@@ -107,7 +107,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.scheme
                 try
                 {
                     pssParams.hashAlg = tr.gov.galrebex.renvevik.raldevia.api.smartcard.util.ConstantsUtil.convertHashAlgToPKCS11Constant(digestAlg);
-                    pssParams.mgf = tr.gov.galrebex.renvevik.raldevia.api.smartcard.util.ConstantsUtil.getMGFAlgorithm(pssParams.hashAlg);
+                    pssParams.mgf = tr.gov.galrebex.renvevik.raldevia.api.smartcard.util.ConstantsUtil.getMGFAlgorithm(tr.gov.galrebex.renvevik.raldevia.api.smartcard.util.ConstantsUtil.convertHashAlgToPKCS11Constant(mgfDigestAlgorithm));
                 }
                 catch (tr.gov.galrebex.renvevik.raldevia.api.common.RALDEVIAException ex)
                 {
