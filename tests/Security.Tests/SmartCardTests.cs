@@ -476,6 +476,34 @@ namespace Security.Tests
         }
 
         /// <summary>
+        /// An OAEP block (SHA-1, 1024-bit key) whose padding after the label hash holds 0x02 before
+        /// the 0x01 separator is refused.
+        /// </summary>
+        [Fact]
+        public void OaepDecodingRefusesAPaddingByteOtherThanZeroOrOne()
+        {
+            byte[] dataBlock = new byte[128 - 20 - 1];
+            Array.Copy(DigestUtilities.CalculateDigest("SHA-1", new byte[0]), dataBlock, 20);
+            dataBlock[dataBlock.Length - 5] = 2;
+            dataBlock[dataBlock.Length - 3] = 1;
+            byte[] seed = Enumerable.Range(1, 20).Select(i => (byte)i).ToArray();
+            Func<byte[], int, byte[]> mgf = (input, length) =>
+            {
+                var generator = new Org.BouncyCastle.Crypto.Generators.Mgf1BytesGenerator(new Org.BouncyCastle.Crypto.Digests.Sha1Digest());
+                generator.Init(new Org.BouncyCastle.Crypto.Parameters.MgfParameters(input));
+                byte[] mask = new byte[length];
+                generator.GenerateBytes(mask, 0, length);
+                return mask;
+            };
+            byte[] maskedBlock = dataBlock.Zip(mgf(seed, dataBlock.Length), (a, b) => (byte)(a ^ b)).ToArray();
+            byte[] maskedSeed = seed.Zip(mgf(maskedBlock, 20), (a, b) => (byte)(a ^ b)).ToArray();
+            byte[] encoded = new byte[] { 0 }.Concat(maskedSeed).Concat(maskedBlock).ToArray();
+
+            var oaep = new RSAOAEP_ES(new javax.crypto.spec.OAEPParameterSpec("SHA-1", null, null, null), 1024, new[] { 3L });
+            Assert.Throws<SmartCardException>(() => oaep.decode(encoded));
+        }
+
+        /// <summary>
         /// Generation on an HSM card type: SAFENET's operations ask for X9.31 RSA key generation,
         /// which SoftHSM does not offer, while the HSM types use plain PKCS#1 generation.
         /// </summary>

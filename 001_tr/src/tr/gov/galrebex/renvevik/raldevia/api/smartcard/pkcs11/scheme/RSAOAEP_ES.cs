@@ -273,12 +273,9 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.pkcs11.scheme
 				{
 					continue;
 				}
-				if (dataBlock[position] == 1)
-				{
-					break;
-				}
+				break;
 			}
-			if (dataBlock[position] != 1)
+			if (position == dataBlock.Length || dataBlock[position] != 1)
 			{
 				throw new SmartCardException(Messages[8]);
 			}
