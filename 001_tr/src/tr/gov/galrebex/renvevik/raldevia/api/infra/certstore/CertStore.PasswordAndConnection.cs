@@ -40,11 +40,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.infra.certstore
 					}
 					catch (Exception)
 					{
-						newPrivateKey = null;
+						throw;
 					}
-					// A key that failed to decrypt or re-encrypt is written back as null rather
-					// than aborting, so the password change still commits and that certificate
-					// loses its private key.
+					// A key that fails to decrypt or re-encrypt aborts the change: the catch below
+					// rolls back the password record and every key already rewritten.
 					depoSertifika.setPrivateKey(newPrivateKey);
 					depoVEN.sertifikaYaz(depoSertifika, false);
 					depoSertifika = (DepoSertifika)itemSource.nextItem();
