@@ -58,9 +58,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.cert
         protected internal override List _findCrossCertificate()
         {
             ArrayList arrayList = new ArrayList();
+            CertStore mParameters1 = null;
             try
             {
-                CertStore mParameters1 = StoreFinder.createCertStore(mParameters, mParentSystem.getDefaultStorePath());
+                mParameters1 = StoreFinder.createCertStore(mParameters, mParentSystem.getDefaultStorePath());
                 CertStoreRootCertificateOps rootCertificateOps = new CertStoreRootCertificateOps(mParameters1);
                 List rootCertificates = rootCertificateOps.listStoreRootCertificates(new CertificateSearchTemplate(), (SertifikaTipi[])null, _guvenlikSeviyeleriniAl());
                 Iterator iterator = rootCertificates.iterator();
@@ -97,6 +98,22 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.find.cert
                 // A failure while opening or querying the store is logged and yields whatever was
                 // collected so far, possibly an empty list, instead of an exception.
                 logger.error(exc2.getMessage());
+            }
+            finally
+            {
+                // The store connection is closed on success and on failure; a close failure is
+                // only logged and does not replace the list already built.
+                try
+                {
+                    if (mParameters1 != null)
+                    {
+                        mParameters1.closeConnection();
+                    }
+                }
+                catch (CertStoreException exc3)
+                {
+                    logger.error(exc3.getMessage());
+                }
             }
             return arrayList;
         }
