@@ -337,6 +337,24 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void SigningUsesTheKeyOfTheRequestedPfxNotTheLastLoaded()
+        {
+            Pfx("123456-a.pfx", "123456", "Pfx A", 2001, DateTime.UtcNow.AddDays(30));
+            Pfx("654321-b.pfx", "654321", "Pfx B", 2002, DateTime.UtcNow.AddDays(30));
+            var manager = new HMPfxManager();
+            RalvoNorTests.Presenter(dir).addNewCertificateResourceManager(manager);
+            string last = manager.getSigningCertificate().getSerialNumberHex();
+            CertificateSource other = manager.signCertificateHash.Values.Single(c => c.certificate.getSerialNumberHex() != last);
+
+            manager.signXML(Invoice, other.Id, Path_); // stops at the lost element name, after picking the certificate
+            byte[] data = { 1, 2, 3 };
+            ISigner verifier = SignerUtilities.GetSigner("SHA256WithRSA");
+            verifier.Init(false, new X509CertificateParser().ReadCertificate(other.certificate.getEncoded()).GetPublicKey());
+            verifier.BlockUpdate(data, 0, data.Length);
+            Assert.True(verifier.VerifySignature(manager.sign(data)));
+        }
+
+        [Fact]
         public void SigningRefusesACertificateOtherThanThePfxOne()
         {
             Pfx("123456-firma.pfx", "123456", "Pfx Firma", 2001, DateTime.UtcNow.AddDays(30));

@@ -53,9 +53,14 @@ namespace ralvoNor.transactions
 
         /// <summary>
         /// sign() always signs with this key. refreshSignCertificates leaves here the key of the
-        /// last .pfx file it accepted, whatever hashKey a signing call asks for.
+        /// last .pfx file it accepted; each signing call then sets the key of the hashKey it asks for.
         /// </summary>
         AsymmetricKeyEntry signingBouncyKeyEntry;
+
+        /// <summary>
+        /// The key of each accepted .pfx file, under its certificate's key in signCertificateHash.
+        /// </summary>
+        Dictionary<string, AsymmetricKeyEntry> signingBouncyKeyEntries = new Dictionary<string, AsymmetricKeyEntry>();
 
         ECertificate signingCertificate;
 
@@ -260,6 +265,7 @@ namespace ralvoNor.transactions
                     // The table is cleared before the folder is read. A failed refresh therefore
                     // leaves only the entries added before the failure.
                     signCertificateHash.Clear();
+                    signingBouncyKeyEntries.Clear();
                     var PfxFilePaths = Directory.GetFiles(ConfigrationManagerBridge.SignPfxFilesDir);
                     foreach (String PfxFilePath in PfxFilePaths)
                     {
@@ -295,7 +301,7 @@ namespace ralvoNor.transactions
                                 signingBouncyKeyEntry = store.GetKey(alias);
                                 // Every accepted file overwrites signingCertificate and
                                 // signingBouncyKeyEntry, so the last file in directory order
-                                // decides the signing key.
+                                // decides the signing key until a signing call picks its own.
                                 signingCertificate = tmpCert;
 
 
@@ -311,6 +317,7 @@ namespace ralvoNor.transactions
 
                                 // Add throws on a duplicate Id, which also ends the refresh.
                                 signCertificateHash.Add(_certificateSource.Id, _certificateSource);
+                                signingBouncyKeyEntries.Add(_certificateSource.Id, signingBouncyKeyEntry);
 
                                 // At most one certificate per file is registered: the first alias
                                 // with digital signature usage.
@@ -437,6 +444,9 @@ namespace ralvoNor.transactions
                         res.addError("Talep edilen sertifika bulunamadı");
                         return res;
                     }
+                    // sign() uses the requested certificate's own key.
+                    signingCertificate = _certificate;
+                    signingBouncyKeyEntry = signingBouncyKeyEntries[hashKey];
 
                     bool validateSignCert = validateCertificate(_certificate);
 
@@ -586,6 +596,9 @@ namespace ralvoNor.transactions
                         res.addError("Talep edilen sertifika bulunamadı");
                         return res;
                     }
+                    // sign() uses the requested certificate's own key.
+                    signingCertificate = _certificate;
+                    signingBouncyKeyEntry = signingBouncyKeyEntries[hashKey];
 
                     counterSignature.addKeyInfo(_certificate);
 
@@ -723,6 +736,9 @@ namespace ralvoNor.transactions
                         res.addError("Talep edilen sertifika bulunamadı");
                         return res;
                     }
+                    // sign() uses the requested certificate's own key.
+                    signingCertificate = _certificate;
+                    signingBouncyKeyEntry = signingBouncyKeyEntries[hashKey];
 
                     bool validateSignCert = validateCertificate(_certificate);
 
