@@ -31,6 +31,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 				global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedProperties.InitializeType();
 				this.mUnsignedProperties = new global::tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedProperties(element2, this.mContext, aSignature);
 			}
+			this.mSignature = aSignature;
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
