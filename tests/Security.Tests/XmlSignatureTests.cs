@@ -246,6 +246,19 @@ namespace Security.Tests
 			Assert.Same(indication.getElement(), list.getParentNode());
 		}
 
+		/// <summary>Unsigned properties read back keep their data-object part, and asking for it adds no second one.</summary>
+		[Fact]
+		public void UnsignedProperties_ReadBack_KeepTheirDataObjectProperties()
+		{
+			Context context = this.NewContext("<r/>");
+			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedProperties written = new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedProperties(context, null);
+			written.createOrGetUnsignedDataObjectProperties();
+			tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedProperties read = new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.UnsignedProperties(written.getElement(), context, null);
+			Assert.NotNull(read.getUnsignedDataObjectProperties());
+			Assert.Same(read.getUnsignedDataObjectProperties(), read.createOrGetUnsignedDataObjectProperties());
+			Assert.Equal(2, XmlUtil.selectChildElements(read.getElement()).size());
+		}
+
 		[Fact]
 		public void EnvelopedSignature_DetectsAChangedDocument()
 		{

@@ -28,6 +28,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 			{
 				mUnsignedSignatureProperties = new UnsignedSignatureProperties(element, mContext, aSignature);
 			}
+			global::org.w3c.dom.Element element2 = selectChildElement(strings[2], "UnsignedDataObjectProperties");
+			if (element2 != null)
+			{
+				mUnsignedDataObjectProperties = new UnsignedDataObjectProperties(element2, mContext);
+			}
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -50,8 +55,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades
 		public virtual UnsignedDataObjectProperties createOrGetUnsignedDataObjectProperties()
 		{
 			// The data-object part is created and appended at most once; later calls return the
-			// same instance. The reading constructor never fills it, so it is created here even
-			// when the document already holds one.
+			// same instance, or the one the reading constructor found.
 			if (mUnsignedDataObjectProperties == null)
 			{
 				// Appending after the signature-level child keeps document order: signature
