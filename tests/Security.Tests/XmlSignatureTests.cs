@@ -202,6 +202,24 @@ namespace Security.Tests
 			Assert.Equal(ValidationResultType.INVALID, counter.verify(key.PublicKey).getType());
 		}
 
+		/// <summary>The archive time stamp's input over a signature without the optional KeyInfo is made without it.</summary>
+		[Fact]
+		public void ArchiveTimeStampContent_OfASignatureWithoutKeyInfo_IsMade()
+		{
+			XMLSignature signature = Enveloped(this.NewContext("<invoice><id>42</id></invoice>"));
+			signature.sign(SignerOf(LoadPfx()));
+			string xml = Encoding.UTF8.GetString(Write(signature));
+			System.Text.RegularExpressions.Match end = System.Text.RegularExpressions.Regex.Match(xml, "</(\\w+:)?Signature>");
+			string ds = end.Groups[1].Value;
+			xml = xml.Substring(0, end.Index) + "<" + ds + "Object><xades:QualifyingProperties xmlns:xades=\"" + tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.core.Constants.XADES_NS + "\"/></" + ds + "Object>" + xml.Substring(end.Index);
+			Context context = new Context(this.dir);
+			XMLSignature parsed = XMLSignature.parse(Parse(Encoding.UTF8.GetBytes(xml)), context);
+			parsed.getQualifyingProperties().createOrGetUnsignedProperties();
+			Assert.Null(parsed.getKeyInfo());
+			org.w3c.dom.Element element = context.getDocument().createElementNS(tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.core.Constants.XADES_141_NS, "xadesv141:ArchiveTimeStamp");
+			Assert.NotEmpty(new tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs.ArchiveTimeStamp(element, context).getContentForTimeStamp(parsed));
+		}
+
 		/// <summary>A KeyInfo naming its certificate only by subject, which no source holds: the collection goes on without it.</summary>
 		[Fact]
 		public void ValidationDataCollector_KeyInfoWithOnlyAnUnknownSubjectName_IsNotIncomplete()

@@ -68,7 +68,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.xmlsignature.model.xades.vrefs
 				}
 				outputStream.write(signedInfo.getCanonicalizedBytes());
 				outputStream.write(XmlUtil.outputDOM(aSignature.getSignatureValueElement(), canonicalizationMethod));
-				outputStream.write(XmlUtil.outputDOM(aSignature.getKeyInfo().getElement(), canonicalizationMethod));
+				if (aSignature.getKeyInfo() != null)
+				{
+					outputStream.write(XmlUtil.outputDOM(aSignature.getKeyInfo().getElement(), canonicalizationMethod));
+				}
 				UnsignedSignatureProperties unsignedSignatureProperties = aSignature.getQualifyingProperties().getUnsignedSignatureProperties();
 				java.util.List list = unsignedSignatureProperties.getProperties();
 				java.util.Iterator iterator = list.iterator();
