@@ -119,6 +119,28 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void SecureMessagingEncryptsTheDataAndTheExpectedLengthOfAV10Command()
+        {
+            CommandsV10 commands = Connect(apdu => Hex("9000"), out SimulatedCard card);
+            typeof(AbstractAkisCommands).GetField("isSecureMessagingActive", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(commands, true);
+            var psoParam = (PSOParameters)typeof(AbstractAkisCommands).GetField("pso_param", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(commands);
+
+            commands.pso(psoParam.hash, new byte[] { 1, 2, 3, 4 });
+
+            // 00 2A 90 80 04 01020304 14 becomes 04 2A 90 80 08, one block under the (all-zero)
+            // session key holding 86 04 and the data, then Le rounded up to whole blocks (24), and
+            // a trailing 00.
+            byte[] sent = card.getCommands().Single();
+            Assert.Equal("042A908008", HexOf(sent.Take(5).ToArray()));
+            Assert.Equal(14, sent.Length);
+            var des = new Org.BouncyCastle.Crypto.Engines.DesEdeEngine();
+            des.Init(false, new Org.BouncyCastle.Crypto.Parameters.KeyParameter(new byte[24]));
+            var block = new byte[8];
+            des.ProcessBlock(sent, 5, block, 0);
+            Assert.Equal("8604010203041800", HexOf(block));
+        }
+
+        [Fact]
         public void ApduSmartCardOpensAVersion10CardAndReadsItsSerialFromTheSystemData()
         {
             byte[] system = Enumerable.Range(0, 77).Select(i => (byte)i).ToArray();

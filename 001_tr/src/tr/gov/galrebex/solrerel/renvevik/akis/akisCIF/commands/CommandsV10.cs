@@ -924,7 +924,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 				array[num2++] = (byte)num10;
 				for (int i = 0; i < num10; i++)
 				{
-					array[num2++] = (byte)command[i + 5];
+					array[num2 + i] = (byte)command[i + 5];
 				}
 				num2 += num10;
 				num8 = num3 + num9;
