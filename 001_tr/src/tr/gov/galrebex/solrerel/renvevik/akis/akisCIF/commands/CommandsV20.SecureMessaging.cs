@@ -64,15 +64,18 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
                 }
             }
             int pos = 0;
-            // Total is 5 header bytes + body blocks + 18-byte checksum block + 1 trailing Le byte.
-            byte[] encCommand = new byte[5 + datablock87Len + datablock97Len + datablock8ELen + 1];
+            // A body of more than 255 bytes takes the extended form: Lc as 00 and two bytes, Le as
+            // two bytes.
+            int lcLen = datablock87Len + datablock97Len + datablock8ELen > 0xFF ? 3 : 1;
+            // Total is 4 header bytes + Lc + body blocks + 18-byte checksum block + trailing Le.
+            byte[] encCommand = new byte[4 + lcLen + datablock87Len + datablock97Len + datablock8ELen + (lcLen > 1 ? 2 : 1)];
             // Setting bits 0x0C in CLA marks the command as secure messaging with an authenticated
             // header.
             encCommand[0] = (byte)((int)command[0] | 0x0C);
             pos++;
             Array.Copy(command, 1, encCommand, pos, 3);
             pos += 3;
-            encCommand[pos++] = 0;
+            pos += lcLen;
             // The counter must advance once per command and once per response, in step with the
             // card; skipping or doubling a call breaks the checksum on both sides.
             incrementSSC();
@@ -103,9 +106,13 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
                 Array.Copy(datablock8E, 0, encCommand, pos, datablock8ELen);
             }
             int encCommandBodyLen = datablock87Len + datablock97Len + datablock8ELen;
-            // Lc is written last because it covers only the body blocks and is a single byte, so
-            // the body must stay under 256 bytes.
-            encCommand[4] = (byte)(encCommandBodyLen);
+            // Lc is written last because it covers only the body blocks; in the extended form its
+            // first byte stays 00.
+            encCommand[3 + lcLen] = (byte)(encCommandBodyLen);
+            if (lcLen > 1)
+            {
+                encCommand[5] = (byte)(encCommandBodyLen >> 8);
+            }
             encCommand[encCommand.Length - 1] = 0x00;
 
             return encCommand;
