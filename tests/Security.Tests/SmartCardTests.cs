@@ -164,6 +164,19 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void ApduSmartCardLoginFailsOnAVerifyStatusThatIsNoPinStatus()
+        {
+            var card = new SimulatedCard(Atr);
+            card.setResponder(apdu => apdu[1] == 0x20 ? Hex("6A80") : Hex("9000"));
+            var reader = new SimulatedCardTerminal("Test Reader 0");
+            reader.insertCard(card);
+            var smartCard = new tr.gov.galrebex.renvevik.raldevia.api.smartcard.apdu.APDUSmartCard(new tr.gov.galrebex.renvevik.raldevia.api.smartcard.apdu.PCTerminalHandler());
+            smartCard.openSession(reader);
+
+            Assert.Throws<SmartCardException>(() => smartCard.login("1234"));
+        }
+
+        [Fact]
         public void ACardWithFewHistoricalBytesIsReportedAsUnrecognized()
         {
             var card = new SimulatedCard(Hex("3B021450"));

@@ -649,6 +649,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.smartcard.apdu
 					}
 					throw new LoginException(SmartCardI18n.getMsg(E_KEYS.IncorrectPinValue, new string[0]), ex, false, false);
 				}
+				throw new SmartCardException(ex);
 			}
 			catch (CardException ex)
 			{
