@@ -175,7 +175,7 @@ namespace gnu.crypto.sig.ecdsa
 			BigInteger order = ((gnu.crypto.key.ecdsa.ECDSAPrivateKey)privateKey).getMParameters().getMN();
 			BigInteger secret = ((gnu.crypto.key.ecdsa.ECDSAPrivateKey)privateKey).getMD();
 			ecmath.curve.ECGNUPoint[][] preComputation = ((gnu.crypto.key.ecdsa.ECDSAPrivateKey)privateKey).getMParameters().getMPreComputaion();
-			BigInteger hash = new BigInteger(1, md.digest());
+			BigInteger hash = new BigInteger(1, md.digest()).shiftRight(Math.Max(0, md.hashSize() * 8 - order.bitLength()));
 			int bitLength = order.bitLength();
 			int byteCount = bitLength / 8 + (bitLength % 8 == 0 ? 0 : 1);
 			int excessBits = (byteCount << 3) - bitLength;
@@ -246,7 +246,7 @@ namespace gnu.crypto.sig.ecdsa
 			ecmath.curve.ECGNUPoint publicPoint = ((gnu.crypto.key.ecdsa.ECDSAPublicKey)publicKey).getMQ();
 			ecmath.curve.ECGNUPoint generator = ((gnu.crypto.key.ecdsa.ECDSAPublicKey)publicKey).getMParameters().getMG();
 			ecmath.curve.ECGNUPoint[] oddPowers = ((gnu.crypto.key.ecdsa.ECDSAPublicKey)publicKey).getMParameters().getMOddPowers();
-			BigInteger hash = new BigInteger(1, md.digest());
+			BigInteger hash = new BigInteger(1, md.digest()).shiftRight(Math.Max(0, md.hashSize() * 8 - order.bitLength()));
 			if (r.compareTo(ONE) < 0)
 			{
 				return false;
