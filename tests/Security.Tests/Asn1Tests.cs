@@ -585,6 +585,17 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void CrmfControlsDecodeAndReencode()
+		{
+			Org.BouncyCastle.Asn1.Crmf.AttributeTypeAndValue control = new Org.BouncyCastle.Asn1.Crmf.AttributeTypeAndValue(Org.BouncyCastle.Asn1.Crmf.CrmfObjectIdentifiers.id_regCtrl_regToken, new Org.BouncyCastle.Asn1.DerUtf8String("token"));
+			byte[] der = new Org.BouncyCastle.Asn1.Crmf.Controls(control).GetEncoded();
+
+			Asn.crmf.Controls controls = DerDecode<Asn.crmf.Controls>(der);
+			Assert.Equal("1.3.6.1.5.5.7.5.1.1", Dotted(controls.elements[0].type));
+			Assert.Equal(der, DerEncode(controls));
+		}
+
+		[Fact]
 		public void DecoderRejectsWrongTag()
 		{
 			// An OCTET STRING where the certificate's SEQUENCE belongs.

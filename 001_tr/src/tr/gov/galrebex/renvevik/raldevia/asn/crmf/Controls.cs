@@ -28,7 +28,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 
 		public override void decode(Asn1BerDecodeBuffer buffer, bool @explicit, int implicitLength)
 		{
-			int length = @explicit ? Asn1Type.matchTag(buffer, Asn1Tag.SET) : implicitLength;
+			int length = @explicit ? Asn1Type.matchTag(buffer, Asn1Tag.SEQUENCE) : implicitLength;
 			LinkedList linkedList = new LinkedList();
 			Asn1BerDecodeContext asn1BerDecodeContext = new Asn1BerDecodeContext(buffer, length);
 			while (!asn1BerDecodeContext.expired())
@@ -58,7 +58,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.crmf
 			}
 			if (@explicit)
 			{
-				length += buffer.encodeTagAndLength(Asn1Tag.SET, length);
+				length += buffer.encodeTagAndLength(Asn1Tag.SEQUENCE, length);
 			}
 			return length;
 		}
