@@ -596,6 +596,24 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void IndefiniteLengthOcspResponsesListLeavesTheNextValueReadable()
+		{
+			Org.BouncyCastle.Asn1.Esf.OcspIdentifier ocspId = new Org.BouncyCastle.Asn1.Esf.OcspIdentifier(new Org.BouncyCastle.Asn1.Ocsp.ResponderID(new X509Name("CN=Responder,C=TR")), new DateTime(2025, 1, 1, 12, 0, 0, DateTimeKind.Utc));
+			Org.BouncyCastle.Asn1.Esf.OcspResponsesID responseId = new Org.BouncyCastle.Asn1.Esf.OcspResponsesID(ocspId);
+			byte[] ber = new Org.BouncyCastle.Asn1.BerSequence(responseId).GetEncoded();
+			byte[] der = new Org.BouncyCastle.Asn1.DerSequence(responseId).GetEncoded();
+			Assert.Equal(0x80, ber[1]);
+
+			Asn1BerDecodeBuffer buffer = new Asn1BerDecodeBuffer(Org.BouncyCastle.Utilities.Arrays.Concatenate(ber, der));
+			Asn.cms._SeqOfOcspResponsesID first = new Asn.cms._SeqOfOcspResponsesID();
+			first.decode(buffer, true, 0);
+			Asn.cms._SeqOfOcspResponsesID second = new Asn.cms._SeqOfOcspResponsesID();
+			second.decode(buffer, true, 0);
+			Assert.Single(first.elements);
+			Assert.Equal(der, DerEncode(second));
+		}
+
+		[Fact]
 		public void DecoderRejectsWrongTag()
 		{
 			// An OCTET STRING where the certificate's SEQUENCE belongs.

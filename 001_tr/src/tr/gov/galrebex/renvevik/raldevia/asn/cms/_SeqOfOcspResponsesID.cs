@@ -55,6 +55,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				linkedList.add(ocspResponsesID);
 			}
 			while (validationFlag == 0);
+			if (@explicit && length == Asn1Type.INDEFINITE_LENGTH)
+			{
+				matchTag(buffer, Asn1Tag.EOC);
+			}
 			// An empty list gives a zero-length array rather than null.
 			elements = new OcspResponsesID[linkedList.size()];
 			linkedList.toArray(elements);
