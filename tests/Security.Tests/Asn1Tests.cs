@@ -614,6 +614,13 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void AttributeCertificateAndRevocationRefsIdentifiersAreTheStandardOnes()
+		{
+			Assert.Equal("1.2.840.113549.1.9.16.2.44", string.Join(".", Asn.cms._etsi101733Values.id_aa_ets_attrCertificateRefs));
+			Assert.Equal("1.2.840.113549.1.9.16.2.45", string.Join(".", Asn.cms._etsi101733Values.id_aa_ets_attrRevocationRefs));
+		}
+
+		[Fact]
 		public void DecoderRejectsWrongTag()
 		{
 			// An OCTET STRING where the certificate's SEQUENCE belongs.

@@ -303,7 +303,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				2
 			};
 			// The evidence record ids take last arcs 49 (internal) and 50 (external) under
-			// ...16.2, well apart from the 19 to 29 range the other ETSI attributes use.
+			// ...16.2, apart from the 19 to 27 and 44 to 45 ranges the other ETSI attributes use.
 			_etsi101733Values.EvidenceRecordInternalOid = new int[9]
 			{
 				1,
@@ -338,7 +338,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				9,
 				16,
 				2,
-				28
+				44
 			};
 			_etsi101733Values.AttributeRevocationRefsOid = new int[9]
 			{
@@ -350,7 +350,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				9,
 				16,
 				2,
-				29
+				45
 			};
 			_etsi101733Values.ContentIdentifierOid = new int[9]
 			{
