@@ -621,6 +621,16 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void TimeAtTheFirstInstantOf2050IsAGeneralizedTime()
+		{
+			java.util.GregorianCalendar start = new java.util.GregorianCalendar(new java.util.SimpleTimeZone(0, "UTC"));
+			start.setTimeInMillis(2524608000000L);
+			Asn.x509.Time time = Asn.util.UtilTime.calendarToTimeFor3280(start);
+			Assert.Equal(2, time.getChoiceID());
+			Assert.Equal(2524608000000L, Asn.util.UtilTime.timeToDate(time).getTime());
+		}
+
+		[Fact]
 		public void DecoderRejectsWrongTag()
 		{
 			// An OCTET STRING where the certificate's SEQUENCE belongs.

@@ -66,7 +66,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.util
 			global::tr.gov.galrebex.renvevik.raldevia.asn.x509.Time time = new global::tr.gov.galrebex.renvevik.raldevia.asn.x509.Time();
 			global::java.util.GregorianCalendar gregorianCalendar = new global::java.util.GregorianCalendar(new global::java.util.SimpleTimeZone(0, "UTC"));
 			gregorianCalendar.setTimeInMillis(aaCal.getTimeInMillis());
-			if (ThresholdCalendar.before(gregorianCalendar))
+			if (!gregorianCalendar.before(ThresholdCalendar))
 			{
 				global::com.garlabex.asn1j.runtime.Asn1GeneralizedTime asn1GeneralizedTime = new global::com.garlabex.asn1j.runtime.Asn1GeneralizedTime();
 				try
