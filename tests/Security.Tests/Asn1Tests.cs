@@ -631,6 +631,14 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void UtcTimeOfTheLastCenturyKeepsItsYear()
+		{
+			Asn.x509.Time time = new Asn.x509.Time();
+			time.set_utcTime(new Asn1UTCTime("980102030405Z"));
+			Assert.Equal(1998, Asn.util.UtilTime.timeToCalendar(time).get(java.util.Calendar.YEAR));
+		}
+
+		[Fact]
 		public void DecoderRejectsWrongTag()
 		{
 			// An OCTET STRING where the certificate's SEQUENCE belongs.

@@ -29,7 +29,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.util
 				{
 					global::com.garlabex.asn1j.runtime.Asn1UTCTime asn1UTCTime = (global::com.garlabex.asn1j.runtime.Asn1UTCTime)aTime.getElement();
 					global::java.util.Calendar calendar = asn1UTCTime.getTime();
-					if (calendar.get(1) % 100 >= 50)
+					if (calendar.get(1) >= 2050)
 					{
 						global::java.util.Calendar calendar2 = (global::java.util.Calendar)calendar.clone();
 						calendar2.set(1, calendar.get(1) - 100);
