@@ -229,6 +229,15 @@ namespace Security.Tests
 			}
 		}
 
+		/// <summary>CMS values opened with an indefinite length are read up to the field after their end-of-contents octets.</summary>
+		[Fact]
+		public void Cms_Values_Of_Indefinite_Length_Are_Read_Up_To_The_Next_Field()
+		{
+			byte[] open = { 0x30, 0x80 }, end = { 0, 0 }, next = { 0x02, 0x01, 0x05 };
+			byte[] attribute = new Org.BouncyCastle.Asn1.Cms.Attribute(new Org.BouncyCastle.Asn1.DerObjectIdentifier("1.2.3.4"), new Org.BouncyCastle.Asn1.DerSet(Org.BouncyCastle.Asn1.DerNull.Instance)).GetEncoded("DER");
+			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.CryptoInfos(), open, attribute, end, next));
+		}
+
 		[Fact]
 		public void An_Upgrade_To_EST_Asks_The_Stand_In_TSA_And_Stops_At_The_Lost_Reply_Content_Type()
 		{

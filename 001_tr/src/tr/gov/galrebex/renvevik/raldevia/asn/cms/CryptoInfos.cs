@@ -70,6 +70,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				ab.Add(tmp);
 			}
 			while (true);
+			if (getExplicitMarker && decodeLength == -9999)
+				matchTag(buffer, Asn1Tag.EOC);
 			try
 			{
 				elements = new tr.gov.galrebex.renvevik.raldevia.asn.x509.Attribute[ab.Count];
