@@ -236,6 +236,9 @@ namespace Security.Tests
 			byte[] open = { 0x30, 0x80 }, end = { 0, 0 }, next = { 0x02, 0x01, 0x05 };
 			byte[] attribute = new Org.BouncyCastle.Asn1.Cms.Attribute(new Org.BouncyCastle.Asn1.DerObjectIdentifier("1.2.3.4"), new Org.BouncyCastle.Asn1.DerSet(Org.BouncyCastle.Asn1.DerNull.Instance)).GetEncoded("DER");
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.CryptoInfos(), open, attribute, end, next));
+			byte[] sha1 = new Org.BouncyCastle.Asn1.X509.AlgorithmIdentifier(Org.BouncyCastle.Asn1.Oiw.OiwObjectIdentifiers.IdSha1).GetEncoded("DER");
+			byte[] hash = { 0x04, 0x02, 0x01, 0x02 };
+			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.OtherHashAlgAndValue(), open, sha1, hash, end, next));
 		}
 
 		[Fact]

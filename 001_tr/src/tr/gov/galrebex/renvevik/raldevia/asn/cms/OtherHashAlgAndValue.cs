@@ -76,6 +76,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
                 if (asn1Tag.equals(0, 32, 16) || asn1Tag.equals(0, 0, 4))
                     throw new com.garlabex.asn1j.runtime.Asn1SeqOrderException();
             }
+            if (@explicit && length == -9999)
+                com.garlabex.asn1j.runtime.Asn1Type.matchTag(buffer, com.garlabex.asn1j.runtime.Asn1Tag.EOC);
         }
 
         [Throws(new string[]
