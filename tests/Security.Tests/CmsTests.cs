@@ -239,6 +239,8 @@ namespace Security.Tests
 			byte[] sha1 = new Org.BouncyCastle.Asn1.X509.AlgorithmIdentifier(Org.BouncyCastle.Asn1.Oiw.OiwObjectIdentifiers.IdSha1).GetEncoded("DER");
 			byte[] hash = { 0x04, 0x02, 0x01, 0x02 };
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.OtherHashAlgAndValue(), open, sha1, hash, end, next));
+			byte[] otherCertIds = new byte[] { 0x30, 0x18, 0x30, 0x16, 0x04, 0x14 }.Concat(new byte[20]).ToArray();
+			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.OtherSigningCertificate(), open, otherCertIds, end, next));
 		}
 
 		[Fact]

@@ -81,6 +81,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
                     throw new Asn1SeqOrderException();
                 }
             }
+            if (@explicit && length == -9999)
+            {
+                matchTag(buffer, Asn1Tag.EOC);
+            }
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
