@@ -52,6 +52,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms {
                 int startCount = buffer.getByteCount();
                 this.crlVals = new global::tr.gov.galrebex.renvevik.raldevia.asn.cms._SeqOfCertificateList();
                 this.crlVals.decode(buffer, true, elemLength.value);
+                if (elemLength.value == -9999) global::com.garlabex.asn1j.runtime.Asn1Type.matchTag(buffer, global::com.garlabex.asn1j.runtime.Asn1Tag.EOC);
                 int consumed = buffer.getByteCount() - startCount;
                 if (consumed != elemLength.value) {
                     if (elemLength.value != -9999) throw new global::com.garlabex.asn1j.runtime.Asn1InvalidLengthException();
@@ -62,6 +63,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms {
                 int startCount = buffer.getByteCount();
                 this.ocspVals = new global::tr.gov.galrebex.renvevik.raldevia.asn.cms._SeqOfBasicOCSPResponse();
                 this.ocspVals.decode(buffer, true, elemLength.value);
+                if (elemLength.value == -9999) global::com.garlabex.asn1j.runtime.Asn1Type.matchTag(buffer, global::com.garlabex.asn1j.runtime.Asn1Tag.EOC);
                 int consumed = buffer.getByteCount() - startCount;
                 if (consumed != elemLength.value) {
                     if (elemLength.value != -9999) throw new global::com.garlabex.asn1j.runtime.Asn1InvalidLengthException();
@@ -72,6 +74,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms {
                 int startCount = buffer.getByteCount();
                 this.otherRevVals = new global::tr.gov.galrebex.renvevik.raldevia.asn.cms.OtherRevVals();
                 this.otherRevVals.decode(buffer, true, elemLength.value);
+                if (elemLength.value == -9999) global::com.garlabex.asn1j.runtime.Asn1Type.matchTag(buffer, global::com.garlabex.asn1j.runtime.Asn1Tag.EOC);
                 int consumed = buffer.getByteCount() - startCount;
                 if (consumed != elemLength.value) {
                     if (elemLength.value != -9999) throw new global::com.garlabex.asn1j.runtime.Asn1InvalidLengthException();
@@ -84,6 +87,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms {
                     throw new global::com.garlabex.asn1j.runtime.Asn1SeqOrderException();
                 }
             }
+            if (@explicit && length == -9999) global::com.garlabex.asn1j.runtime.Asn1Type.matchTag(buffer, global::com.garlabex.asn1j.runtime.Asn1Tag.EOC);
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(
