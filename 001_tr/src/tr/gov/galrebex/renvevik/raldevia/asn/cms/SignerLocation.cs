@@ -54,6 +54,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
                 var byteCount = buffer.getByteCount();
                 countryName = new DirectoryString();
                 countryName.decode(buffer, true, intHolder.value);
+                if (intHolder.value == -9999) matchTag(buffer, Asn1Tag.EOC);
                 var elemLength = buffer.getByteCount() - byteCount;
                 if (elemLength != intHolder.value && intHolder.value != -9999)
                     throw new Asn1InvalidLengthException();
@@ -64,6 +65,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
                 var byteCount = buffer.getByteCount();
                 localityName = new DirectoryString();
                 localityName.decode(buffer, true, intHolder.value);
+                if (intHolder.value == -9999) matchTag(buffer, Asn1Tag.EOC);
                 var elemLength2 = buffer.getByteCount() - byteCount;
                 if (elemLength2 != intHolder.value && intHolder.value != -9999)
                     throw new Asn1InvalidLengthException();
@@ -74,12 +76,17 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
                 var byteCount = buffer.getByteCount();
                 postalAdddress = new PostalAddress();
                 postalAdddress.decode(buffer, true, intHolder.value);
+                if (intHolder.value == -9999) matchTag(buffer, Asn1Tag.EOC);
                 var elemLength3 = buffer.getByteCount() - byteCount;
                 if (elemLength3 != intHolder.value && intHolder.value != -9999)
                     throw new Asn1InvalidLengthException();
             }
 
-            if (asn1BerDecodeContext.expired()) return;
+            if (asn1BerDecodeContext.expired())
+            {
+                if (explicit1 != 0 && len == -9999) matchTag(buffer, Asn1Tag.EOC);
+                return;
+            }
             var asn1Tag = buffer.peekTag();
             if (asn1Tag.equals(128, 32, 0) || asn1Tag.equals(128, 32, 1) || asn1Tag.equals(128, 32, 2))
                 throw new Asn1SeqOrderException();
