@@ -118,6 +118,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
                     throw new Asn1SeqOrderException();
                 }
             }
+            if (@explicit && length == -9999)
+            {
+                Asn1Type.matchTag(buffer, Asn1Tag.EOC);
+            }
         }
 
         public override int encode(Asn1BerEncodeBuffer buffer, bool @explicit)
