@@ -229,7 +229,7 @@ namespace Security.Tests
 			}
 		}
 
-		/// <summary>CMS values opened with an indefinite length are read up to the field after their end-of-contents octets.</summary>
+		/// <summary>CMS and CMP values opened with an indefinite length are read up to the field after their end-of-contents octets.</summary>
 		[Fact]
 		public void Cms_Values_Of_Indefinite_Length_Are_Read_Up_To_The_Next_Field()
 		{
@@ -244,6 +244,8 @@ namespace Security.Tests
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.RevocationValues(), open, new byte[] { 0xA1, 0x80, 0x30, 0x00 }, end, end, next));
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.SignerLocation(), open, new byte[] { 0xA0, 0x80, 0x0C, 0x02, (byte)'T', (byte)'R' }, end, end, next));
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.NoticeReference(), open, new byte[] { 0x0C, 0x03, (byte)'o', (byte)'r', (byte)'g', 0x30, 0x03, 0x02, 0x01, 0x01 }, end, next));
+			byte[] responses = new Org.BouncyCastle.Asn1.DerSequence(new Org.BouncyCastle.Asn1.Cmp.CertResponse(new Org.BouncyCastle.Asn1.DerInteger(7), new Org.BouncyCastle.Asn1.Cmp.PkiStatusInfo(0))).GetEncoded("DER");
+			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cmp.CertRepMessage(), open, responses, end, next));
 		}
 
 		[Fact]

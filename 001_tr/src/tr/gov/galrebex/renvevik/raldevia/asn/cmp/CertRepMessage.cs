@@ -70,7 +70,11 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 			}
 
 			if (context.expired())
+			{
+				if (@explicit && len == -9999)
+					matchTag(buffer, global::com.garlabex.asn1j.runtime.Asn1Tag.EOC);
 				return ;
+			}
 			global::com.garlabex.asn1j.runtime.Asn1Tag tag = buffer.peekTag();
 			
 			if (tag.equals(128, 32, 1) || tag.equals(0, 32, 16))
