@@ -71,7 +71,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cmp
 
 			if (context.expired())
 			{
-				if (@explicit && len == -9999)
+				if (@explicit && len == global::com.garlabex.asn1j.runtime.Asn1Type.INDEFINITE_LENGTH)
 					matchTag(buffer, global::com.garlabex.asn1j.runtime.Asn1Tag.EOC);
 				return ;
 			}

@@ -70,7 +70,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				ab.Add(tmp);
 			}
 			while (true);
-			if (getExplicitMarker && decodeLength == -9999)
+			if (getExplicitMarker && decodeLength == Asn1Type.INDEFINITE_LENGTH)
 				matchTag(buffer, Asn1Tag.EOC);
 			try
 			{

@@ -118,7 +118,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
                     throw new Asn1SeqOrderException();
                 }
             }
-            if (@explicit && length == -9999)
+            if (@explicit && length == Asn1Type.INDEFINITE_LENGTH)
             {
                 Asn1Type.matchTag(buffer, Asn1Tag.EOC);
             }

@@ -76,7 +76,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
                 if (asn1Tag.equals(0, 32, 16) || asn1Tag.equals(0, 0, 4))
                     throw new com.garlabex.asn1j.runtime.Asn1SeqOrderException();
             }
-            if (@explicit && length == -9999)
+            if (@explicit && length == com.garlabex.asn1j.runtime.Asn1Type.INDEFINITE_LENGTH)
                 com.garlabex.asn1j.runtime.Asn1Type.matchTag(buffer, com.garlabex.asn1j.runtime.Asn1Tag.EOC);
         }
 
