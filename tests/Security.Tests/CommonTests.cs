@@ -139,8 +139,8 @@ namespace Security.Tests
 		[Fact]
 		public void PathUtil_PutsInSetVariablesAndKeepsUnsetOnes()
 		{
-			Environment.SetEnvironmentVariable("PATHUTIL_TEST_BASE", "/data");
-			Assert.Equal("/data/%PATHUTIL_TEST_UNSET%/crl", PathUtil.getRawPath("%PATHUTIL_TEST_BASE%/%PATHUTIL_TEST_UNSET%/crl"));
+			// PATH is always set; setting a variable here, beside tests that read the environment, can crash the process.
+			Assert.Equal(Environment.GetEnvironmentVariable("PATH") + "/%PATHUTIL_TEST_UNSET%/crl", PathUtil.getRawPath("%PATH%/%PATHUTIL_TEST_UNSET%/crl"));
 		}
 
 		[Fact]
