@@ -313,7 +313,7 @@ namespace javax.naming.directory
 			}
 			catch (LdapException e)
 			{
-				try { connection.Disconnect(); } catch (System.Exception) { }
+				try { Disconnect(connection); } catch (System.Exception) { }
 				throw Translate(e, null);
 			}
 			catch (System.Exception e) when (!(e is NamingException))
@@ -541,11 +541,26 @@ namespace javax.naming.directory
 		{
 			try
 			{
-				if (connection.Connected) connection.Disconnect();
+				if (connection.Connected) Disconnect(connection);
 			}
 			catch (LdapException e)
 			{
 				throw Translate(e, null);
+			}
+		}
+
+		// After a named bind, Novell's Disconnect sends an unbind and closes the stream under its reader thread, then
+		// aborts that thread while it handles the closed stream, which can crash mono. An anonymous bind first makes
+		// Disconnect abort a reader that is only waiting for data.
+		private static void Disconnect(LdapConnection connection)
+		{
+			try
+			{
+				connection.Bind(3, null, (string)null);
+			}
+			finally
+			{
+				connection.Disconnect();
 			}
 		}
 
