@@ -231,6 +231,41 @@ namespace Security.Tests
             Assert.True(crl.getIssuer().equals(new ECertificate(pki.CaCert.GetEncoded()).getSubject()));
         }
 
+        private static ECertificate CertificateWithDistributionPoints(TestPki pki, params DistributionPoint[] points)
+        {
+            X509V3CertificateGenerator user = new X509V3CertificateGenerator();
+            user.SetSerialNumber(BigInteger.ValueOf(9));
+            user.SetIssuerDN(pki.CaCert.SubjectDN);
+            user.SetSubjectDN(new X509Name("C=TR,CN=Test User"));
+            user.SetNotBefore(NotBefore);
+            user.SetNotAfter(NotAfter);
+            user.SetPublicKey(pki.UserKeys.Public);
+            user.AddExtension(X509Extensions.CrlDistributionPoints, false, new CrlDistPoint(points));
+            return new ECertificate(user.Generate(new Asn1SignatureFactory("SHA256WITHRSA", pki.CaKeys.Private, Random)).GetEncoded());
+        }
+
+        private static ECRL CrlWithDistributionPoint(TestPki pki, DistributionPointName name)
+        {
+            X509V2CrlGenerator generator = new X509V2CrlGenerator();
+            generator.SetIssuerDN(pki.CaCert.SubjectDN);
+            generator.SetThisUpdate(new DateTime(2025, 1, 1, 0, 0, 0, DateTimeKind.Utc));
+            generator.SetNextUpdate(new DateTime(2025, 1, 8, 0, 0, 0, DateTimeKind.Utc));
+            generator.AddExtension(X509Extensions.IssuingDistributionPoint, true, new IssuingDistributionPoint(name, false, false, null, false, false));
+            return new ECRL(generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", pki.CaKeys.Private, Random)).GetEncoded());
+        }
+
+        [Fact]
+        public void CrlDistributionPointMatcherSkipsAPointWithOnlyACrlIssuer()
+        {
+            TestPki pki = MakePki();
+            DistributionPoint named = new DistributionPoint(new DistributionPointName(new GeneralNames(new GeneralName(GeneralName.UniformResourceIdentifier, "http://127.0.0.1/a.crl"))), null, null);
+            DistributionPoint issuerOnly = new DistributionPoint(null, null, new GeneralNames(new GeneralName(new X509Name("C=TR,O=Test,CN=Other CA"))));
+            ECertificate certificate = CertificateWithDistributionPoints(pki, named, issuerOnly);
+            ECRL crl = CrlWithDistributionPoint(pki, new DistributionPointName(new GeneralNames(new GeneralName(GeneralName.UniformResourceIdentifier, "http://127.0.0.1/b.crl"))));
+
+            Assert.False(new tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.match.crl.CRLDistributionPointMatcher().matchCRL(certificate, crl));
+        }
+
         [Fact]
         public void ReadsOcspResponseStatusesAndRevocation()
         {

@@ -99,6 +99,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.certificate.validation.match.crl
 					{
 						ECRLDistributionPoint cRLDistributionPoint = cRLDistributionPoints.getCRLDistributionPoint(i);
 						EDistributionPointName distributionPoint2 = cRLDistributionPoint.getDistributionPoint();
+						if (distributionPoint2 == null)
+						{
+							continue;
+						}
 						if (distributionPoint2.getType() == 1 && distributionPoint.getType() == 1)
 						{
 							flag2 = distributionPoint2.getFullName().equals(distributionPoint.getFullName());
