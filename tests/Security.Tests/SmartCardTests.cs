@@ -104,6 +104,14 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void ReadingAPublicKeyPartRaisesTheStatusWordTheCardAnswers()
+        {
+            CommandsV10 commands = Connect(apdu => Hex("6A88"), out SimulatedCard card);
+
+            Assert.Equal(0x6A88L, Assert.Throws<AkisException>(() => commands.getModulus(1)).getErrorCode());
+        }
+
+        [Fact]
         public void SignSetsTheKeyAndReturnsWhatTheComputeSignatureOperationAnswers()
         {
             byte[] signature = Enumerable.Range(1, 128).Select(i => (byte)i).ToArray();

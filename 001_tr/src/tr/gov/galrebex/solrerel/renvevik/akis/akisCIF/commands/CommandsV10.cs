@@ -564,7 +564,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 			{
 				responseAPDU = sendCommand(array);
 			}
-			catch (AkisException ex)
+			catch (AkisException ex) when (ex.getErrorCode() < -1L && ex.getErrorCode() > 0)
 			{
 				if (ex.getErrorCode() < -1L && ex.getErrorCode() > 0)
 				{
