@@ -109,6 +109,7 @@ namespace Security.Tests
             CommandsV10 commands = Connect(apdu => Hex("6A88"), out SimulatedCard card);
 
             Assert.Equal(0x6A88L, Assert.Throws<AkisException>(() => commands.getModulus(1)).getErrorCode());
+            Assert.Equal(0x6A88L, Assert.Throws<AkisException>(() => commands.getPublicExponent(1)).getErrorCode());
         }
 
         [Fact]

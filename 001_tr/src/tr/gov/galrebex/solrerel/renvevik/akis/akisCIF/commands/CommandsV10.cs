@@ -537,7 +537,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 			{
 				responseAPDU = sendCommand(array);
 			}
-			catch (AkisException ex)
+			catch (AkisException ex) when (ex.getErrorCode() < -1L && ex.getErrorCode() > 0)
 			{
 				while (ex.getErrorCode() < -1L && ex.getErrorCode() > 0)
 				{
