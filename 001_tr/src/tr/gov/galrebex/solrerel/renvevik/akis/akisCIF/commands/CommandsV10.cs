@@ -726,7 +726,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 			ByteCodeHelper.arraycopy_primitive_1(array4, 0, array5, 0, 4);
 			array5[4] = (byte)num;
 			array5[5] = (byte)PUK.Length;
-			ByteCodeHelper.arraycopy_primitive_1(PUK, 0, array5, 6, PUK.Length);
+			ByteCodeHelper.arraycopy_primitive_1(array, 0, array5, 6, PUK.Length);
 			array5[6 + PUK.Length] = (byte)array2.Length;
 			ByteCodeHelper.arraycopy_primitive_1(array2, 0, array5, 6 + PUK.Length + 1, array2.Length);
 			sendCommand(array5);
