@@ -794,7 +794,7 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 			ByteCodeHelper.arraycopy_primitive_1(array4, 1, array3, 6 + array4[0], 1);
 			ByteCodeHelper.arraycopy_primitive_1(array2, 0, array3, 6 + array4[0] + 1, array4[1]);
 			selectMF();
-			changePhaseToAdmin(yeniPIN);
+			changePhaseToAdmin(eskiPIN);
 			sendCommand(array3);
 		}
 
