@@ -195,6 +195,35 @@ namespace Security.Tests
             Assert.Throws<UnrecognizedCardException>(() => CIFFactory.getAkisCIFInstance(new CommandTransmitterPCSC(reader, false)));
         }
 
+        /// <summary>The V1.4 command set on a card that answers 9000, with secure messaging on under keys made from the seed.</summary>
+        private static CommandsV14 ConnectV14(byte seed, out SimulatedCard card)
+        {
+            card = new SimulatedCard(Atr);
+            card.setResponder(apdu => Hex("9000"));
+            var reader = new SimulatedCardTerminal("Test Reader 0");
+            reader.insertCard(card);
+            var commands = new CommandsV14(new CommandTransmitterPCSC(reader, false), tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.dataStructures.Version.V14_RENVEVIK_NXP);
+            typeof(CommandsV14).GetMethod("generateBACKeys", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(commands, new object[] { Enumerable.Repeat(seed, 16).ToArray() });
+            typeof(AbstractAkisCommands).GetField("isSecureMessagingActive", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(commands, true);
+            return commands;
+        }
+
+        [Fact]
+        public void V14SecureMessagingOfOneCardIsNotChangedByAnotherCardsSession()
+        {
+            Func<bool, string> wrappedGetChallenge = withOtherCard =>
+            {
+                CommandsV14 commands = ConnectV14(1, out SimulatedCard card);
+                if (withOtherCard)
+                    ConnectV14(2, out SimulatedCard other);
+                commands.getChallenge(8);
+                return HexOf(card.getCommands().Single());
+            };
+
+            // Same keys and counter, so the same MAC: the other session's keys and counter are its own.
+            Assert.Equal(wrappedGetChallenge(false), wrappedGetChallenge(true));
+        }
+
         /// <summary>The V2.0 command set on a card in a reader, answered by the given function.</summary>
         private static CommandsV20 ConnectV20(Func<byte[], byte[]> answer, out SimulatedCard card)
         {

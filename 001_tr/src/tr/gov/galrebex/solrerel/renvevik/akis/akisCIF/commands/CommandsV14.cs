@@ -23,13 +23,6 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 			undeletableKeyType = 1;
 			CounterEnc = new byte[4] { 0, 0, 0, 1 };
 			c_MAC = new byte[4] { 0, 0, 0, 2 };
-			bacKeyENC_a = new byte[8];
-			bacKeyENC_b = new byte[8];
-			bacKeyENC = new byte[24];
-			bacKeyMAC_a = new byte[8];
-			bacKeyMAC_b = new byte[8];
-			bacKeyMAC = new byte[24];
-			SendSequenceCounter = new byte[8];
 		}
 
 		protected internal static byte[] icaoAID;
@@ -37,13 +30,13 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 		protected internal static byte undeletableKeyType;
 		protected internal static byte[] CounterEnc;
 		protected internal static byte[] c_MAC;
-		protected internal static byte[] bacKeyENC_a;
-		protected internal static byte[] bacKeyENC_b;
-		protected internal static byte[] bacKeyENC;
-		protected internal static byte[] bacKeyMAC_a;
-		protected internal static byte[] bacKeyMAC_b;
-		protected internal static byte[] bacKeyMAC;
-		protected internal static byte[] SendSequenceCounter;
+		protected internal byte[] bacKeyENC_a = new byte[8];
+		protected internal byte[] bacKeyENC_b = new byte[8];
+		protected internal byte[] bacKeyENC = new byte[24];
+		protected internal byte[] bacKeyMAC_a = new byte[8];
+		protected internal byte[] bacKeyMAC_b = new byte[8];
+		protected internal byte[] bacKeyMAC = new byte[24];
+		protected internal byte[] SendSequenceCounter = new byte[8];
 		public CommandsV14(ICommandTransmitter transmitter, Version vers)
 			: base(transmitter , vers)
 		{
@@ -238,8 +231,8 @@ namespace tr.gov.galrebex.solrerel.renvevik.akis.akisCIF.commands
 		/// <summary>
 		/// Performs basic access control: derives keys from the document data, exchanges challenges
 		/// with the applet under icaoAID, checks the card's MAC, then derives the session keys and
-		/// send sequence counter. The order matters, because generateBACKeys overwrites the shared
-		/// static key buffers.
+		/// send sequence counter. The order matters, because generateBACKeys overwrites the key
+		/// buffers.
 		/// </summary>
 		protected internal override void generateSecureMessagingKey(string documentNumber, string dateOfBirth, string expireDate)
 		{
