@@ -439,18 +439,23 @@ namespace ralvoNor.transactions
                         }
 
                         // imzaya hazır signer ı imzalayıcı fonksiyonuna veriyoruz
-                        xadesT.sign(signer);
+                        try
+                        {
+                            xadesT.sign(signer);
 
-                        // The signing time is taken before the upgrade to XAdES-T. The returned
-                        // value is therefore the signed SigningTime, not the time from the
-                        // timestamp token.
-                        timestamp = DateTimeOffset.FromUnixTimeMilliseconds(xadesT.getQualifyingProperties().getSignedSignatureProperties().getSigningTime().toGregorianCalendar().getTimeInMillis()).LocalDateTime;
-                        // The upgrade adds a signature timestamp over the signature value, so it
-                        // has to come after sign.
-                        xadesT.upgradeToXAdES_T();
-
-                        cardCard.logout();
-                        cardCard.closeSession();
+                            // The signing time is taken before the upgrade to XAdES-T. The returned
+                            // value is therefore the signed SigningTime, not the time from the
+                            // timestamp token.
+                            timestamp = DateTimeOffset.FromUnixTimeMilliseconds(xadesT.getQualifyingProperties().getSignedSignatureProperties().getSigningTime().toGregorianCalendar().getTimeInMillis()).LocalDateTime;
+                            // The upgrade adds a signature timestamp over the signature value, so it
+                            // has to come after sign.
+                            xadesT.upgradeToXAdES_T();
+                        }
+                        finally
+                        {
+                            cardCard.logout();
+                            cardCard.closeSession();
+                        }
 
 
                         _result.returnedValue = doc;
@@ -464,8 +469,8 @@ namespace ralvoNor.transactions
                 }
                 catch (Exception ex)
                 {
-                    // Exceptions from sign or from the upgrade end here, and the card session
-                    // stays open from this path.
+                    // Exceptions from sign or from the upgrade end here, after the card session
+                    // is logged out and closed.
                     logger.Error(Logging.logPattern, "T", "", ex.ToString());
 
                     _result.addError("İmzalama sırasında bir hata oluştu: " + ex.Message);
@@ -676,9 +681,15 @@ namespace ralvoNor.transactions
                         }
 
                         // imzaya hazır signer ı imzalayıcı fonksiyonuna veriyoruz
-                        xadesT.sign(signer);
-                        cardCard.logout();
-                        cardCard.closeSession();
+                        try
+                        {
+                            xadesT.sign(signer);
+                        }
+                        finally
+                        {
+                            cardCard.logout();
+                            cardCard.closeSession();
+                        }
 
                         _result.returnedValue = doc;
                         return _result;
@@ -862,9 +873,15 @@ namespace ralvoNor.transactions
                     BaseSigner signer = smartcard.getSigner(certificate.certificate.asX509Certificate(), certificate.algorithm);
                     // There is no certificate validation and no PIN clearing on this path. A login
                     // failure goes to the general catch and the PIN stays stored.
-                    counterSign.sign(signer);
-                    smartcard.logout();
-                    smartcard.closeSession();
+                    try
+                    {
+                        counterSign.sign(signer);
+                    }
+                    finally
+                    {
+                        smartcard.logout();
+                        smartcard.closeSession();
+                    }
                     smartcard = null;
 
                     File.Delete(key);
