@@ -735,7 +735,7 @@ namespace ralvoNor.transactions
 
                     // Resolver.resolve reads from a file path, so the bytes are written to a
                     // uniquely named file in the current directory. It is deleted only after
-                    // signing succeeds.
+                    // signing succeeds or when no PIN is given.
                     string key = Guid.NewGuid().ToString() + ".xml";
                     File.WriteAllBytes(key, signedXmlAsByteArray);
 
@@ -865,6 +865,8 @@ namespace ralvoNor.transactions
                     smartcard.openSession(certificate.slot);
                     if (String.IsNullOrEmpty(certificate.pin))
                     {
+                        smartcard.closeSession();
+                        File.Delete(key);
                         _result.addError("PIN bilgisi verilmemiş");
                         return _result;
                     }
