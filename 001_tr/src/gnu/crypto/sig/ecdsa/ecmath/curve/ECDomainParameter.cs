@@ -286,6 +286,12 @@ namespace gnu.crypto.sig.ecdsa.ecmath.curve
 					}
 				}
 				nameToOid.put(aliases, key.Values);
+				// Each field size answers with its first curve, unless a later one is marked as that size's default.
+				Integer length = Integer.valueOf(parameters.curve.getField().getFieldSize());
+				if (fieldType == PrimeFieldTypeAlternate || fieldType == BinaryFieldTypeAlternate || lengthToOid.get(length) == null)
+				{
+					lengthToOid.put(length, key.Values);
+				}
 			}
 			catch (RuntimeException)
 			{
