@@ -268,7 +268,7 @@ namespace gnu.crypto.sig.ecdsa.ecmath.curve
 				}
 				else if (fieldType == BinaryFieldType || fieldType == BinaryFieldTypeAlternate)
 				{
-					parameters = CreateBinaryCurve(ParseHex(modulus).bitLength(), ParseHex(modulus), ParseHex(coefficientA), ParseHex(coefficientB), ParseHex(generatorX), ParseHex(generatorY), ParseHex(curveOrder), curveCofactor);
+					parameters = CreateBinaryCurve(ParseHex(modulus).bitLength() - 1, ParseHex(modulus), ParseHex(coefficientA), ParseHex(coefficientB), ParseHex(generatorX), ParseHex(generatorY), ParseHex(curveOrder), curveCofactor);
 				}
 				else
 				{
