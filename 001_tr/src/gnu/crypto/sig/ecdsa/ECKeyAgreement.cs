@@ -79,9 +79,9 @@ namespace gnu.crypto.sig.ecdsa
 			gnu.crypto.derivationFunctions.DerivationFuncParamsWithSharedInfo derivationFuncParamsWithSharedInfo = new gnu.crypto.derivationFunctions.DerivationFuncParamsWithSharedInfo(((tr.gov.galrebex.renvevik.raldevia.api.crypto.@params.ParamsWithSharedInfo)(object)this.algorithmParams).getSharedInfo());
 			// The peer key must be an ECDSAPublicKey; any other Key type fails this cast.
 			gnu.crypto.key.ecdsa.ECDSAPublicKey eCDSAPublicKey = (gnu.crypto.key.ecdsa.ECDSAPublicKey)(object)key;
-			// Fixed octet length from the generator's x bit length, rounded up: a 256-bit
-			// coordinate gives (256 + 7) / 8 = 32 bytes, a 521-bit one gives 66.
-			int num = (eCDSAPublicKey.getMParameters().getMG().getAffineX().bitLength() + 7) / 8;
+			// Fixed octet length from the field size, rounded up: a 256-bit field gives
+			// (256 + 7) / 8 = 32 bytes, a 521-bit one gives 66.
+			int num = (eCDSAPublicKey.getMParameters().getCurve().getField().getFieldSize() + 7) / 8;
 			byte[] bytes = gnu.crypto.util.Util.toBytes(bigInteger, num);
 			this.kdf.init(bytes, derivationFuncParamsWithSharedInfo);
 			int keyLength = tr.gov.galrebex.renvevik.raldevia.api.crypto.util.KeyUtil.getKeyLength(alg);
