@@ -409,6 +409,23 @@ namespace Security.Tests
 			Assert.ThrowsAny<CryptoException>(() => wrong.doFinal(cipherText));
 		}
 
+		/// <summary>The GNU encryptor's doFinal takes a last part of a whole block or more and pads after it.</summary>
+		[Fact]
+		public void AesCbc_GnuEncryptorDoFinal_TakesWholeBlocks()
+		{
+			var key = new byte[16];
+			var iv = new byte[16];
+			new Random(8).NextBytes(key);
+			var bc = Org.BouncyCastle.Security.CipherUtilities.GetCipher("AES/CBC/PKCS7Padding");
+			bc.Init(true, new Org.BouncyCastle.Crypto.Parameters.ParametersWithIV(new Org.BouncyCastle.Crypto.Parameters.KeyParameter(key), iv));
+			byte[] expected = bc.DoFinal(Arrays(Data, 0, 48));
+
+			Cipher enc = gnu.getEncryptor(CipherAlg.AES128_CBC);
+			enc.init(key, new ParamsWithIV(iv));
+			byte[] first = enc.process(Arrays(Data, 0, 16));
+			Assert.Equal(expected, Concat(first, enc.doFinal(Arrays(Data, 16, 32))));
+		}
+
 		[Fact]
 		public void AesKeyWrap_GnuWrapsAsRfc3394_AndAWrongKekFailsTheIntegrityCheck()
 		{

@@ -145,13 +145,16 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.provider.gnu
 		public override byte[] doFinal(byte[] aVeriSonu) //throws tr.gov.galrebex.renvevik.raldevia.api.crypto.exceptions.CryptoException
 		{
 			int blockSize = this.algorithm.getBlockSize();
-			byte[] array = new byte[blockSize];
 			int num2 = aVeriSonu.Length;
 			byte[] array2 = this.padding.pad(null, 0, this.processedLength + num2);
-			byte[] array3 = new byte[blockSize];
+			byte[] array3 = new byte[num2 + array2.Length];
+			byte[] array = new byte[array3.Length];
 			ByteCodeHelper.arraycopy_primitive_1(aVeriSonu, 0, array3, 0, num2);
 			ByteCodeHelper.arraycopy_primitive_1(array2, 0, array3, num2, array2.Length);
-			this.mode.update(array3, 0, array, 0);
+			for (int i = 0; i < array3.Length; i += blockSize)
+			{
+				this.mode.update(array3, i, array, i);
+			}
 			this.mode.reset();
 			this.processedLength = 0;
 			return array;
