@@ -154,6 +154,24 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void CipherUtil_EncryptsAndDecryptsStreams()
+		{
+			var key = new byte[16];
+			var iv = new byte[16];
+			new Random(9).NextBytes(key);
+			var bc = Org.BouncyCastle.Security.CipherUtilities.GetCipher("AES/CBC/PKCS7Padding");
+			bc.Init(true, new Org.BouncyCastle.Crypto.Parameters.ParametersWithIV(new Org.BouncyCastle.Crypto.Parameters.KeyParameter(key), iv));
+			byte[] expected = bc.DoFinal(Data);
+
+			var encrypted = new java.io.ByteArrayOutputStream();
+			CipherUtil.encrypt(CipherAlg.AES128_CBC, new ParamsWithIV(iv), new java.io.ByteArrayInputStream(Data), encrypted, key);
+			Assert.Equal(expected, encrypted.toByteArray());
+			var decrypted = new java.io.ByteArrayOutputStream();
+			CipherUtil.decrypt(CipherAlg.AES128_CBC, new ParamsWithIV(iv), new java.io.ByteArrayInputStream(expected), decrypted, key);
+			Assert.Equal(Data, decrypted.toByteArray());
+		}
+
+		[Fact]
 		public void AesDecrypt_WithTheWrongKey_FailsOnThePadding()
 		{
 			var key = new byte[16];

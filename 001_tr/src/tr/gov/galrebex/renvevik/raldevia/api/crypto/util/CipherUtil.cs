@@ -147,7 +147,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.util
 				}
 				byte[] buf = new byte[size];
 				int length = aToBeEncrypted.read(buf);
-				cipher.process(buf, 0, length);
+				aEncrypted.write(cipher.process(buf, 0, length));
 			}
 			aEncrypted.write(cipher.doFinal(null));
 		}
@@ -166,7 +166,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.util
 				}
 				byte[] buf = new byte[size];
 				int length = aEncrypted.read(buf);
-				cipher.process(buf, 0, length);
+				aDecrypted.write(cipher.process(buf, 0, length));
 			}
 			aDecrypted.write(cipher.doFinal(null));
 		}
