@@ -169,6 +169,19 @@ namespace Security.Tests
 			var decrypted = new java.io.ByteArrayOutputStream();
 			CipherUtil.decrypt(CipherAlg.AES128_CBC, new ParamsWithIV(iv), new java.io.ByteArrayInputStream(expected), decrypted, key);
 			Assert.Equal(Data, decrypted.toByteArray());
+
+			// A stream that reports nothing available before its end is still read to the end.
+			encrypted = new java.io.ByteArrayOutputStream();
+			CipherUtil.encrypt(CipherAlg.AES128_CBC, new ParamsWithIV(iv), new NothingAvailableStream(Data), encrypted, key);
+			Assert.Equal(expected, encrypted.toByteArray());
+		}
+
+		/// <summary>Reports no bytes available, as pipes and sockets may before their end.</summary>
+		private sealed class NothingAvailableStream : java.io.ByteArrayInputStream
+		{
+			public NothingAvailableStream(byte[] data) : base(data) { }
+
+			public override int available() { return 0; }
 		}
 
 		[Fact]

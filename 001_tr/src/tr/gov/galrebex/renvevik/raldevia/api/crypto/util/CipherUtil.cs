@@ -138,15 +138,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.util
 		{
 			BufferedCipher cipher = Crypto.getEncryptor(aCipherAlg);
 			cipher.init(aKey, aParams);
+			byte[] buf = new byte[4096];
 			while (true)
 			{
-				int size = aToBeEncrypted.available();
-				if (size == 0)
+				int length = aToBeEncrypted.read(buf);
+				if (length == -1)
 				{
 					break;
 				}
-				byte[] buf = new byte[size];
-				int length = aToBeEncrypted.read(buf);
 				aEncrypted.write(cipher.process(buf, 0, length));
 			}
 			aEncrypted.write(cipher.doFinal(null));
