@@ -174,6 +174,9 @@ namespace Security.Tests
 			encrypted = new java.io.ByteArrayOutputStream();
 			CipherUtil.encrypt(CipherAlg.AES128_CBC, new ParamsWithIV(iv), new NothingAvailableStream(Data), encrypted, key);
 			Assert.Equal(expected, encrypted.toByteArray());
+			decrypted = new java.io.ByteArrayOutputStream();
+			CipherUtil.decrypt(CipherAlg.AES128_CBC, new ParamsWithIV(iv), new NothingAvailableStream(expected), decrypted, key);
+			Assert.Equal(Data, decrypted.toByteArray());
 		}
 
 		/// <summary>Reports no bytes available, as pipes and sockets may before their end.</summary>

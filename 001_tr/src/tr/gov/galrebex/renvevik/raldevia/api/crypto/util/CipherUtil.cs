@@ -156,15 +156,14 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.crypto.util
 		{
 			BufferedCipher cipher = Crypto.getDecryptor(aCipherAlg);
 			cipher.init(aKey, aParams);
+			byte[] buf = new byte[4096];
 			while (true)
 			{
-				int size = aEncrypted.available();
-				if (size == 0)
+				int length = aEncrypted.read(buf);
+				if (length == -1)
 				{
 					break;
 				}
-				byte[] buf = new byte[size];
-				int length = aEncrypted.read(buf);
 				aDecrypted.write(cipher.process(buf, 0, length));
 			}
 			aDecrypted.write(cipher.doFinal(null));
