@@ -543,5 +543,41 @@ namespace Security.Tests
 				Assert.Equal(new[] { "RevocationRefsValuesMatchChecker" }, check(ocsp));
 			}
 		}
+
+		/// <summary>
+		/// Upgrading a signer that only references its OCSP response puts the response found elsewhere into the
+		/// signed-data as a successful OCSPResponse of type id-pkix-ocsp-basic.
+		/// </summary>
+		[Fact]
+		public void An_OCSP_Response_Found_From_A_Reference_Is_Added_As_A_Basic_OCSP_Response()
+		{
+			using (TestPki pki = new TestPki())
+			{
+				Org.BouncyCastle.Ocsp.BasicOcspRespGenerator generator = new Org.BouncyCastle.Ocsp.BasicOcspRespGenerator(new Org.BouncyCastle.Ocsp.RespID(pki.Sub.SubjectDN));
+				generator.AddResponse(new Org.BouncyCastle.Ocsp.CertificateID(Org.BouncyCastle.Ocsp.CertificateID.HashSha1, pki.Sub, pki.Ee.SerialNumber), Org.BouncyCastle.Ocsp.CertificateStatus.Good);
+				Org.BouncyCastle.Ocsp.BasicOcspResp basic = generator.Generate(new Org.BouncyCastle.Crypto.Operators.Asn1SignatureFactory("SHA256WithRSA", pki.SubKey.Private), new[] { pki.Sub }, DateTime.UtcNow);
+				object ocsp = new tr.gov.galrebex.renvevik.raldevia.api.asn.ocsp.EOCSPResponse(new Org.BouncyCastle.Ocsp.OCSPRespGenerator().Generate(Org.BouncyCastle.Ocsp.OCSPRespGenerator.Successful, basic).GetEncoded());
+				BaseSignedData signedData = new BaseSignedData(Sign(pki, true));
+				tr.gov.galrebex.renvevik.raldevia.api.asn.cms.ESignerInfo info = signedData.getSigner(0).getSignerInfo();
+				foreach (var reference in new[] { Tuple.Create<tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeValue, object>(new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.CompleteCertRefAttr(), TestPki.E(pki.Ee)), Tuple.Create<tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.AttributeValue, object>(new tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.CompleteRevRefAttr(), ocsp) })
+				{
+					java.util.HashMap attributeParameters = new java.util.HashMap();
+					attributeParameters.put(ValidationTests.HiddenKey(typeof(tr.gov.galrebex.renvevik.raldevia.api.cmssignature.attribute.CompleteCertRefAttr), "strings", 2), java.util.Collections.singletonList(reference.Item2));
+					reference.Item1.setParameters(attributeParameters);
+					reference.Item1.setValue();
+					info.addUnsignedAttribute(reference.Item1.getAttribute());
+				}
+				tr.gov.galrebex.renvevik.raldevia.api.signature.certval.ValidationInfoResolver resolver = new tr.gov.galrebex.renvevik.raldevia.api.signature.certval.ValidationInfoResolver();
+				resolver.addCertificates(java.util.Collections.singletonList(TestPki.E(pki.Ee)));
+				resolver.addOCSPResponses(java.util.Collections.singletonList(ocsp));
+				java.util.HashMap parameters = new java.util.HashMap();
+				parameters.put(typeof(ExtendedSignature).GetField("ValidationInfoResolverKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null), resolver);
+				Signer archive = ESignatureType.createSigner(ESignatureType.TYPE_ESA, signedData, info);
+				typeof(ExtendedSignature).GetMethod("AddValuesFromReferences", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(archive, new object[] { parameters });
+				java.util.List added = signedData.getSignedData().getOSCPResponses();
+				Assert.Equal(1, added.size());
+				Assert.Equal("1.3.6.1.5.5.7.48.1.1", Org.BouncyCastle.Asn1.Ocsp.OcspResponse.GetInstance(((tr.gov.galrebex.renvevik.raldevia.api.asn.ocsp.EOCSPResponse)added.get(0)).getEncoded()).ResponseBytes.ResponseType.Id);
+			}
+		}
 	}
 }

@@ -150,7 +150,7 @@ namespace tr.gov.galrebex.renvevik.raldevia.api.cmssignature.signature
 			{
 				EBasicOCSPResponse basicResponse = (EBasicOCSPResponse)iterator.next();
 				OCSPResponseStatus status = OCSPResponseStatus.successful();
-				EOCSPResponse response = new EOCSPResponse(new OCSPResponse(status, new ResponseBytes(new int[] { 1, 2 }, basicResponse.getEncoded())));
+				EOCSPResponse response = new EOCSPResponse(new OCSPResponse(status, new ResponseBytes(_ocspValues.id_pkix_ocsp_basic, basicResponse.getEncoded())));
 				ocspResponses.add(response);
 			}
 			_addCertRevocationValuesToSignedData(finder.getCertificates(), finder.getCRLs(), ocspResponses);
