@@ -55,6 +55,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				linkedList.add(otherCertID);
 			}
 			while (validationFlag == 0);
+			if (@explicit && length == Asn1Type.INDEFINITE_LENGTH)
+			{
+				matchTag(buffer, Asn1Tag.EOC);
+			}
 			// Zero elements decode to an empty array.
 			elements = new OtherCertID[linkedList.size()];
 			linkedList.toArray(elements);
