@@ -57,6 +57,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				linkedList.add(policyInformation);
 			}
 			while (validationFlag == 0);
+			if (@explicit && length == Asn1Type.INDEFINITE_LENGTH)
+			{
+				matchTag(buffer, Asn1Tag.EOC);
+			}
 			// Empty content gives a zero-length array, not null.
 			elements = new tr.gov.galrebex.renvevik.raldevia.asn.x509.PolicyInformation[linkedList.size()];
 			linkedList.toArray(elements);
