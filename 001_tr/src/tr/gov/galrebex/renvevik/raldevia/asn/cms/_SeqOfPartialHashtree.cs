@@ -56,6 +56,10 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.cms
 				linkedList.add(partialHashtree);
 			}
 			while (validationFlag == 0);
+			if (@explicit && length == Asn1Type.INDEFINITE_LENGTH)
+			{
+				matchTag(buffer, Asn1Tag.EOC);
+			}
 			// The list is copied into a fresh array sized to the decoded count, 0 for empty
 			// content.
 			elements = new PartialHashtree[linkedList.size()];
