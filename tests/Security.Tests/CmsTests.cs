@@ -245,6 +245,7 @@ namespace Security.Tests
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms._SeqOfCrlValidatedID(), open, otherCertIds.Skip(2).ToArray(), end, next));
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms._SeqOfPolicyInformation(), open, new byte[] { 0x30, 0x05, 0x06, 0x03, 0x2A, 0x03, 0x04 }, end, next));
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms._SeqOfPartialHashtree(), open, new byte[] { 0x30, 0x03, 0x04, 0x01, 0x07 }, end, next));
+			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms._SeqOfAlgorithmIdentifier(), open, sha1, end, next));
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.RevocationValues(), open, new byte[] { 0xA1, 0x80, 0x30, 0x00 }, end, end, next));
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.SignerLocation(), open, new byte[] { 0xA0, 0x80, 0x0C, 0x02, (byte)'T', (byte)'R' }, end, end, next));
 			Assert.Equal(5, DecodeThenFollowing(new tr.gov.galrebex.renvevik.raldevia.asn.cms.NoticeReference(), open, new byte[] { 0x0C, 0x03, (byte)'o', (byte)'r', (byte)'g', 0x30, 0x03, 0x02, 0x01, 0x01 }, end, next));

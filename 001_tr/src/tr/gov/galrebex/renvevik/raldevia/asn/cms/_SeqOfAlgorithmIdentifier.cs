@@ -42,6 +42,8 @@ public class _SeqOfAlgorithmIdentifier : com.garlabex.asn1j.runtime.Asn1Type
 			v.Add(element);
 				
 		} while (true);
+		if (@explicit && tagLength == INDEFINITE_LENGTH)
+			matchTag(buffer, com.garlabex.asn1j.runtime.Asn1Tag.EOC);
 		
 		elements = new tr.gov.galrebex.renvevik.raldevia.asn.x509.AlgorithmIdentifier[v.Count];
 		v.CopyTo((System.Array)elements);
