@@ -639,6 +639,22 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void IndefiniteLengthServiceLocatorLeavesTheNextValueReadable()
+		{
+			Org.BouncyCastle.Asn1.Asn1Encodable issuer = new X509Name("CN=Test CA,C=TR");
+			Org.BouncyCastle.Asn1.Asn1Encodable locator = new AuthorityInformationAccess(new AccessDescription(AccessDescription.IdADCAIssuers, new GeneralName(GeneralName.UniformResourceIdentifier, "http://ca.example/ca.crt")));
+			byte[] ber = new Org.BouncyCastle.Asn1.BerSequence(issuer, locator).GetEncoded();
+			byte[] der = new Org.BouncyCastle.Asn1.DerSequence(issuer, locator).GetEncoded();
+			Assert.Equal(0x80, ber[1]);
+
+			Asn1BerDecodeBuffer buffer = new Asn1BerDecodeBuffer(Org.BouncyCastle.Utilities.Arrays.Concatenate(ber, der));
+			new Asn.ocsp.ServiceLocator().decode(buffer, true, 0);
+			Asn.ocsp.ServiceLocator second = new Asn.ocsp.ServiceLocator();
+			second.decode(buffer, true, 0);
+			Assert.Equal(der, DerEncode(second));
+		}
+
+		[Fact]
 		public void DecoderRejectsWrongTag()
 		{
 			// An OCTET STRING where the certificate's SEQUENCE belongs.

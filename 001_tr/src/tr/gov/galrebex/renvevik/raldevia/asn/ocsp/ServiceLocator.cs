@@ -78,6 +78,8 @@ namespace tr.gov.galrebex.renvevik.raldevia.asn.ocsp {
 					throw new Asn1SeqOrderException();
 				}
 			}
+			if (complexType_ != 0 && length_ == Asn1Type.INDEFINITE_LENGTH)
+				matchTag(buffer, Asn1Tag.EOC);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
