@@ -524,6 +524,28 @@ namespace Security.Tests
 		}
 
 		[Fact]
+		public void EmbeddedPdvSyntaxesHandlerReadsASecondValueAfterInit()
+		{
+			// The handler's element names are lost, so its events are sent with empty names.
+			Asn1XmlEmbeddedPDV_identification_syntaxes syntaxes = new Asn1XmlEmbeddedPDV_identification_syntaxes();
+			Asn1XerSaxHandler handler = syntaxes.getSaxHandler();
+			foreach (string transfer in new[] { "1.2.4", "1.2.5" })
+			{
+				handler.Init(0);
+				handler.startElement(null, "syntaxes", "syntaxes", null);
+				foreach (string oid in new[] { "1.2.3", transfer })
+				{
+					handler.startElement(null, "", "", null);
+					handler.characters(oid.ToCharArray(), 0, oid.Length);
+					handler.endElement(null, "", "");
+				}
+				handler.endElement(null, "syntaxes", "syntaxes");
+				Assert.Equal(new[] { 1, 2, 3 }, syntaxes.abstract_.value);
+				Assert.Equal(transfer, string.Join(".", syntaxes.transfer.value));
+			}
+		}
+
+		[Fact]
 		public void XerEmbeddedPdvIdentificationWithContextNegotiationEncodesAndDecodes()
 		{
 			// The identification of an EMBEDDED PDV (the PDV's own handler has lost its element names).

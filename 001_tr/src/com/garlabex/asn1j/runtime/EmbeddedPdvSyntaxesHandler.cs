@@ -153,6 +153,7 @@ namespace com.garlabex.asn1j.runtime
 		public override void Init(int level)
 		{
 			base.Init(level);
+			lastElemIndex = -1;
 			syntaxes.abstract_ = null;
 			syntaxes.transfer = null;
 		}
