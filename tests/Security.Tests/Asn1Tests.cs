@@ -606,6 +606,24 @@ namespace Security.Tests
 			Assert.Contains("fixed", second.getMessage());
 		}
 
+		/// <summary>A value whose XML decode failed for a missing last element decodes a whole one next.</summary>
+		[Fact]
+		public void XmlValuesDecodeAfterADecodeThatFailed()
+		{
+			void Check(Asn1Type value, Action<Asn1XmlEncodeBuffer> encode, Asn1Type read)
+			{
+				Asn1XmlEncodeBuffer encoder = new Asn1XmlEncodeBuffer();
+				encode(encoder);
+				string xml = System.Text.Encoding.UTF8.GetString(encoder.getMsgCopy());
+				string cut = System.Text.RegularExpressions.Regex.Replace(xml, @"<([\w-]+)>[^<]*</\1>(?=\s*</[^>]+>\s*$)", "");
+				Assert.Throws<Asn1Exception>(() => read.decode(org.xml.sax.helpers.XMLReaderFactory.createXMLReader(), new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(cut))));
+				read.decode(org.xml.sax.helpers.XMLReaderFactory.createXMLReader(), new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(xml)));
+				Assert.True(value.equals(read));
+			}
+			Asn1XmlCHARACTER_STRING_identification_syntaxes syntaxes = new Asn1XmlCHARACTER_STRING_identification_syntaxes(new[] { 2, 1, 1 }, new[] { 2, 1, 2, 1 });
+			Check(syntaxes, e => syntaxes.encode(e, "syntaxes", null), new Asn1XmlCHARACTER_STRING_identification_syntaxes());
+		}
+
 		[Fact]
 		public void CrmfControlsDecodeAndReencode()
 		{

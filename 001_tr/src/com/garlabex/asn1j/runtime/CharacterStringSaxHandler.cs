@@ -253,6 +253,7 @@ namespace com.garlabex.asn1j.runtime
 		public override void Init(int level)
 		{
 			base.Init(level);
+			this.lastElementIndex = -1;
 			this.syntaxes.abstract_ = null;
 			this.syntaxes.transfer = null;
 		}
