@@ -622,6 +622,8 @@ namespace Security.Tests
 			}
 			Asn1XmlCHARACTER_STRING_identification_syntaxes syntaxes = new Asn1XmlCHARACTER_STRING_identification_syntaxes(new[] { 2, 1, 1 }, new[] { 2, 1, 2, 1 });
 			Check(syntaxes, e => syntaxes.encode(e, "syntaxes", null), new Asn1XmlCHARACTER_STRING_identification_syntaxes());
+			Asn1XmlEmbeddedPDV_identification_context_negotiation pdvNegotiation = new Asn1XmlEmbeddedPDV_identification_context_negotiation(7, new[] { 2, 1, 1 });
+			Check(pdvNegotiation, e => pdvNegotiation.encode(e, "negotiation", null), new Asn1XmlEmbeddedPDV_identification_context_negotiation());
 		}
 
 		[Fact]

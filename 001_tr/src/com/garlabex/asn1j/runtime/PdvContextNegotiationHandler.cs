@@ -219,6 +219,7 @@ namespace com.garlabex.asn1j.runtime
 		public override void Init(int value)
 		{
 			base.Init(value);
+			this.elementIndex = -1;
 			this.negotiation.presentation_context_id = null;
 			this.negotiation.transfer_syntax = null;
 		}
