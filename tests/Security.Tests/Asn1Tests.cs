@@ -624,6 +624,10 @@ namespace Security.Tests
 			Check(syntaxes, e => syntaxes.encode(e, "syntaxes", null), new Asn1XmlCHARACTER_STRING_identification_syntaxes());
 			Asn1XmlEmbeddedPDV_identification_context_negotiation pdvNegotiation = new Asn1XmlEmbeddedPDV_identification_context_negotiation(7, new[] { 2, 1, 1 });
 			Check(pdvNegotiation, e => pdvNegotiation.encode(e, "negotiation", null), new Asn1XmlEmbeddedPDV_identification_context_negotiation());
+			Asn1XmlEmbeddedPDV_identification identification = new Asn1XmlEmbeddedPDV_identification();
+			identification.set_context_negotiation(pdvNegotiation);
+			Asn1XmlEmbeddedPDV pdv = new Asn1XmlEmbeddedPDV(identification, new byte[] { 1, 2 });
+			Check(pdv, e => pdv.encode(e, "pdv", null), new Asn1XmlEmbeddedPDV());
 		}
 
 		[Fact]

@@ -269,6 +269,7 @@ namespace com.garlabex.asn1j.runtime
 			// Resets the decoded fields so a reused handler does not keep values from an earlier
 			// decode.
 			base.Init(level);
+			this.lastElementIndex = -1;
 			this.childHandler = null;
 			this.pdv.identification = null;
 			this.pdv.data_value_descriptor = null;
