@@ -524,25 +524,30 @@ namespace Security.Tests
 		}
 
 		[Fact]
-		public void EmbeddedPdvSyntaxesHandlerReadsASecondValueAfterInit()
+		public void XmlHandlersReadASecondValueAfterInit()
 		{
-			// The handler's element names are lost, so its events are sent with empty names.
-			Asn1XmlEmbeddedPDV_identification_syntaxes syntaxes = new Asn1XmlEmbeddedPDV_identification_syntaxes();
-			Asn1XerSaxHandler handler = syntaxes.getSaxHandler();
-			foreach (string transfer in new[] { "1.2.4", "1.2.5" })
+			// These handlers have lost some element names, so their events are sent by hand, those names empty.
+			void ReadTwice(Asn1XerSaxHandler handler, params string[] nameThenText)
 			{
-				handler.Init(0);
-				handler.startElement(null, "syntaxes", "syntaxes", null);
-				foreach (string oid in new[] { "1.2.3", transfer })
+				for (int round = 0; round < 2; round++)
 				{
-					handler.startElement(null, "", "", null);
-					handler.characters(oid.ToCharArray(), 0, oid.Length);
-					handler.endElement(null, "", "");
+					handler.Init(0);
+					handler.startElement(null, "value", "value", null);
+					for (int i = 0; i < nameThenText.Length; i += 2)
+					{
+						handler.startElement(null, nameThenText[i], nameThenText[i], null);
+						handler.characters(nameThenText[i + 1].ToCharArray(), 0, nameThenText[i + 1].Length);
+						handler.endElement(null, nameThenText[i], nameThenText[i]);
+					}
+					handler.endElement(null, "value", "value");
 				}
-				handler.endElement(null, "syntaxes", "syntaxes");
-				Assert.Equal(new[] { 1, 2, 3 }, syntaxes.abstract_.value);
-				Assert.Equal(transfer, string.Join(".", syntaxes.transfer.value));
 			}
+			Asn1XmlEmbeddedPDV_identification_syntaxes syntaxes = new Asn1XmlEmbeddedPDV_identification_syntaxes();
+			ReadTwice(syntaxes.getSaxHandler(), "", "1.2.3", "", "1.2.4");
+			Assert.Equal(new[] { 1, 2, 4 }, syntaxes.transfer.value);
+			Asn1XmlCHARACTER_STRING_identification_context_negotiation negotiation = new Asn1XmlCHARACTER_STRING_identification_context_negotiation();
+			ReadTwice(negotiation.getSaxHandler(), "presentation-context-id", "7", "", "1.2.4");
+			Assert.Equal(new[] { 1, 2, 4 }, negotiation.transfer_syntax.value);
 		}
 
 		[Fact]

@@ -228,6 +228,7 @@ namespace com.garlabex.asn1j.runtime
 		public override void Init(int num)
 		{
 			base.Init(num);
+			lastElementIndex = -1;
 			mDecodeObj.presentation_context_id = null;
 			mDecodeObj.transfer_syntax = null;
 		}
