@@ -302,6 +302,8 @@ namespace javax.naming.directory
 			}
 			baseDn = System.Uri.UnescapeDataString(uri.AbsolutePath.TrimStart('/'));
 			connection = new LdapConnection();
+			System.GC.SuppressFinalize(connection);
+			System.GC.SuppressFinalize(NovellField(connection, "conn"));
 			try
 			{
 				connection.Connect(uri.Host, uri.Port > 0 ? uri.Port : 389);
@@ -549,18 +551,41 @@ namespace javax.naming.directory
 			}
 		}
 
-		// After a named bind, Novell's Disconnect sends an unbind and closes the stream under its reader thread, then
-		// aborts that thread while it handles the closed stream, which can crash mono. An anonymous bind first makes
-		// Disconnect abort a reader that is only waiting for data.
+		// Novell's Disconnect, and its finalizers for a connection left open, abort the reader thread, and mono can crash
+		// while that thread handles the abort. Shutting the socket down instead lets the reader see the end of the stream
+		// and stop on its own, marking the connection closed; Disconnect then aborts nothing. The finalizers are off.
 		private static void Disconnect(LdapConnection connection)
 		{
+			System.Threading.Thread reader = (System.Threading.Thread)NovellField(NovellField(connection, "conn"), "reader");
 			try
 			{
-				connection.Bind(3, null, (string)null);
+				ShutdownSocket(connection);
+				reader?.Join(10000);
 			}
 			finally
 			{
 				connection.Disconnect();
+			}
+		}
+
+		private static void ShutdownSocket(LdapConnection connection)
+		{
+			((System.Net.Sockets.TcpClient)NovellField(NovellField(connection, "conn"), "socket"))?.Client.Shutdown(System.Net.Sockets.SocketShutdown.Both);
+		}
+
+		private static object NovellField(object owner, string name)
+		{
+			return owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+		}
+
+		~InitialDirContext()
+		{
+			try
+			{
+				ShutdownSocket(connection);
+			}
+			catch (System.Exception)
+			{
 			}
 		}
 
